@@ -1,0 +1,101 @@
+using UnityEngine;
+
+/// <summary>
+/// Emoji tab that lists every chat entry whose pack id is 10000.
+/// </summary>
+public class EmojiChatTab : MonoBehaviour, IChatTab
+{
+    public UIScrollView scrollView;
+    public UIGrid grid;
+
+    ChatGroupCtr chatGroupCtr;
+
+    int showCnt = 0;
+
+    public void Init(ChatGroupCtr chatGroupCtr)
+    {
+        this.chatGroupCtr = chatGroupCtr;
+        GameObject prefab = Resources.Load("VALVIVIO/Chat/EmojiChatItem") as GameObject;
+        if (!prefab)
+        {
+            Debug.LogError("EmojiChatItem prefab not found.");
+            return;
+        }
+        foreach (ChatData data in ChatData.datas)
+        {
+            if (data.m_PackId == 10000)
+            {
+                GameObject go = GameObject.Instantiate(prefab) as GameObject;
+                if (go)
+                {
+                    ChatItem ci = go.GetComponent<ChatItem>();
+                    ci.Init(data.m_Id, data.m_PackId, data.m_Talking, chatGroupCtr);
+                    grid.AddChild(go.transform);
+                    go.transform.localScale = Vector3.one;
+                }
+            }
+        }
+        grid.Reposition();
+        SetCanScroll();
+    }
+
+    /// <summary>
+    /// When all rows fit in the panel, dragging is turned off on each item so the list cannot
+    /// scroll.
+    /// </summary>
+    private void SetCanScroll()
+    {
+        int childCnt = grid.transform.childCount;
+        UIPanel uiPanel = scrollView.GetComponent<UIPanel>();
+        if (childCnt == 0 || !uiPanel)
+        {
+            return;
+        }
+
+        int lineCnt;
+        if (grid.maxPerLine == 0)
+        {
+            // maxPerLine 0 means everything is on one axis, so each child counts as one line.
+            lineCnt = childCnt;
+        }
+        else
+        {
+            // Ceiling division: 7 items at 3 per line gives 3 lines.
+            lineCnt = childCnt / grid.maxPerLine + (childCnt % grid.maxPerLine == 0 ? 0 : 1);
+        }
+        // Assumes all items are as tall as the first one.
+        int totalHeight = lineCnt * grid.transform.GetChild(0).GetComponent<UIWidget>().height;
+        if (totalHeight <= uiPanel.height)
+        {
+            for (int i = 0; i < childCnt; i++)
+            {
+                Transform item = grid.transform.GetChild(i);
+                if (item)
+                {
+                    UIDragScrollView drag = item.GetComponent<UIDragScrollView>();
+                    if (drag)
+                    {
+                        drag.enabled = false;
+                    }
+                }
+            }
+        }
+    }
+
+    public void Show()
+    {
+        gameObject.SetActiveRecursively(true);
+        // The grid is repositioned only on the first show, while its children are active and have
+        // their real sizes.
+        if (showCnt++ == 0)
+        {
+            grid.Reposition();
+        }
+        scrollView.ResetPosition();
+    }
+
+    public void Hide()
+    {
+        gameObject.SetActiveRecursively(false);
+    }
+}

@@ -1,0 +1,49 @@
+//
+// 本类用于数据读写操作  ReadAndWriteData
+// 存放到本地  PlayerPrefs
+//
+using UnityEngine;
+using LitJson;
+
+public class RWData
+{
+	public RWData()
+	{
+
+	}
+
+    public string ToJsonString()
+    {
+        return LitJson.JsonMapper.ToJson(this);
+             
+    }
+
+    public void Save(string prefsKey)
+    {
+        PlayerPrefs.SetString(prefsKey,ToJsonString());
+    }
+
+    public static T Load<T>(string prefsKey) where T : new()
+    {
+        string str = PlayerPrefs.GetString(prefsKey);
+        // A missing key yields a fresh object rather than a parse.
+        if (str != null && str != string.Empty)
+        {
+            T data = LitJson.JsonMapper.ToObject<T>(str);
+
+            return data;
+        }
+        else
+        {
+            T data = default(T);
+            // Only value types pass here, returning their default; reference types get new T().
+            if (data != null)
+            {
+                data = default(T);
+                return data;
+            }
+            return new T();
+        }
+        
+    }
+}

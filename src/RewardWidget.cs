@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds nothing, so it behaves exactly like UIShowingWidget.
+/// </summary>
+public class RewardWidget : UIShowingWidget
+{
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class StateDelegate : MonoBehaviour {
+    public delegate void Callback();
+}
