@@ -1,5 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
+using SGF;
 
 //主游戏模式选择面板类
 public class MenuMainGroupCtr : DoTweenAnimationPanel

@@ -1,4 +1,5 @@
 using UnityEngine;
+using DG.Tweening;
 
 /// <summary>
 /// Bracket panel: round label, prize, the seven rooms, a 60 s server timeout, and starting the

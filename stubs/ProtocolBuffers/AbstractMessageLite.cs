@@ -1,0 +1,63 @@
+// Stand-in for the protobuf-lite runtime's AbstractMessageLite<,> (Google.ProtocolBuffers); bytes are coded by Google.Protobuf.
+using System.IO;
+using gp = global::Google.Protobuf;
+
+namespace Google.ProtocolBuffers
+{
+    public abstract class AbstractMessageLite<TMessage, TBuilder> : IMessageLite
+        where TMessage : AbstractMessageLite<TMessage, TBuilder>
+        where TBuilder : AbstractBuilderLite<TMessage, TBuilder>
+    {
+        public abstract TBuilder CreateBuilderForType();
+
+        public abstract TBuilder ToBuilder();
+
+        public abstract TMessage DefaultInstanceForType { get; }
+
+        public abstract bool IsInitialized { get; }
+
+        public abstract void WriteTo(ICodedOutputStream output);
+
+        public abstract int SerializedSize { get; }
+
+        public abstract void PrintTo(TextWriter writer);
+
+        IBuilderLite IMessageLite.WeakCreateBuilderForType()
+        {
+            return CreateBuilderForType();
+        }
+
+        public byte[] ToByteArray()
+        {
+            byte[] data = new byte[SerializedSize];
+            gp.CodedOutputStream output = new gp.CodedOutputStream(data);
+            WriteTo(new CodedOutputStream(output));
+            output.CheckNoSpaceLeft();
+            return data;
+        }
+
+        public ByteString ToByteString()
+        {
+            return ByteString.CopyFrom(ToByteArray());
+        }
+
+        public void WriteTo(Stream output)
+        {
+            gp.CodedOutputStream coded = new gp.CodedOutputStream(output, true);
+            WriteTo(new CodedOutputStream(coded));
+            coded.Flush();
+        }
+
+        /// <summary>
+        /// Writes the size as a varint first, so that MergeDelimitedFrom can read several messages
+        /// from one stream.
+        /// </summary>
+        public void WriteDelimitedTo(Stream output)
+        {
+            gp.CodedOutputStream coded = new gp.CodedOutputStream(output, true);
+            coded.WriteLength(SerializedSize);
+            WriteTo(new CodedOutputStream(coded));
+            coded.Flush();
+        }
+    }
+}

@@ -1,0 +1,251 @@
+// Stand-in for the Unity engine: Transform, the parent/child tree with local and world position, rotation and scale (UnityEngine 4.x API).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public enum Space
+	{
+		World = 0,
+		Self = 1
+	}
+
+	public class Transform : Component, IEnumerable
+	{
+		internal Transform m_Parent;
+		internal readonly List<Transform> m_Children = new List<Transform>();
+		Vector3 m_LocalPosition = Vector3.zero;
+		Quaternion m_LocalRotation = Quaternion.identity;
+		Vector3 m_LocalScale = Vector3.one;
+
+		public bool hasChanged { get; set; }
+
+		// Local values
+
+		public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; hasChanged = true; } }
+		public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; hasChanged = true; } }
+		public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; hasChanged = true; } }
+		public Vector3 localEulerAngles
+		{
+			get { return m_LocalRotation.eulerAngles; }
+			set { localRotation = Quaternion.Euler(value); }
+		}
+
+		// World values
+
+		public Vector3 position
+		{
+			get { return (object)m_Parent != null ? m_Parent.TransformPoint(m_LocalPosition) : m_LocalPosition; }
+			set { localPosition = (object)m_Parent != null ? m_Parent.InverseTransformPoint(value) : value; }
+		}
+		public Quaternion rotation
+		{
+			get { return (object)m_Parent != null ? m_Parent.rotation * m_LocalRotation : m_LocalRotation; }
+			set { localRotation = (object)m_Parent != null ? Quaternion.Inverse(m_Parent.rotation) * value : value; }
+		}
+		public Vector3 eulerAngles
+		{
+			get { return rotation.eulerAngles; }
+			set { rotation = Quaternion.Euler(value); }
+		}
+		public Vector3 lossyScale
+		{
+			get { return (object)m_Parent != null ? Vector3.Scale(m_Parent.lossyScale, m_LocalScale) : m_LocalScale; }
+		}
+
+		public Vector3 right
+		{
+			get { return rotation * Vector3.right; }
+			set { rotation = Quaternion.FromToRotation(Vector3.right, value); }
+		}
+		public Vector3 up
+		{
+			get { return rotation * Vector3.up; }
+			set { rotation = Quaternion.FromToRotation(Vector3.up, value); }
+		}
+		public Vector3 forward
+		{
+			get { return rotation * Vector3.forward; }
+			set { rotation = Quaternion.LookRotation(value); }
+		}
+
+		public Matrix4x4 localToWorldMatrix
+		{
+			get
+			{
+				Matrix4x4 m = Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
+				return (object)m_Parent != null ? m_Parent.localToWorldMatrix * m : m;
+			}
+		}
+		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
+
+		public Vector3 TransformPoint(Vector3 position)
+		{
+			for (Transform t = this; (object)t != null; t = t.m_Parent)
+				position = t.m_LocalRotation * Vector3.Scale(t.m_LocalScale, position) + t.m_LocalPosition;
+			return position;
+		}
+		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
+
+		public Vector3 InverseTransformPoint(Vector3 position)
+		{
+			if ((object)m_Parent != null) position = m_Parent.InverseTransformPoint(position);
+			position = Quaternion.Inverse(m_LocalRotation) * (position - m_LocalPosition);
+			return new Vector3(Div(position.x, m_LocalScale.x), Div(position.y, m_LocalScale.y), Div(position.z, m_LocalScale.z));
+		}
+		public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
+
+		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
+		public Vector3 TransformDirection(float x, float y, float z) { return TransformDirection(new Vector3(x, y, z)); }
+		public Vector3 InverseTransformDirection(Vector3 direction) { return Quaternion.Inverse(rotation) * direction; }
+		public Vector3 InverseTransformDirection(float x, float y, float z) { return InverseTransformDirection(new Vector3(x, y, z)); }
+		public Vector3 TransformVector(Vector3 vector) { return TransformPoint(vector) - TransformPoint(Vector3.zero); }
+		public Vector3 InverseTransformVector(Vector3 vector) { return InverseTransformPoint(vector) - InverseTransformPoint(Vector3.zero); }
+
+		static float Div(float a, float b) { return b != 0f ? a / b : 0f; }
+
+		// Moving
+
+		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
+		public void Translate(Vector3 translation, Space relativeTo)
+		{
+			if (relativeTo == Space.World) position += translation;
+			else position += TransformDirection(translation);
+		}
+		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
+		public void Translate(Vector3 translation, Transform relativeTo)
+		{
+			if ((object)relativeTo != null) position += relativeTo.TransformDirection(translation);
+			else position += translation;
+		}
+
+		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
+		public void Rotate(Vector3 eulerAngles, Space relativeTo)
+		{
+			Quaternion q = Quaternion.Euler(eulerAngles);
+			if (relativeTo == Space.Self) localRotation = m_LocalRotation * q;
+			else rotation = q * rotation;
+		}
+		public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
+		public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) { Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo); }
+		public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
+		public void Rotate(Vector3 axis, float angle, Space relativeTo)
+		{
+			if (relativeTo == Space.Self) localRotation = m_LocalRotation * Quaternion.AngleAxis(angle, axis);
+			else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
+		}
+
+		public void RotateAround(Vector3 point, Vector3 axis, float angle)
+		{
+			Quaternion q = Quaternion.AngleAxis(angle, axis);
+			position = point + q * (position - point);
+			rotation = q * rotation;
+		}
+		// Legacy: angle in radians, about a world axis through the pivot.
+		public void RotateAround(Vector3 axis, float angle) { rotation = Quaternion.AngleAxis(angle * Mathf.Rad2Deg, axis) * rotation; }
+		// Legacy: angle in radians, about a local axis.
+		public void RotateAroundLocal(Vector3 axis, float angle) { localRotation = m_LocalRotation * Quaternion.AngleAxis(angle * Mathf.Rad2Deg, axis); }
+
+		public void LookAt(Transform target) { LookAt(target, Vector3.up); }
+		public void LookAt(Transform target, Vector3 worldUp) { if ((object)target != null) LookAt(target.position, worldUp); }
+		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
+		public void LookAt(Vector3 worldPosition, Vector3 worldUp)
+		{
+			Vector3 d = worldPosition - position;
+			if (d.sqrMagnitude > 1E-10f) rotation = Quaternion.LookRotation(d, worldUp);
+		}
+
+		// Hierarchy
+
+		public Transform parent
+		{
+			get { return m_Parent; }
+			set { SetParent(value, true); }
+		}
+
+		public void SetParent(Transform parent) { SetParent(parent, true); }
+		public void SetParent(Transform parent, bool worldPositionStays)
+		{
+			if ((object)parent == (object)m_Parent) return;
+			for (Transform t = parent; (object)t != null; t = t.m_Parent)
+				if ((object)t == (object)this) { Debug.LogError("Cannot make a transform a child of itself"); return; }
+			Vector3 wp = position;
+			Quaternion wr = rotation;
+			Vector3 ws = lossyScale;
+			Engine.ChangeActive(m_GameObject, () =>
+			{
+				if ((object)m_Parent != null) m_Parent.m_Children.Remove(this);
+				m_Parent = parent;
+				if ((object)parent != null) parent.m_Children.Add(this);
+			});
+			if (worldPositionStays)
+			{
+				position = wp;
+				rotation = wr;
+				Vector3 ps = (object)m_Parent != null ? m_Parent.lossyScale : Vector3.one;
+				localScale = new Vector3(Div(ws.x, ps.x), Div(ws.y, ps.y), Div(ws.z, ps.z));
+			}
+		}
+
+		public Transform root
+		{
+			get
+			{
+				Transform t = this;
+				while ((object)t.m_Parent != null) t = t.m_Parent;
+				return t;
+			}
+		}
+
+		public int childCount { get { return m_Children.Count; } }
+		public int GetChildCount() { return m_Children.Count; }
+		public Transform GetChild(int index) { return m_Children[index]; }
+
+		public Transform Find(string name)
+		{
+			if (name == null) return null;
+			Transform cur = this;
+			foreach (string part in name.Split('/'))
+			{
+				if (part.Length == 0) continue;
+				Transform next = null;
+				foreach (Transform c in cur.m_Children)
+					if (c.name == part) { next = c; break; }
+				if ((object)next == null) return null;
+				cur = next;
+			}
+			return cur;
+		}
+		public Transform FindChild(string name) { return Find(name); }
+
+		public void DetachChildren()
+		{
+			foreach (Transform c in m_Children.ToArray()) c.parent = null;
+		}
+
+		public bool IsChildOf(Transform parent)
+		{
+			for (Transform t = this; (object)t != null; t = t.m_Parent)
+				if ((object)t == (object)parent) return true;
+			return false;
+		}
+
+		public int GetSiblingIndex()
+		{
+			return (object)m_Parent != null ? m_Parent.m_Children.IndexOf(this) : 0;
+		}
+		public void SetSiblingIndex(int index)
+		{
+			if ((object)m_Parent == null) return;
+			List<Transform> list = m_Parent.m_Children;
+			list.Remove(this);
+			list.Insert(Mathf.Clamp(index, 0, list.Count), this);
+		}
+		public void SetAsFirstSibling() { SetSiblingIndex(0); }
+		public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
+
+		public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
+	}
+}
