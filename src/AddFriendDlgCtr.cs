@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using com.zenradex.proto;
 using PeldeRia;
-using PeldeRia.NetWork;
 
 /// <summary>
 /// Search dialog for adding friends by name. Results go into pooled items inside a grid.

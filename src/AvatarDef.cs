@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using Com.Pan.Utils;
-using Com.Proto;
 
 /// <summary>
 /// Id 0 means the default icon, which is the one that allows a profile photo.

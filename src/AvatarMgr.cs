@@ -6,9 +6,7 @@ using UnityEngine;
 using SGF;
 using PeldeRia.TimerUtil;
 using AssetUpdate;
-using x2net.packet;
 using PeldeRia.VALVIVIO.Framework;
-using Com.Proto;
 
 /// <summary>
 /// Downloads profile photos one at a time from a queue, retries on a timer and keeps recent results

@@ -70,7 +70,7 @@ public abstract class ConfigData
         UnityEngine.Debug.LogError(" interpatch=" + InternalPath);
     }
 
-    public bool TRY_LOD = true;
+    public static bool TRY_LOD = true;
 
     //数据加载方法
     public abstract void LoadData();

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Global;
 using PeldeRia.VALVIVIO.Util;
-using GameData2;
 using LitJson;
 using PeldeRia.TimerUtil;
 using PeldeRia;
@@ -64,18 +62,18 @@ public class CueBuyBtn : MonoBehaviour
 
         // whether show 'price_UILabel' and 'priceType_UISprite' ?
         bool visiable_price = (!isOwned && !isNeedBox);
-        Util3D.Util3D.SetItemVisible(price_UILabel, visiable_price);
-        Util3D.Util3D.SetItemVisible(priceType_UISprite, visiable_price);
+        Util3D.SetItemVisible(price_UILabel, visiable_price);
+        Util3D.SetItemVisible(priceType_UISprite, visiable_price);
 
         // whether box is visible?
         bool box_visible = (!isCanCompose && isNeedBox);
-        Util3D.Util3D.SetItemVisible(getBox_UISprite, box_visible);
+        Util3D.SetItemVisible(getBox_UISprite, box_visible);
 
         // show using state ?
-        Util3D.Util3D.SetItemVisible(useState_UISprite, isOwned);
+        Util3D.SetItemVisible(useState_UISprite, isOwned);
 
         // let user get cue from other way(box, reward....)
-        Util3D.Util3D.SetItemVisible(get_UILabel, (!isOwned && isCanCompose));
+        Util3D.SetItemVisible(get_UILabel, (!isOwned && isCanCompose));
 
         // force enable button
         if (btn_UIButton.GetComponent<Collider>().enabled == false)

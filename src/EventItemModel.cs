@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using x2net.packet;
 using PeldeRia.VALVIVIO.Framework;
-using Com.Proto;
 
 /// <summary>
 /// Holds one event with its redeem rows. A null reward list leaves every field at its default,

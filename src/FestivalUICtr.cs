@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using PeldeRia;
+using TimerUtil = PeldeRia.TimerUtil;
 using DG.Tweening;
 using com.zenradex.proto;
 using SGF;
@@ -500,7 +501,7 @@ public class FestivalUICtr : DoTweenAnimationPanel
             return;
         }
 
-        ActivityContentData[] acds = ConfigData.ConfigDataEx<ActivityContentData>.datas;
+        ActivityContentData[] acds = PeldeRia.ConfigData.ConfigDataEx<ActivityContentData>.datas;
 
         for (int i = 0; i < acds.Length; i++)
         {

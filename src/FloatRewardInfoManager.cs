@@ -24,7 +24,7 @@ public class FloatRewardInfoManager
 		// its panel is destroyed.
 		if(!_floatingInfo)
 		{
-			var go = PeldeRia.VALVIVIO.UI.UiUtil.LoadGo("VALVIVIO/UI/UIFloatingInfo");
+			var go = UiUtil.LoadGo("VALVIVIO/UI/UIFloatingInfo");
 			if(go)
 			{
 				_floatingInfo = go.GetComponent<UIFloatingInfo>();

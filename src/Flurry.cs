@@ -2,8 +2,6 @@ using System.Security.Cryptography;
 using Google.ProtocolBuffers;
 using SGF;
 using UnityEngine;
-using GameDataToClientProtocol;
-using Platform3rdProtocol;
 
 
 public class Flurry
@@ -80,6 +78,12 @@ public class Flurry
 	public static int VIEW_MOREGAME = 800;
 	public static int VIEW_DAILY_BOUNS = 801;
 	public static int VIEW_ADS_SHOW = 802;
+	// value of VIEW_ADS_SHOW: where the ad was shown
+	public enum ViewAdShow
+	{
+		Exit = 0,
+		GetCoin = 1,
+	}
 	public static int VIEW_FACEBOOK = 803;
 
 	//Game Slot

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using DG.Tweening;
 using com.zenradex.proto;
-using com.zenradex.proto.message;
 using Google.ProtocolBuffers;
 
 /// <summary>

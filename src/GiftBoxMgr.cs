@@ -46,7 +46,7 @@ public class GiftBoxMgr : MonoBehaviour
 
     private ObjectPool<GiftItem> giftItemPool = new ObjectPool<GiftItem>(0, 1);
 
-    private Timer acceptGiftTimer = null;
+    private Timer acceptGiftTimer = Timer.Invalid;
 
     public UIBadgeButton badgeBtn;
 
@@ -280,7 +280,7 @@ public class GiftBoxMgr : MonoBehaviour
         UIMgr2D.Instance().dlgPanelCtr.UniverseDlgCtr.ShowIn("WAITING", null, null, true, 0.5f);
 
         // Only one timer is kept, so a new request cancels the timeout of the previous one.
-        if (acceptGiftTimer != null) acceptGiftTimer.Stop();
+        if (acceptGiftTimer.IsActive) acceptGiftTimer.Stop();
 
         acceptGiftTimer = Timer.Start(OverTimeTime, OnOverTime, false);
 
@@ -330,7 +330,7 @@ public class GiftBoxMgr : MonoBehaviour
 
         UIMgr2D.Instance().dlgPanelCtr.UniverseDlgCtr.ShowIn("WAITING", null, null, true, 0.5f);
 
-        if (acceptGiftTimer != null) acceptGiftTimer.Stop();
+        if (acceptGiftTimer.IsActive) acceptGiftTimer.Stop();
 
         acceptGiftTimer = Timer.Start(OverTimeTime, OnOverTime, false);
     }
@@ -362,7 +362,7 @@ public class GiftBoxMgr : MonoBehaviour
         if (!IsShowing || giftDatas.Count == 0) return;
 
         //停止超时定时器
-        if (acceptGiftTimer != null) acceptGiftTimer.Stop();
+        if (acceptGiftTimer.IsActive) acceptGiftTimer.Stop();
 
         switch (res.Type)
         {

@@ -1,6 +1,5 @@
 using com.zenradex.proto;
 using PeldeRia.VALVIVIO.Framework;
-using EventModuleEventsDef = EventModuleEventsDef;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

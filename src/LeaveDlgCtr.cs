@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.zenradex.proto;
-using com.zenradex.proto.message;
 
 public class LeaveDlgCtr : DoTweenAnimationPanel
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using com.zenradex.proto;
-using com.zenradex.proto.message;
 using Google.ProtocolBuffers;
 
 public class LimitedTimeDlgCtr : DoTweenAnimationPanel

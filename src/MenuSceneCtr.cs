@@ -5,7 +5,6 @@ using PeldeRia.VALVIVIO.Framework;
 using SGF;
 using SGF.Unity;
 using UnityEngine;
-using Vikings.Normebex;
 
 public class MenuSceneCtr : SceneCtr
 {
@@ -421,12 +420,12 @@ public class MenuSceneCtr : SceneCtr
         // reads limitedTime_curTime.
         settingData.limitedTime_curTime = TimeUtil.CurrentTimeMills_Server();
         var progress = settingData.limitedTimeProgress;
-        PackItemData tableData = PackData.GetPackDataById(1);
+        PackData tableData = PackData.GetPackDataById(1);
         // Pack 1 supplies the table id and pack 0 the cue id. Owning either item skips its offer
         // stage.
         int tableId = tableData.m_SubId1;
         bool hadTable = GameData.Instance().assetData.IsOwnTable(tableId);
-        PackItemData cueData = PackData.GetPackDataById(0);
+        PackData cueData = PackData.GetPackDataById(0);
         int cueId = cueData.m_SubId1;
         bool hadCue = GameData.Instance().assetData.IsOwnCue(cueId);
         long resetLeftTime = 0;
@@ -656,7 +655,7 @@ public class MenuSceneCtr : SceneCtr
         UIMgr2D.Instance().festivalUICtr.ForceHide();
         UIMgr2D.Instance().FestivalUiHamperCtrl.gameObject.SetActiveRecursively(false);
         // The slot overlay is hidden only when it is active.
-        if (SlotCtr.Instance && SlotCtr.Instance.status != SlotCtr.Status.SLOT_NONE)
+        if (SlotCtr.Instance && SlotCtr.Instance.status != SlotCtr.ShowingStatus.None)
         {
             SlotCtr.Instance.ForceHide();
             UIMgr2D.Instance().slot3dUiCtr.ForceHide();

@@ -300,7 +300,7 @@ public class NineBallVsRule : VSRule
         }
         else
         {
-            rs.campstate = (int)VSRule.VSCampState.CAMP_STATE_OPEN;			//变成Open状态
+            rs.campstate = VSRule.CAMP_STATE_OPEN;			//变成Open状态
             // A push-out is offered only right after a legal break.
             rs.canPushout = true;
         }

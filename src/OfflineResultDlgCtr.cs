@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using GameData2;
-using Global;
 
 public class OfflineResultDlgCtr : DoTweenAnimationPanel
 {
@@ -10,7 +8,7 @@ public class OfflineResultDlgCtr : DoTweenAnimationPanel
 
     public void Show()
     {
-        Util3D.Util3D.SetItemVisible(this, true, true);
+        Util3D.SetItemVisible(this, true, true);
 
         // winId 0 means the first player won; any other value shows the second player's name.
         bool player1 = GameData.Instance().runningData.winId == 0;
@@ -32,7 +30,7 @@ public class OfflineResultDlgCtr : DoTweenAnimationPanel
     public void OnRestart()
     {
         m_IsVisible = false;
-        Util3D.Util3D.SetItemVisible(this, false, true);
+        Util3D.SetItemVisible(this, false, true);
         GameMgr.Instance().M_PlaySceneCtr.RematchGame();
         AudioManager.PlaySound_Btn();
 
@@ -43,7 +41,7 @@ public class OfflineResultDlgCtr : DoTweenAnimationPanel
     public void OnMenu()
     {
         m_IsVisible = false;
-        Util3D.Util3D.SetItemVisible(this, false, true);
+        Util3D.SetItemVisible(this, false, true);
         GameMgr.Instance().M_MenuSceneCtr.M_EnterShowBasePanel = true;
         GameMgr.Instance().M_PlaySceneCtr.OnBack2Menu();
         AudioManager.PlaySound_Btn();

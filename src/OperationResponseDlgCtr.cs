@@ -4,11 +4,21 @@ using System.Collections.Generic;
 using com.zenradex.proto;
 using DG.Tweening;
 using SGF;
-using SGF.Data;
 using UnityEngine;
 
 public class OperationResponseDlgCtr : DoTweenAnimationPanel
 {
+	/// <summary>
+	/// Dialog types by their older names; the values of OperationType.
+	/// </summary>
+	public enum OperateType
+	{
+		Operation = (int)OperationType.BUY_ITEM,
+		Spin = (int)OperationType.SPIN,
+	}
+
+	public const int DLG_DESC_SPIN_ERROR = (int)OperationType.SPIN;
+
 	public event Action<int, int, int, Vector3> onRewardDlgClose;
 	
 	protected Sequence m_ShowInSequence_DoScale;

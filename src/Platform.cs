@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using SGF;
-using SGF.ThirdPartySDK;
 
 /// 平台处理类
 /// 处理所有与第三方发生交互的事物

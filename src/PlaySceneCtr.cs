@@ -3,7 +3,6 @@ using SGF;
 using System;
 using SGF.Unity;
 using System.Collections.Generic;
-using Poker;
 using DG.Tweening;
 using RenvoRa;
 

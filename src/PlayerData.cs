@@ -4,7 +4,6 @@ using System;
 using System.Text;
 using UnityEngine;
 using System.Xml.Serialization;
-using AdSdk;
 
 public class PlayerData : RWData {
 

@@ -1,5 +1,4 @@
 using System;
-using Assets.Scripts.GameLibrary;
 using UnityEngine;
 
 public class PoolRule : IIRule

@@ -2,6 +2,8 @@
 // 本类用于数据读写操作  ReadAndWriteData
 // 存放到本地  PlayerPrefs
 //
+using System.Collections;
+using System.Reflection;
 using UnityEngine;
 using LitJson;
 
@@ -14,8 +16,13 @@ public class RWData
 
     public string ToJsonString()
     {
-        return LitJson.JsonMapper.ToJson(this);
-             
+        // Static fields such as prefsKey are left out: reading them back would set a readonly field.
+        JsonData json = LitJson.JsonMapper.ToObject(LitJson.JsonMapper.ToJson(this));
+        foreach (FieldInfo field in GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+        {
+            ((IDictionary)json).Remove(field.Name);
+        }
+        return json.ToJson();
     }
 
     public void Save(string prefsKey)

@@ -1,11 +1,9 @@
 using UnityEngine;
-using PeldeRia.VALVIVIO.Framework.ResourceManager;
 using SGF;
 using SGF.Pattern;
 using SGF.Pattern.Event;
 using PeldeRia.VALVIVIO.Framework;
 using DG.Tweening;
-using PeldeRia.VALVIVIO.Framework.Platfrom;
 
 /// <summary>
 /// Dialog for league overview and rank rules; ShowIn takes a LeagueRuleDlgType value that picks

@@ -1,11 +1,9 @@
 using UnityEngine;
-using PeldeRia.VALVIVIO.Framework.ResourceManager;
 using SGF;
 using SGF.Pattern;
 using SGF.Pattern.Event;
 using PeldeRia.VALVIVIO.Framework;
 using DG.Tweening;
-using PeldeRia.VALVIVIO.Framework.Platfrom;
 
 /// <summary>
 /// Store rating prompt; choosing rate opens the platform rating only after the hide animation ends.

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
-using PeldeRia.VALVIVIO.Framework.ResourceManager;
 using SGF;
 using SGF.Pattern;
 using SGF.Pattern.Event;
 using PeldeRia.VALVIVIO.Framework;
 using DG.Tweening;
-using PeldeRia.VALVIVIO.Framework.Platfrom;
 
 /// <summary>
 /// Shows queued rewards one at a time; each close hides the current one and HideOver shows the next

@@ -3,6 +3,14 @@
 /// </summary>
 public class SearchCondition
 {
+    /// <summary>
+    /// Search types of type.
+    /// </summary>
+    public class TypeSearchEnum
+    {
+        public const int NAME = 0;
+    }
+
     public int type;
     public int expressionType;
     public string value1 = "";

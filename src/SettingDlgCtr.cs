@@ -1,11 +1,9 @@
 using UnityEngine;
-using PeldeRia.VALVIVIO.Framework.ResourceManager;
 using SGF;
 using SGF.Pattern;
 using SGF.Pattern.Event;
 using PeldeRia.VALVIVIO.Framework;
 using DG.Tweening;
-using PeldeRia.VALVIVIO.Framework.Platfrom;
 
 /// <summary>
 /// Settings dialog; each toggle flips a value in settingData and refreshes the sprites.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 using DG.Tweening;
 /// <summary>
 /// 分享弹框

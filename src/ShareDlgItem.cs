@@ -1,5 +1,4 @@
 using UnityEngine;
-using Data;
 /// <summary>
 /// 分享单构件,
 /// </summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using DG.Tweening;
 
-using talvorix.common;
 using PeldeRia.TimerUtil;
 using com.zenradex.proto;
 
@@ -53,10 +52,10 @@ public abstract class Slot3dCtr : MonoBehaviour
 	protected int targetAwardItemIdx;
 
 	//spin over timer
-	protected Timer overTimer = null;
+	protected Timer overTimer = Timer.Invalid;
 	
 	//accelerate timer
-	protected Timer speedUpTimer = null;
+	protected Timer speedUpTimer = Timer.Invalid;
 	protected bool speedUpOver = false;
 	protected bool responsed = false;
 	protected CCSpinResponse responseSpin = null;

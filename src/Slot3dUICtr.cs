@@ -4,7 +4,6 @@ using System;
 using DG.Tweening;
 using SGF;
 
-using talvorix.common;
 using com.zenradex.proto;
 using PeldeRia.TimerUtil;
 

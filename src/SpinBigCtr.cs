@@ -1,8 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using GameData2;
-using Global;
-using Util3D;
 using PeldeRia.VALVIVIO.Util;
 
 /// <summary>
@@ -182,8 +179,8 @@ public class SpinBigCtr : MonoBehaviour
         {
             return;
         }
-        Util3D.Util3D.SetItemVisible(gameObject, true, true);
-        Util3D.Util3D.SetItemVisible(bg_UISprite, true, true);
+        Util3D.SetItemVisible(gameObject, true, true);
+        Util3D.SetItemVisible(bg_UISprite, true, true);
 
         MoveIn();
         if (GameData.Instance().poolData.isNetVs)
@@ -194,8 +191,8 @@ public class SpinBigCtr : MonoBehaviour
 
     public void OnNetResponseShow()
     {
-        Util3D.Util3D.SetItemVisible(gameObject, true, true);
-        Util3D.Util3D.SetItemVisible(bg_UISprite, true, true);
+        Util3D.SetItemVisible(gameObject, true, true);
+        Util3D.SetItemVisible(bg_UISprite, true, true);
 
         MoveIn();
     }
@@ -319,8 +316,8 @@ public class SpinBigCtr : MonoBehaviour
     /// </summary>
     public void Hide()
     {
-        Util3D.Util3D.SetItemVisible(gameObject, false, true);
-        Util3D.Util3D.SetItemVisible(bg_UISprite, false, true);
+        Util3D.SetItemVisible(gameObject, false, true);
+        Util3D.SetItemVisible(bg_UISprite, false, true);
         moving = false;
     }
 }

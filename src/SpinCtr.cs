@@ -1,7 +1,4 @@
 using UnityEngine;
-using GameData2;
-using Global;
-using Util3D;
 
 public class SpinCtr : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Zenvato;
 
 public class TableScrollCtr : SimpleScrollDragPanel
 {

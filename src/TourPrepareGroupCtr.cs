@@ -1,6 +1,5 @@
 using System.Security;
 using UnityEngine;
-using Http;
 using DG.Tweening;
 
 /// <summary>
@@ -65,7 +64,7 @@ public class TourPrepareGroupCtr : DoTweenAnimationPanel {
     {
         GameData.Instance().poolData.viewState = ViewState.NONE;
         GameData.Instance().netData.tourData.InitAll();
-        PData.tourState = PoolData.TourState.NONE;
+        PData.tourState = PoolData.TOURSTATE_NONE;
     }
 
     float matchTime = 0.0f;
@@ -227,7 +226,7 @@ public class TourPrepareGroupCtr : DoTweenAnimationPanel {
     public void StartTourPrepare()
     {
         PData.tourTurn = 0;
-        PData.tourState = PoolData.TourState.PREPARE;
+        PData.tourState = PoolData.TOURSTATE_PREPARE;
         PData.loseConnectInTour = false;
         
         NData.tourData.InitAll();
@@ -236,7 +235,7 @@ public class TourPrepareGroupCtr : DoTweenAnimationPanel {
     public void ExitPrepare()
     {
         PData.tourTurn = 0;
-        PData.tourState = PoolData.TourState.NONE;
+        PData.tourState = PoolData.TOURSTATE_NONE;
         NData.tourData.InitAll();
         
         NetMgr.Instance().MatchQuit();

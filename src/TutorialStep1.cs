@@ -1,6 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using Zenvato;
 
 public class TutorialStep1 : TutorialStep
 {

@@ -84,7 +84,7 @@ public class UIMsgBox : DoTweenAnimationPanel {
 			m_ShowInSequence.Restart();
 		}
 		
-		VALVIVIO.U3DExtension.Util3D.SetItemVisible(this, true);
+		Util3D.SetItemVisible(this, true);
 		m_IsVisible = true;
 	}
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System;
-using Pomelo.DotNetClient;
-using com.cytetra.dodong;
 using DG.Tweening;
 
 public class VSMatchGroupCtr : DoTweenAnimationPanel
@@ -348,7 +346,7 @@ public class VSMatchGroupCtr : DoTweenAnimationPanel
     /// </summary>
     public void ShowIn(float duration)
     {
-        GameMgr.Instance().M_MenuSceneCtr.ChangeState();
+        GameMgr.Instance().M_MenuSceneCtr.ChangeState(MenuSceneCtr.g_MatchState);
 
         if (m_ShowInSequence == null)
         {

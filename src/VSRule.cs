@@ -873,6 +873,14 @@ public class VSRule : PoolRule
 
     public const int TIP_PUSHOUT = 102;
 
+    /// <summary>
+    /// Ball ids; the cue ball is ball 0.
+    /// </summary>
+    public enum BallNum
+    {
+        CueBall = 0,
+    }
+
     protected int foulTipId = -1;
 
     /// <summary>

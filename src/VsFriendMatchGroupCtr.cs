@@ -117,10 +117,10 @@ public class VsFriendMatchGroupCtr : DoTweenAnimationPanel
         // Pending hide callback runs once, then is cleared so a later hide does not call it again.
         base.gameObject.SetActiveRecursively(false);
         
-        if (BasePanel.callBack_HideOver != null)
+        if (base.callBack_HideOver != null)
         {
-            BasePanel.callBack_HideOver();
-            BasePanel.callBack_HideOver = null;
+            base.callBack_HideOver();
+            base.callBack_HideOver = null;
         }
     }
 

@@ -226,7 +226,7 @@ public class VsResultOfEvent : MonoBehaviour
 
     private void Close()
     {
-        if (_skipTimer != null)
+        if (_skipTimer.IsActive)
         {
             _skipTimer.Stop();
         }

@@ -34,7 +34,7 @@ namespace UnityEngine
 			if (realDelta < 0f) realDelta = 0f;
 			s_FrameCount++;
 			s_Realtime += realDelta;
-			float dt = Math.Min(realDelta, maximumDeltaTime);
+			float dt = realDelta;
 			s_UnscaledDeltaTime = dt;
 			s_UnscaledTime += dt;
 			s_DeltaTime = dt * s_TimeScale;

@@ -178,6 +178,11 @@ namespace UnityEngine
 					catch (Exception e) { Debug.LogException(e); }
 				}
 				if (!s_Running) break;
+				if (dt > Time.maximumDeltaTime)
+				{
+					Time.s_Realtime += dt - Time.maximumDeltaTime;
+					dt = Time.maximumDeltaTime;
+				}
 				Step(dt);
 				int fps = Application.targetFrameRate > 0 ? Application.targetFrameRate : 60;
 				double wait = 1.0 / fps - (sw.Elapsed.TotalSeconds - now);

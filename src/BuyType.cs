@@ -1,0 +1,7 @@
+/// <summary>
+/// Purchase kind.
+/// </summary>
+public class BuyType
+{
+    public const int BUY_TYPE_BILLING = 0;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Whether a match is being played (GameState.M_PlayState); PoolCtr only runs in PLAY.
+/// </summary>
+public enum PlayState
+{
+    EMPTY,
+    PLAY,
+}

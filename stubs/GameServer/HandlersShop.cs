@@ -1,0 +1,589 @@
+// Stand-in for the game's server: purchases in coins or gems, boxes, cues, slots, rewards, rank and the player's settings.
+using System;
+using System.Collections.Generic;
+using com.zenradex.proto;
+using RenvoRa;
+
+namespace GameServer
+{
+    public static partial class Handlers
+    {
+        // the client's DailyBounsStates
+        private const int BOUNS_NOT_OPEN = 0;
+        private const int BOUNS_NOT_GET = 1;
+        private const int BOUNS_GETTED = 2;
+
+        private static bool HandleShop(Session s, int api, byte[] body)
+        {
+            Player p = s.m_Player;
+            Fields f;
+            switch (api)
+            {
+                case ApiCode.API_BUY_ITEM_REQUEST: BuyItem(s, CCBuyItemRequest.ParseFrom(body)); return true;
+                case ApiCode.API_CHANGE_ICON_REQUEST:
+                    f = new Fields(body);
+                    if (p.m_IconIds.Contains(f.Int(1))) p.m_IconId = f.Int(1);
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_ICON_RESPONSE, p.m_IconId == f.Int(1));
+                    return true;
+                case ApiCode.API_CHANGE_CUE_REQUEST:
+                    f = new Fields(body);
+                    if (p.m_Cues.ContainsKey(f.Int(1))) p.m_CueId = f.Int(1);
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_CUE_RESPONSE, p.m_CueId == f.Int(1));
+                    return true;
+                case ApiCode.API_CHANGE_USER_NAME_REQUEST:
+                    f = new Fields(body);
+                    if (f.String(1).Trim().Length > 0) p.m_Name = f.String(1).Trim();
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_USER_NAME_RESPONSE, p.m_Name == f.String(1).Trim());
+                    return true;
+                case ApiCode.API_CHANGE_TABLE_REQUEST:
+                    f = new Fields(body);
+                    if (p.m_Tables.Contains(f.Int(1))) p.m_TableId = f.Int(1);
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_TABLE_RESPONSE, p.m_TableId == f.Int(1));
+                    return true;
+                case ApiCode.API_COM_UPDATE_REQUEST:
+                    {
+                        // type 0 country (region), 1 avatar frame
+                        f = new Fields(body);
+                        int result = Result.OPERATION_OK;
+                        if (f.Int(1) == 0) p.m_Region = f.Int(2);
+                        else if (f.Int(1) == 1 && p.m_IconFrameIds.Contains(f.Int(2))) p.m_IconFrameId = f.Int(2);
+                        else result = Result.OPERATION_REQUEST_INVALID;
+                        s.Send(ApiCode.API_COM_UPDATE_RESPONSE, CCComUpdateResponse.CreateBuilder().SetResult(result).Build());
+                        return true;
+                    }
+                case ApiCode.API_UPDATE_IP_REQUEST:
+                    return true;
+                case ApiCode.API_SUPPORT_REQUEST:
+                    f = new Fields(body);
+                    Console.WriteLine("   support message from " + p.m_Id + ": " + f.String(2) + " / " + f.String(3));
+                    s.Send(ApiCode.API_SUPPORT_RESPONSE, CCSupportResponse.CreateBuilder().SetResult(f.String(3).Length > 0 ? 0 : Result.OPERATION_REQUEST_INVALID).Build());
+                    return true;
+                case ApiCode.API_OPEN_BOX_REQUEST: OpenBox(s, new Fields(body).Int(1)); return true;
+                case ApiCode.API_COMPOSE_CUE_REQUEST: ComposeCue(s, new Fields(body).Int(1)); return true;
+                case ApiCode.API_UPGRADE_CUE_REQUEST: UpgradeCue(s, new Fields(body).Int(1)); return true;
+                case ApiCode.API_CUE_CHARGE_REQUEST: f = new Fields(body); CueCharge(s, f.Int(1), f.Int(2)); return true;
+                case ApiCode.API_SPIN_REQUEST: Spin(s, CCSpinRequest.ParseFrom(body)); return true;
+                case ApiCode.API_SPIN_CHANGE_BET_REQUEST: f = new Fields(body); ChangeBet(s, f.Int(1), f.Int(2)); return true;
+                case ApiCode.API_SPIN_GET_BONUS_REQUEST: SpinBonus(s, new Fields(body).Int(1)); return true;
+                case ApiCode.API_GET_REWARD_REQUEST: f = new Fields(body); GetReward(s, f.Int(1), f.Int(2)); return true;
+                case ApiCode.API_RANK_REQUEST: SendRank(s); return true;
+                case ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST: WeekRankReward(s); return true;
+                case ApiCode.API_GET_ROOM_MGR_STATE_REQUEST: SendRoomStates(s); return true;
+                case ApiCode.API_PROMOTION_REQUEST:
+                    // Offers are sold through the store only, which is never confirmed here: no offer is listed.
+                    s.Send(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.CreateBuilder().SetResult(Result.OPERATION_NOT_OPEN).Build());
+                    return true;
+                case ApiCode.API_LIMITED_TIME_RESTART_REQUEST:
+                    // the limited-time offer can be restarted once a day
+                    if (p.m_LimitedTimeRestartTime <= Server.Now()) p.m_LimitedTimeRestartTime = Server.Now() + 86400000L;
+                    return true;
+                case ApiCode.API_FACEBOOK_LINK_REQUEST:
+                    {
+                        CCFacebookLinkRequest request = CCFacebookLinkRequest.ParseFrom(body);
+                        int result = p.m_FacebookId.Length > 0 ? 1 : 0;
+                        bool reward = false;
+                        if (result == 0)
+                        {
+                            p.m_FacebookId = request.FacebookId;
+                            if (!p.m_FacebookRewarded)
+                            {
+                                // linking the first time brings coins
+                                p.m_FacebookRewarded = true;
+                                p.m_Coin += 2000;
+                                reward = true;
+                            }
+                        }
+                        s.Send(ApiCode.API_FACEBOOK_LINK_RESPONSE, CCFacebookLinkResponse.CreateBuilder().SetResult(result).SetPlayer(p.Build()).SetIsReward(reward).Build());
+                        return true;
+                    }
+                case ApiCode.API_FACEBOOK_UNLINK_REQUEST:
+                    {
+                        CCFacebookUnlinkRequest request = CCFacebookUnlinkRequest.ParseFrom(body);
+                        int result = p.m_FacebookId.Length == 0 ? 2 : p.m_FacebookId != request.FacebookId ? 3 : 0;
+                        if (result == 0) p.m_FacebookId = "";
+                        s.Send(ApiCode.API_FACEBOOK_UNLINK_RESPONSE, CCFacebookUnlinkResponse.CreateBuilder().SetResult(result).Build());
+                        return true;
+                    }
+                case ApiCode.API_GET_PLAYER_DATA_REQUEST:
+                    {
+                        f = new Fields(body);
+                        Player other = Server.Find(f.String(1));
+                        CCGetPlayerDataResponse.Builder b = CCGetPlayerDataResponse.CreateBuilder().SetTransactionId(s.m_TransactionId).SetType(f.Int(2));
+                        if (other == null) b.SetStatus(Error("no such player")).SetName(f.String(3));
+                        else b.SetStatus(Ok()).SetPlayer(other.Build()).SetName(other.m_Name);
+                        s.Send(ApiCode.API_GET_PLAYER_DATA_RESPONSE, b.Build());
+                        return true;
+                    }
+                case ApiCode.API_CHECK_ACCOUNT_FREEZE_REQUEST:
+                    s.Send(ApiCode.API_CHECK_ACCOUNT_FREEZE_RESPONSE, CCContestRecords.CreateBuilder()
+                        .SetContestTimes(p.m_Win[0] + p.m_Win[1] + p.m_Lose[0] + p.m_Lose[1]).SetFreezeTimes(0).SetWarningTimes(0).Build());
+                    return true;
+            }
+            return false;
+        }
+
+        private static void SendUpdatePlayer(Session s, int code, bool ok)
+        {
+            s.Send(code, CCUpdatePlayerResponse.CreateBuilder().SetStatus(ok ? Ok() : Error("not owned")).SetType(code - 100).SetPlayer(s.m_Player.Build()).Build());
+        }
+
+        /// <summary>
+        /// The price of an item sold for coins or gems, from the client's data tables (price type 0 coins,
+        /// 1 gems); without a table row the item is not sold.
+        /// </summary>
+        private static bool Price(int type, int id, out int priceType, out int price)
+        {
+            string table = type == 10 ? "Cue" : type == 11 ? "Table" : type == 12 ? "Box" : type == 14 ? "AvatarIcon" : null;
+            priceType = 0;
+            price = 0;
+            if (table == null)
+            {
+                return false;
+            }
+            Dictionary<string, string> row = Table.Get(table).Find(id);
+            if (row == null)
+            {
+                if (Table.Get(table).m_Rows.Count > 0 || id < 0)
+                {
+                    return false;
+                }
+                // No table shipped: a price that grows with the id, in coins.
+                price = 500 * (1 + id % 20);
+                return true;
+            }
+            priceType = Table.Int(row, "m_PriceType");
+            price = Table.Int(row, "m_Price");
+            return price > 0;
+        }
+
+        private static void BuyItem(Session s, CCBuyItemRequest request)
+        {
+            Player p = s.m_Player;
+            CCBuyItemResponse.Builder b = CCBuyItemResponse.CreateBuilder().SetType(request.Type).SetId(request.Id)
+                .SetNum(request.Num).SetProductId(request.ProductId);
+            int result;
+            int priceType, price;
+            int num = Math.Max(1, request.Num);
+            if (request.Type == 0 || request.Type == 1 || request.Type == 16 || request.Type == 100 || request.Type == 200)
+            {
+                // Coins, gems, packs and offers are store (real-money) products: the store purchase is
+                // never confirmed here, so nothing is granted.
+                result = Result.OPERATION_NOT_SELL;
+            }
+            else if (p.Owns(request.Type, request.Id))
+            {
+                result = Result.OPERATION_HAS_EXIST;
+            }
+            else if (!Price(request.Type, request.Id, out priceType, out price))
+            {
+                result = Result.OPERATION_REQUEST_INVALID;
+            }
+            else
+            {
+                result = p.Pay(priceType, (long)price * num);
+                if (result == Result.OPERATION_OK)
+                {
+                    p.AddItem(request.Type, request.Id, num);
+                    b.AddItems(CCItem.CreateBuilder().SetType(request.Type).SetId(request.Id).SetNum(num));
+                    b.AddItems(CCItem.CreateBuilder().SetType(priceType).SetId(0).SetNum(-price * num));
+                }
+            }
+            s.Send(ApiCode.API_BUY_ITEM_RESPONSE, b.SetResult(result).Build());
+        }
+
+        /// <summary>
+        /// Opening a box spends one and gives coins between its m_MinChips and m_MaxChips, plus sometimes a cue
+        /// piece (or a cue).
+        /// </summary>
+        private static void OpenBox(Session s, int boxId)
+        {
+            Player p = s.m_Player;
+            CCOpenBoxResponse.Builder b = CCOpenBoxResponse.CreateBuilder().SetBoxId(boxId);
+            int have;
+            p.m_Boxes.TryGetValue(boxId, out have);
+            if (have <= 0)
+            {
+                s.Send(ApiCode.API_OPEN_BOX_RESPONSE, b.SetResult(Result.OPERATION_REQUEST_INVALID)
+                    .SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(0)).SetPlayer(p.Build()).Build());
+                return;
+            }
+            if (have == 1) p.m_Boxes.Remove(boxId);
+            else p.m_Boxes[boxId] = have - 1;
+            Dictionary<string, string> row = Table.Get("Box").Find(boxId);
+            int min = Table.Int(row, "m_MinChips", 200 * (1 + boxId % 10));
+            int max = Math.Max(min, Table.Int(row, "m_MaxChips", min * 3));
+            int coins = Server.g_Random.Next(min, max + 1);
+            p.m_Coin += coins;
+            CCItem coinItem = CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins).Build();
+            b.AddItems(coinItem);
+            // a piece of a cue the player does not have yet
+            List<int> cues = CueIds();
+            cues.RemoveAll(id => p.m_Cues.ContainsKey(id));
+            CCItem main = coinItem;
+            if (cues.Count > 0)
+            {
+                int cueId = cues[Server.g_Random.Next(cues.Count)];
+                int pieces = 1 + Server.g_Random.Next(3);
+                p.AddItem(13, cueId, pieces);
+                main = CCItem.CreateBuilder().SetType(13).SetId(cueId).SetNum(pieces).Build();
+                b.AddItems(main);
+            }
+            s.Send(ApiCode.API_OPEN_BOX_RESPONSE, b.SetResult(Result.OPERATION_OK).SetItem(main).SetPlayer(p.Build()).Build());
+        }
+
+        private static List<int> CueIds()
+        {
+            List<int> ids = new List<int>();
+            foreach (Dictionary<string, string> row in Table.Get("Cue").m_Rows)
+            {
+                ids.Add(Table.Int(row, "m_Id"));
+            }
+            if (ids.Count == 0)
+            {
+                for (int i = 1; i <= 20; i++) ids.Add(i);
+            }
+            return ids;
+        }
+
+        /// <summary>
+        /// Pieces needed to compose a cue: its m_Price when priced in pieces (type 4), else 10.
+        /// </summary>
+        private static void ComposeCue(Session s, int cueId)
+        {
+            Player p = s.m_Player;
+            Dictionary<string, string> row = Table.Get("Cue").Find(cueId);
+            int need = Table.Int(row, "m_PriceType") == 4 ? Table.Int(row, "m_Price") : 10;
+            int result;
+            if (p.m_Cues.ContainsKey(cueId)) result = Result.OPERATION_REQUEST_INVALID;
+            else
+            {
+                result = p.Pay(4, need, cueId) == 0 ? Result.OPERATION_OK : Result.OPERATION_FAILD;
+                if (result == Result.OPERATION_OK) p.AddItem(10, cueId, 1);
+            }
+            s.Send(ApiCode.API_COMPOSE_CUE_RESPONSE, CCComposeCueResponse.CreateBuilder().SetResult(result).SetCueId(cueId).Build());
+        }
+
+        /// <summary>
+        /// One cue level costs 1000 coins a level, or the row's upgrade cost when the table gives one.
+        /// </summary>
+        private static void UpgradeCue(Session s, int cueId)
+        {
+            Player p = s.m_Player;
+            Cue cue;
+            int result = Result.OPERATION_REQUEST_INVALID;
+            if (p.m_Cues.TryGetValue(cueId, out cue))
+            {
+                Dictionary<string, string> row = Table.Get("Cue").Find(cueId);
+                int maxLv = Table.Int(row, "m_MaxLv", 5);
+                if (cue.m_Lv < maxLv)
+                {
+                    result = p.Pay(0, 1000L * cue.m_Lv);
+                    if (result == Result.OPERATION_OK) cue.m_Lv++;
+                }
+            }
+            s.Send(ApiCode.API_UPGRADE_CUE_RESPONSE, CCUpgradeCueResponse.CreateBuilder().SetResult(result).SetPlayer(p.Build()).Build());
+        }
+
+        /// <summary>
+        /// Operate type 0 charges a worn cue (full uses again, for coins: its m_Charge), 1 and 2 turn automatic
+        /// charging on and off.
+        /// </summary>
+        private static void CueCharge(Session s, int cueId, int operateType)
+        {
+            Player p = s.m_Player;
+            Cue cue;
+            int result = Result.OPERATION_REQUEST_INVALID;
+            if (p.m_Cues.TryGetValue(cueId, out cue))
+            {
+                if (operateType == 0)
+                {
+                    Dictionary<string, string> row = Table.Get("Cue").Find(cueId);
+                    int durability = Table.Int(row, "m_Durability", 50);
+                    int cost = Table.Int(row, "m_Charge", 100);
+                    result = cue.m_LeftUseTimes >= durability ? Result.OPERATION_FAILD : p.Pay(0, cost) == 0 ? Result.OPERATION_OK : Result.OPERATION_FAILD;
+                    if (result == Result.OPERATION_OK) cue.m_LeftUseTimes = durability;
+                }
+                else
+                {
+                    cue.m_AutoCharge = operateType == 1;
+                    result = Result.OPERATION_OK;
+                }
+            }
+            s.Send(ApiCode.API_CUE_CHARGE_RESPONSE, CCCueChargeResponse.CreateBuilder().SetOperateType(operateType).SetResult(result).Build());
+        }
+
+        /// <summary>
+        /// The wheel of a slot type (1 free, 2 paid, 3 festival): the rows of its table, or 20 cells of coins
+        /// and gems without one. Each cell is (item type, id, num, weight).
+        /// </summary>
+        private static List<int[]> Wheel(int type)
+        {
+            Table table = Table.Get(type == 2 ? "SlotPay" : type == 3 ? "SlotFestival" : "Slot");
+            List<int[]> cells = new List<int[]>();
+            foreach (Dictionary<string, string> row in table.m_Rows)
+            {
+                double weight;
+                double.TryParse(row.ContainsKey("m_Probability") ? row["m_Probability"] : "1", System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out weight);
+                cells.Add(new int[] { Table.Int(row, "m_Type"), Table.Int(row, "m_SubId"), Table.Int(row, "m_Num"), Math.Max(1, (int)(weight * 100)) });
+            }
+            if (cells.Count == 0)
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    bool gem = i % 5 == 4;
+                    cells.Add(new int[] { gem ? 1 : 0, 0, gem ? (type == 2 ? 10 : 2) * (1 + i / 5) : (type == 2 ? 500 : 100) * (1 + i % 5), gem ? 2 : 10 - i % 5 });
+                }
+            }
+            return cells;
+        }
+
+        private static int Draw(List<int[]> cells)
+        {
+            int total = 0;
+            foreach (int[] c in cells) total += c[3];
+            int pick = Server.g_Random.Next(total);
+            for (int i = 0; i < cells.Count; i++)
+            {
+                pick -= cells[i][3];
+                if (pick < 0) return i;
+            }
+            return cells.Count - 1;
+        }
+
+        private static void Spin(Session s, CCSpinRequest request)
+        {
+            Player p = s.m_Player;
+            int type = request.Type == 0 ? 1 : request.Type;
+            CCSpinResponse.Builder b = CCSpinResponse.CreateBuilder().SetType(type);
+            int result = Result.OPERATION_OK;
+            // a free spin uses a free turn, a paid one 20 gems times the bet, a festival one a festival turn
+            if (type == 1)
+            {
+                if (p.m_FreeSpinTimes > 0) { p.m_FreeSpinTimes--; p.m_PlayFreeSpinTimes++; }
+                else result = Result.OPERATION_FAILD;
+            }
+            else if (type == 2)
+            {
+                if (p.m_Gem >= 20) { p.m_Gem -= 20; p.m_PlayPaySpinTimes++; }
+                else result = Result.OPERATION_FAILD;
+            }
+            else if (type == 3)
+            {
+                if (p.m_FestivalSpinTimes > 0) { p.m_FestivalSpinTimes--; p.m_PlayFestivalSpinTimes++; }
+                else result = Result.OPERATION_FAILD;
+            }
+            else
+            {
+                result = Result.OPERATION_REQUEST_INVALID;
+            }
+            if (result != Result.OPERATION_OK)
+            {
+                s.Send(ApiCode.API_SPIN_RESPONSE, b.SetResult(result).SetId(-1).Build());
+                return;
+            }
+            List<int[]> cells = Wheel(type);
+            int id = Draw(cells);
+            int[] cell = cells[id];
+            int num = cell[2] * (type == 2 ? Math.Max(1, p.m_SpinBet) : 1);
+            p.AddItem(cell[0], cell[1], num);
+            if (type == 2) p.m_SpinBet = 1;
+            s.Send(ApiCode.API_SPIN_RESPONSE, b.SetResult(Result.OPERATION_OK).SetId(id)
+                .SetItem(CCItem.CreateBuilder().SetType(cell[0]).SetId(cell[1]).SetNum(num)).Build());
+        }
+
+        /// <summary>
+        /// The bet multiplies the next paid spin; it costs the ChangeBet row's price (gems by default).
+        /// </summary>
+        private static void ChangeBet(Session s, int type, int bet)
+        {
+            Player p = s.m_Player;
+            Dictionary<string, string> row = Table.Get("ChangeBet").Find(bet);
+            int priceType = Table.Int(row, "m_PriceType", 1);
+            int price = Table.Int(row, "m_PriceNum", 10 * bet);
+            int result = bet <= 1 || bet > 5 ? Result.OPERATION_REQUEST_INVALID : p.Pay(priceType, price);
+            if (result == Result.OPERATION_OK) p.m_SpinBet = bet;
+            else if (result != Result.OPERATION_REQUEST_INVALID) result = Result.OPERATION_FAILD;
+            s.Send(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.CreateBuilder().SetResult(result).SetType(type).SetBet(p.m_SpinBet).Build());
+        }
+
+        /// <summary>
+        /// The bonus of the 2-D slot: a free-spin turn's worth of coins once all turns of the day are played.
+        /// </summary>
+        private static void SpinBonus(Session s, int type)
+        {
+            Player p = s.m_Player;
+            int spins = type == 2 ? p.m_PlayPaySpinTimes : p.m_PlayFreeSpinTimes;
+            CCSpinGetBonusResponse.Builder b = CCSpinGetBonusResponse.CreateBuilder();
+            if (spins > 0 && spins % 5 == 0 && p.m_SpinBonusType != spins)
+            {
+                p.m_SpinBonusType = spins;
+                int coins = 100 * spins;
+                p.m_Coin += coins;
+                b.SetResult(0).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins));
+            }
+            else
+            {
+                b.SetResult(Result.OPERATION_FAILD).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(0));
+            }
+            s.Send(ApiCode.API_SPIN_GET_BONUS_RESPONSE, b.SetPlayer(p.Build()).Build());
+        }
+
+        /// <summary>
+        /// Type 3 free coins (every 4 hours), 2 the ad bonus (never: ads do not play here), 0 the daily bonus
+        /// of day id (once a day, days in a row), others (festival spin energy) one festival spin a day.
+        /// </summary>
+        private static void GetReward(Session s, int type, int id)
+        {
+            Player p = s.m_Player;
+            long now = Server.Now();
+            int result = Result.OPERATION_OK;
+            CCItem item = null;
+            switch (type)
+            {
+                case 3:
+                    if (p.m_FreeCoinsEndTime > now) result = Result.OPERATION_NOT_OPEN;
+                    else
+                    {
+                        int coins = 200 + 50 * Math.Min(p.Lv, 20);
+                        p.m_Coin += coins;
+                        p.m_FreeCoinsEndTime = now + 4 * 3600 * 1000L;
+                        item = CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins).Build();
+                    }
+                    break;
+                case 2:
+                    result = Result.OPERATION_NOT_OPEN;
+                    break;
+                case 0:
+                    {
+                        long today = now / 86400000L;
+                        while (p.m_DailyBonusStates.Count < 7) p.m_DailyBonusStates.Add(BOUNS_NOT_OPEN);
+                        if (p.m_DailyBonusDay == 0 || today > p.m_LastDailyBonusDay)
+                        {
+                            // a new day opens the next day's bonus (after 7 days, or a missed day, from the start)
+                            int next = today == p.m_LastDailyBonusDay + 1 && p.m_DailyBonusDay < 7 ? p.m_DailyBonusDay + 1 : 1;
+                            if (next == 1) for (int i = 0; i < 7; i++) p.m_DailyBonusStates[i] = BOUNS_NOT_OPEN;
+                            p.m_DailyBonusDay = next;
+                            p.m_DailyBonusStates[next - 1] = BOUNS_NOT_GET;
+                        }
+                        int day = id <= 0 ? p.m_DailyBonusDay : id;
+                        if (day < 1 || day > 7 || p.m_DailyBonusStates[day - 1] != BOUNS_NOT_GET)
+                        {
+                            result = p.m_DailyBonusStates[Math.Max(0, Math.Min(6, day - 1))] == BOUNS_GETTED ? Result.OPERATION_HAS_EXIST : Result.OPERATION_NOT_OPEN;
+                            break;
+                        }
+                        Dictionary<string, string> row = Table.Get("DailyBouns").Find(day);
+                        int itemType = Table.Int(row, "m_Type", 0);
+                        int num = Table.Int(row, "m_Num", 200 * day);
+                        p.AddItem(itemType, Table.Int(row, "m_ItemId", 0), num);
+                        p.m_DailyBonusStates[day - 1] = BOUNS_GETTED;
+                        p.m_LastDailyBonusDay = today;
+                        item = CCItem.CreateBuilder().SetType(itemType).SetId(Table.Int(row, "m_ItemId", 0)).SetNum(num).Build();
+                        break;
+                    }
+                default:
+                    {
+                        long today = now / 86400000L;
+                        if (p.m_LastEnergyDay == today) result = Result.OPERATION_HAS_EXIST;
+                        else
+                        {
+                            p.m_LastEnergyDay = today;
+                            p.m_FestivalSpinTimes++;
+                            item = CCItem.CreateBuilder().SetType(3).SetId(id).SetNum(1).Build();
+                        }
+                        break;
+                    }
+            }
+            if (item == null) item = CCItem.CreateBuilder().SetType(type == 0 ? 0 : 0).SetId(id).SetNum(0).Build();
+            s.Send(ApiCode.API_GET_REWARD_RESPONSE, CCGetRewardResponse.CreateBuilder().SetResult(result).SetType(type).SetId(id)
+                .SetItem(item).SetPlayer(p.Build()).Build());
+        }
+
+        /// <summary>
+        /// The week's rank lists, from every player's weekly winnings (world, the player's region, its league).
+        /// </summary>
+        public static void SendRank(Session s)
+        {
+            Player p = s.m_Player;
+            Server.EnsureAis();
+            List<Player> all = new List<Player>(Server.g_Players.Values);
+            CCWeekScoreRank cur = BuildRank(p, all, false);
+            CCWeekScoreRank last = BuildRank(p, all, true);
+            CCRankResponse response = CCRankResponse.CreateBuilder().SetLeftTime(Server.WeekLeftTime())
+                .SetCurWeekRank(cur).SetLastWeekRank(last)
+                .SetCurWeekResult(BuildResult(p, all, false)).SetLastWeekResult(BuildResult(p, all, true))
+                .SetPrizedState(p.m_PrizedState).SetLeagueLvChange(false).Build();
+            s.Send(ApiCode.API_RANK_RESPONSE, response);
+        }
+
+        private static List<Player> Ranked(Player p, List<Player> all, bool lastWeek, int scope)
+        {
+            List<Player> list = all.FindAll(x => scope == 0 || (scope == 1 ? x.m_Region == p.m_Region : x.m_LeagueLv == p.m_LeagueLv));
+            list.Sort((a, b) => (lastWeek ? b.m_LastWeeklyWinnings : b.m_WeeklyWinnings).CompareTo(lastWeek ? a.m_LastWeeklyWinnings : a.m_WeeklyWinnings));
+            return list;
+        }
+
+        private static CCWeekScoreRank BuildRank(Player p, List<Player> all, bool lastWeek)
+        {
+            CCWeekScoreRank.Builder b = CCWeekScoreRank.CreateBuilder();
+            foreach (Player x in Ranked(p, all, lastWeek, 0).GetRange(0, Math.Min(50, all.Count))) b.AddWorldItems(x.BuildScore(lastWeek));
+            foreach (Player x in Ranked(p, all, lastWeek, 1)) b.AddRegionItems(x.BuildScore(lastWeek));
+            foreach (Player x in Ranked(p, all, lastWeek, 2)) b.AddLeaguelvItems(x.BuildScore(lastWeek));
+            return b.Build();
+        }
+
+        private static CCWeekResult BuildResult(Player p, List<Player> all, bool lastWeek)
+        {
+            CCWeekResult.Builder b = CCWeekResult.CreateBuilder();
+            b.SetWorldItem(ResultItem());
+            b.SetRegionItem(ResultItem());
+            b.SetLeaguelvItem(ResultItem());
+            return b.Build();
+        }
+
+        private static CCWeekResultItem ResultItem()
+        {
+            // the message carries no fields the client reads
+            return CCWeekResultItem.CreateBuilder().Build();
+        }
+
+        /// <summary>
+        /// Last week's prize, once: coins by the world rank of last week's winnings.
+        /// </summary>
+        private static void WeekRankReward(Session s)
+        {
+            Player p = s.m_Player;
+            CCGetWeekRankRewardResponse.Builder b = CCGetWeekRankRewardResponse.CreateBuilder();
+            int rank = Ranked(p, new List<Player>(Server.g_Players.Values), true, 0).IndexOf(p) + 1;
+            if (p.m_PrizedState != 0 || p.m_LastWeeklyWinnings <= 0)
+            {
+                b.SetResult(p.m_PrizedState != 0 ? Result.OPERATION_HAS_EXIST : Result.OPERATION_NOT_OPEN)
+                    .SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(0));
+            }
+            else
+            {
+                int coins = rank <= 3 ? 20000 / rank : rank <= 50 ? 2000 : 500;
+                p.m_Coin += coins;
+                p.m_PrizedState = 1;
+                b.SetResult(Result.OPERATION_OK).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins));
+            }
+            s.Send(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, b.SetPlayer(p.Build()).Build());
+        }
+
+        /// <summary>
+        /// How many players are in each game mode now.
+        /// </summary>
+        public static void SendRoomStates(Session s)
+        {
+            Dictionary<int, long> counts = new Dictionary<int, long>();
+            foreach (Dictionary<string, string> row in Table.Get("VsMode").m_Rows) counts[Table.Int(row, "m_Id")] = 0;
+            if (counts.Count == 0) foreach (int id in new int[] { 1, 2, 3, 101, 102, 201 }) counts[id] = 0;
+            foreach (Player x in Server.g_Players.Values)
+            {
+                if (x.m_Match != null && counts.ContainsKey(x.m_Match.m_ContestType)) counts[x.m_Match.m_ContestType] += 2;
+            }
+            CCRoomMgrStateResponse.Builder b = CCRoomMgrStateResponse.CreateBuilder();
+            foreach (KeyValuePair<int, long> c in counts) b.AddRoomMgrStates(CCRoomMgrState.CreateBuilder().SetId(c.Key).SetPlayerNum(c.Value));
+            s.Send(ApiCode.API_GET_ROOM_MGR_STATE_RESPONSE, b.Build());
+        }
+    }
+}
