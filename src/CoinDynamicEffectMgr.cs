@@ -81,7 +81,7 @@ public class CoinDynamicEffectMgr : DynamicEffect
 	/// <summary>
 	/// Same as the default overload but with caller-chosen burst speeds and fall threshold.
 	/// </summary>
-	public CoinDynamicEffectMgr Start1v1WinEffect (int num, Vector3 minVelocity, Vector3 maxVelocity, float spawnOverVy, Vector3 startPot, Vector3 endPot, float delay)
+	public CoinDynamicEffectMgr Start1v1WinEffect (int num, Vector3 minVelocity, Vector3 maxVelocity, float spawnOverVy, Vector3 startPot, Vector3 endPot, float delay = 0)
 	{
 		if (dbData == null)
 			dbData = new DBData ();

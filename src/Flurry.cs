@@ -247,7 +247,7 @@ public class Flurry
 		FlurryLogEvent(type, typeId);
 	}
 
-	public static void FlurryLogEvent(int type, int value)
+	public static void FlurryLogEvent(int type, int value = 1)
 	{
 		Platform.FlurryLogEvent(type, value);
 	}

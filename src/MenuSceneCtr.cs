@@ -155,7 +155,7 @@ public class MenuSceneCtr : SceneCtr
             var isShowNativeAd =
                 Platform.IsFullScreenSmallReady() &&
                 !GameData.Instance().IsAdFree();
-            UIMgr2D.Instance().dlgPanelCtr.exitDlgCtr.ShowIn(isNativeAdShow: isShowNativeAd);
+            UIMgr2D.Instance().dlgPanelCtr.exitDlgCtr.ShowIn(0.5f, isShowNativeAd);
         }
         else
         {

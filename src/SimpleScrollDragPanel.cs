@@ -278,7 +278,7 @@ public class SimpleScrollDragPanel : DragPanel
         containerTf.localPosition = cPot;
     }
 
-    public void Loc(int id, bool isAnimation, float strength)
+    public void Loc(int id, bool isAnimation, float strength = 13f)
     {
         Vector3 pot = containerTf.localPosition;
 

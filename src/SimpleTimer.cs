@@ -86,7 +86,7 @@ public class SimpleTimer
     /// <summary>
     /// With isImmediately the first tick comes on the next Update rather than after one interval.
     /// </summary>
-    public void Restart(bool isImmediately)
+    public void Restart(bool isImmediately = false)
     {
         m_Active = true;
         m_IsImmediately = isImmediately;

@@ -1,6 +1,7 @@
 // Stand-in for the game's server: login, heartbeat, matches against AI opponents, the tournament and its room pushes.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using com.zenradex.proto;
 using RenvoRa;
 
@@ -19,6 +20,7 @@ namespace GameServer
         public int m_RewardExp;
         public bool m_IsFirst;
         public bool m_Played;
+        public long m_LastActive = Server.Now();
         public int m_Camp;
         public int m_SelfShootId;
         public int m_OppoShootId;
@@ -40,6 +42,7 @@ namespace GameServer
     {
         public List<Player> m_Seats = new List<Player>();
         public int m_Turn;
+        public int m_ContestType;
         public long m_EntryFee;
         public int m_Reward;
         // room -> the two seats in it, and the seat that won it (-1 while playing)
@@ -57,6 +60,10 @@ namespace GameServer
                 // Requests queued by the client before it logged in are answered after the login.
                 s.m_Pending.Add(new KeyValuePair<int, byte[]>(api, body));
                 return;
+            }
+            if (s.m_Player != null && s.m_Player.m_Match != null)
+            {
+                s.m_Player.m_Match.m_LastActive = Server.Now();
             }
             try
             {
@@ -89,9 +96,9 @@ namespace GameServer
                 case ApiCode.API_LOGIN_REQUEST: Login(s, CCLoginRequest.ParseFrom(body)); return true;
                 case ApiCode.API_HEART_BEAT_REQUEST:
                     // The client's send time comes back so that it can measure the delay.
-                    s.Send(ApiCode.API_HEART_BEAT_RESPONSE, CCHeartbeatResponse.CreateBuilder().SetRequestTime(new Fields(body).Long(1, Server.Now())).Build());
+                    s.Send(ApiCode.API_HEART_BEAT_RESPONSE, CCHeartbeatResponse.CreateBuilder().SetRequestTime(CCHeartbeatResponse.ParseFrom(body).RequestTime).Build());
                     return true;
-                case ApiCode.API_MATCH_REQUEST: StartMatch(s, CCMatchRequest.ParseFrom(body).ContestType); return true;
+                case ApiCode.API_MATCH_REQUEST: StartMatch(s, CCMatchRequest.ParseFrom(body).ContestType, null); return true;
                 case ApiCode.API_MATCH_QUIT_REQUEST: QuitMatch(p); return true;
                 case ApiCode.API_PVP_REQUEST:
                 case ApiCode.API_CHAT_REQUEST:
@@ -123,17 +130,24 @@ namespace GameServer
                         return true;
                     }
                 case ApiCode.API_REMATCH_REQUEST:
-                    // The computer opponent takes the rematch: a new game with the same mode starts.
-                    if (p.m_LastContestType >= 0 && p.m_LastContestType < 200)
                     {
-                        StartMatch(s, p.m_LastContestType);
+                        // The computer opponent takes the rematch: a new game of the same mode against it starts.
+                        CCMatchRequest request = CCMatchRequest.ParseFrom(body);
+                        Player oppo = Server.Find(request.FriendId);
+                        if (p.m_LastContestType >= 0 && p.m_LastContestType < 200 && oppo != null && oppo.m_IsAi)
+                        {
+                            StartMatch(s, request.ContestType, oppo);
+                        }
+                        else
+                        {
+                            s.Send(ApiCode.API_REMATCH_RESPONSE, CCReMatchResponse.CreateBuilder().SetStatus(Error("no opponent")).SetOppoId(request.FriendId).Build());
+                        }
+                        return true;
                     }
-                    else
-                    {
-                        s.Send(ApiCode.API_REMATCH_RESPONSE, CCReMatchResponse.CreateBuilder().SetStatus(Error("no opponent")).Build());
-                    }
-                    return true;
                 case ApiCode.API_ACCEPT_REQUEST:
+                    // the answer to an opponent's rematch request; computer opponents never ask
+                    if (CCFriendMatchResponse.ParseFrom(body).Result != 0) p.m_LastContestType = -1;
+                    return true;
                 case ApiCode.API_QUIT_ROOM_REQUEST:
                     p.m_LastContestType = -1;
                     return true;
@@ -151,8 +165,14 @@ namespace GameServer
                 p = Server.NewPlayer(false);
                 Server.EnsureAis();
                 Mail welcome = new Mail() { m_Time = Server.Now(), m_SenderId = "0", m_SenderName = "Pool", m_Subject = "Welcome",
-                    m_Content = "Welcome to the table! Here is a gift to start with.", m_Type = 1, m_Attachment = "0,0,1000" };
+                    m_Content = "Welcome to the table! Here is a gift to start with.", m_Type = 0, m_Attachment = "0%0%1000" };
                 p.m_Mails.Add(welcome);
+            }
+            if (p.m_Match != null && Server.Now() - p.m_Match.m_LastActive > 120000)
+            {
+                // a game left alone for two minutes is lost
+                Settle(p, p.m_Match, false);
+                p.m_Match = null;
             }
             if (p.m_Session != null && p.m_Session != s)
             {
@@ -161,12 +181,14 @@ namespace GameServer
             p.m_Session = s;
             s.m_Player = p;
             p.m_LoginTime = Server.Now();
+            OpenDailyBonus(p);
             if (request.HasFacebookId && request.FacebookId.Length > 0) p.m_FacebookId = request.FacebookId;
 
             // State 1 is "no game to resume"; a game still held here is offered for resuming (state 0).
             CCCurPlayGameState.Builder playState = CCCurPlayGameState.CreateBuilder().SetState(1);
             if (p.m_Match != null && p.m_Match.m_Tour == null)
             {
+                // (a tournament round is not resumed: its bracket has moved on)
                 Match m = p.m_Match;
                 playState.SetState(0).SetRoomType(m.m_ContestType).SetIsTour(false)
                     .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, 0, false)));
@@ -183,13 +205,9 @@ namespace GameServer
                 .SetType(request.Type).Build();
             s.Send(ApiCode.API_LOGIN_RESPONSE, response);
 
-            // What the client gets after a login without asking: its mails, pending friend requests,
-            // activities, the week's rank and the room counts.
-            SendMails(s, ApiCode.API_GET_MAILS_RESPONSE);
+            // What the client gets after a login without asking (mails, rank, activities and room counts it
+            // asks for itself): the pending friend requests, and its friends learn that it is online.
             SendFriendAddRequests(s);
-            SendActivities(s, 0);
-            SendRank(s);
-            SendRoomStates(s);
             NotifyFriends(p);
 
             List<KeyValuePair<int, byte[]>> pending = new List<KeyValuePair<int, byte[]>>(s.m_Pending);
@@ -210,7 +228,11 @@ namespace GameServer
             return Table.Get("VsMode").Find(contestType);
         }
 
-        private static void StartMatch(Session s, int contestType)
+        /// <summary>
+        /// A new game of the mode: the entry fee is taken, the opponent (given, or a new computer player) is
+        /// marked as AI for the client to play.
+        /// </summary>
+        private static void StartMatch(Session s, int contestType, Player opponent)
         {
             Player p = s.m_Player;
             Dictionary<string, string> mode = Mode(contestType);
@@ -221,18 +243,17 @@ namespace GameServer
 
             if (p.m_Match != null)
             {
-                // A new match request while one is held: the old one is given up.
-                if (p.m_Match.m_Tour == null || contestType < 200)
-                {
-                    Settle(p, p.m_Match, false);
-                    p.m_Match = null;
-                }
+                // A new match request while a game is held: that game is given up.
+                Settle(p, p.m_Match, false);
+                p.m_Match = null;
             }
 
-            Tour tour = p.m_Match != null ? p.m_Match.m_Tour : null;
-            if (tour == null && p.m_Coin < fee)
+            // the tournament the player is in goes on with its next round; a tournament mode starts a new one
+            Tour tour = contestType >= 200 ? p.m_Tour : null;
+            string refused = tour != null ? null : p.m_Coin < fee ? "not enough coins" : p.Lv + 1 < Table.Int(mode, "m_LockLv") ? "level too low" : null;
+            if (refused != null)
             {
-                s.Send(ApiCode.API_MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetStatus(Error("not enough coins"))
+                s.Send(ApiCode.API_MATCH_RESPONSE, CCMatchResponse.CreateBuilder().SetStatus(Error(refused))
                     .SetContestType(contestType).SetEntryFee(fee).Build());
                 return;
             }
@@ -248,7 +269,8 @@ namespace GameServer
             {
                 if (tour == null)
                 {
-                    tour = new Tour() { m_EntryFee = fee, m_Reward = reward };
+                    tour = new Tour() { m_EntryFee = fee, m_Reward = reward, m_ContestType = contestType };
+                    p.m_Tour = tour;
                     tour.m_Seats.Add(p);
                     for (int i = 1; i < 8; i++) tour.m_Seats.Add(Server.NewAi(p.Lv));
                     for (int r = 0; r < 7; r++)
@@ -266,7 +288,7 @@ namespace GameServer
             }
             else
             {
-                m.m_Ai = Server.NewAi(p.Lv);
+                m.m_Ai = opponent != null ? opponent : Server.NewAi(p.Lv);
                 p.m_Match = m;
             }
             p.m_LastContestType = contestType;
@@ -281,16 +303,13 @@ namespace GameServer
         private static void QuitMatch(Player p)
         {
             Match m = p.m_Match;
-            if (m == null)
-            {
-                return;
-            }
             // Quitting before the first shot gives the fee back; a tournament already under way is lost.
-            if (!m.m_Played && (m.m_Tour == null || m.m_Tour.m_Turn == 0))
+            if (m != null && !m.m_Played && (m.m_Tour == null || m.m_Tour.m_Turn == 0))
             {
                 p.m_Coin += m.m_Tour != null ? m.m_Tour.m_EntryFee : m.m_EntryFee;
             }
             p.m_Match = null;
+            p.m_Tour = null;
         }
 
         /// <summary>
@@ -442,17 +461,12 @@ namespace GameServer
             }
             else
             {
+                // a round won before the final pays nothing yet; the champion takes the tournament's reward
                 champion = isWin && tour.m_Turn == 2;
-                if (!isWin || champion)
-                {
-                    if (champion) p.m_TourWin[0]++;
-                    reward = Settle(p, m, champion);
-                    p.m_Match = null;
-                }
-                else
-                {
-                    Settle(p, m, true, false);
-                }
+                if (champion) p.m_TourWin[0]++;
+                reward = Settle(p, m, isWin, champion);
+                p.m_Match = null;
+                if (!isWin || champion) p.m_Tour = null;
             }
             CCWinResponse.Builder b = CCWinResponse.CreateBuilder().SetStatus(Ok()).SetIsWin(isWin)
                 .SetRewardCoin((int)reward).SetRewardExp(isWin ? m.m_RewardExp : m.m_RewardExp / 4).SetExpAdd(isWin ? m.m_RewardExp : m.m_RewardExp / 4)
@@ -471,7 +485,19 @@ namespace GameServer
 
             if (tour != null)
             {
-                NextTourRound(s, tour, isWin);
+                // The other rooms finish a little later; then the bracket moves on and the next opponent comes.
+                Timer timer = null;
+                timer = new Timer(_ =>
+                {
+                    lock (Server.g_Lock)
+                    {
+                        timer.Dispose();
+                        if (p.Online)
+                        {
+                            NextTourRound(p.m_Session, tour, isWin);
+                        }
+                    }
+                }, null, 4000, Timeout.Infinite);
             }
         }
 
@@ -541,19 +567,19 @@ namespace GameServer
                 {
                     tour.m_Rooms[next + i, 0] = tour.m_Winners[first + i * 2];
                     tour.m_Rooms[next + i, 1] = tour.m_Winners[first + i * 2 + 1];
-                    s.Send(ApiCode.API_TOUR_Join_RESPONSE, CCTourRoomJoinPlayerResponse.CreateBuilder().SetStatus(Ok())
-                        .SetPlayer(TourPlayer(tour, tour.m_Rooms[next + i, 0], next + i, 3)).Build());
+                    for (int k = 0; k < 2; k++)
+                    {
+                        s.Send(ApiCode.API_TOUR_Join_RESPONSE, CCTourRoomJoinPlayerResponse.CreateBuilder().SetStatus(Ok())
+                            .SetPlayer(TourPlayer(tour, tour.m_Rooms[next + i, k], next + i, 0)).Build());
+                    }
                 }
                 tour.m_Turn++;
             }
             SendTourState(s, tour);
-            if (isWin && p.m_Match != null && tour.m_Turn > 0)
+            if (p.m_Tour == tour && p.m_Match == null)
             {
                 // the next round: the player's new room and its opponent
-                Match old = p.m_Match;
-                p.m_Match = null;
-                p.m_Match = new Match() { m_Tour = tour };
-                StartMatch(s, old.m_ContestType);
+                StartMatch(s, tour.m_ContestType, null);
             }
         }
 

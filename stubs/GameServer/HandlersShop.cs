@@ -16,37 +16,40 @@ namespace GameServer
         private static bool HandleShop(Session s, int api, byte[] body)
         {
             Player p = s.m_Player;
-            Fields f;
+            // Most of these requests carry a CCItem: Type is the kind of operation, Id the item.
+            CCItem item;
             switch (api)
             {
                 case ApiCode.API_BUY_ITEM_REQUEST: BuyItem(s, CCBuyItemRequest.ParseFrom(body)); return true;
                 case ApiCode.API_CHANGE_ICON_REQUEST:
-                    f = new Fields(body);
-                    if (p.m_IconIds.Contains(f.Int(1))) p.m_IconId = f.Int(1);
-                    SendUpdatePlayer(s, ApiCode.API_CHANGE_ICON_RESPONSE, p.m_IconId == f.Int(1));
+                    item = CCItem.ParseFrom(body);
+                    if (p.m_IconIds.Contains(item.Id)) p.m_IconId = item.Id;
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_ICON_RESPONSE, p.m_IconId == item.Id);
                     return true;
                 case ApiCode.API_CHANGE_CUE_REQUEST:
-                    f = new Fields(body);
-                    if (p.m_Cues.ContainsKey(f.Int(1))) p.m_CueId = f.Int(1);
-                    SendUpdatePlayer(s, ApiCode.API_CHANGE_CUE_RESPONSE, p.m_CueId == f.Int(1));
+                    item = CCItem.ParseFrom(body);
+                    if (p.m_Cues.ContainsKey(item.Id)) p.m_CueId = item.Id;
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_CUE_RESPONSE, p.m_CueId == item.Id);
                     return true;
                 case ApiCode.API_CHANGE_USER_NAME_REQUEST:
-                    f = new Fields(body);
-                    if (f.String(1).Trim().Length > 0) p.m_Name = f.String(1).Trim();
-                    SendUpdatePlayer(s, ApiCode.API_CHANGE_USER_NAME_RESPONSE, p.m_Name == f.String(1).Trim());
-                    return true;
+                    {
+                        string name = CCPlayerSimpleInfoItem.ParseFrom(body).Name.Trim();
+                        if (name.Length > 0) p.m_Name = name;
+                        SendUpdatePlayer(s, ApiCode.API_CHANGE_USER_NAME_RESPONSE, p.m_Name == name);
+                        return true;
+                    }
                 case ApiCode.API_CHANGE_TABLE_REQUEST:
-                    f = new Fields(body);
-                    if (p.m_Tables.Contains(f.Int(1))) p.m_TableId = f.Int(1);
-                    SendUpdatePlayer(s, ApiCode.API_CHANGE_TABLE_RESPONSE, p.m_TableId == f.Int(1));
+                    item = CCItem.ParseFrom(body);
+                    if (p.m_Tables.Contains(item.Id)) p.m_TableId = item.Id;
+                    SendUpdatePlayer(s, ApiCode.API_CHANGE_TABLE_RESPONSE, p.m_TableId == item.Id);
                     return true;
                 case ApiCode.API_COM_UPDATE_REQUEST:
                     {
                         // type 0 country (region), 1 avatar frame
-                        f = new Fields(body);
+                        item = CCItem.ParseFrom(body);
                         int result = Result.OPERATION_OK;
-                        if (f.Int(1) == 0) p.m_Region = f.Int(2);
-                        else if (f.Int(1) == 1 && p.m_IconFrameIds.Contains(f.Int(2))) p.m_IconFrameId = f.Int(2);
+                        if (item.Type == 0) p.m_Region = item.Id;
+                        else if (item.Type == 1 && p.m_IconFrameIds.Contains(item.Id)) p.m_IconFrameId = item.Id;
                         else result = Result.OPERATION_REQUEST_INVALID;
                         s.Send(ApiCode.API_COM_UPDATE_RESPONSE, CCComUpdateResponse.CreateBuilder().SetResult(result).Build());
                         return true;
@@ -54,18 +57,26 @@ namespace GameServer
                 case ApiCode.API_UPDATE_IP_REQUEST:
                     return true;
                 case ApiCode.API_SUPPORT_REQUEST:
-                    f = new Fields(body);
-                    Console.WriteLine("   support message from " + p.m_Id + ": " + f.String(2) + " / " + f.String(3));
-                    s.Send(ApiCode.API_SUPPORT_RESPONSE, CCSupportResponse.CreateBuilder().SetResult(f.String(3).Length > 0 ? 0 : Result.OPERATION_REQUEST_INVALID).Build());
-                    return true;
-                case ApiCode.API_OPEN_BOX_REQUEST: OpenBox(s, new Fields(body).Int(1)); return true;
-                case ApiCode.API_COMPOSE_CUE_REQUEST: ComposeCue(s, new Fields(body).Int(1)); return true;
-                case ApiCode.API_UPGRADE_CUE_REQUEST: UpgradeCue(s, new Fields(body).Int(1)); return true;
-                case ApiCode.API_CUE_CHARGE_REQUEST: f = new Fields(body); CueCharge(s, f.Int(1), f.Int(2)); return true;
+                    {
+                        // the mail to support: SenderName is the address, Subject and Content the text
+                        CCMailItem mail = CCMailItem.ParseFrom(body);
+                        Console.WriteLine("   support message from " + p.m_Id + " <" + mail.SenderName + ">: " + mail.Subject + " / " + mail.Content);
+                        s.Send(ApiCode.API_SUPPORT_RESPONSE, CCSupportResponse.CreateBuilder().SetResult(mail.Content.Trim().Length > 0 ? 0 : Result.OPERATION_REQUEST_INVALID).Build());
+                        return true;
+                    }
+                case ApiCode.API_OPEN_BOX_REQUEST: OpenBox(s, CCItem.ParseFrom(body).Id); return true;
+                case ApiCode.API_COMPOSE_CUE_REQUEST: ComposeCue(s, CCItem.ParseFrom(body).Id); return true;
+                case ApiCode.API_UPGRADE_CUE_REQUEST: UpgradeCue(s, CCItem.ParseFrom(body).Id); return true;
+                case ApiCode.API_CUE_CHARGE_REQUEST: item = CCItem.ParseFrom(body); CueCharge(s, item.Id, item.Type); return true;
                 case ApiCode.API_SPIN_REQUEST: Spin(s, CCSpinRequest.ParseFrom(body)); return true;
-                case ApiCode.API_SPIN_CHANGE_BET_REQUEST: f = new Fields(body); ChangeBet(s, f.Int(1), f.Int(2)); return true;
-                case ApiCode.API_SPIN_GET_BONUS_REQUEST: SpinBonus(s, new Fields(body).Int(1)); return true;
-                case ApiCode.API_GET_REWARD_REQUEST: f = new Fields(body); GetReward(s, f.Int(1), f.Int(2)); return true;
+                case ApiCode.API_SPIN_CHANGE_BET_REQUEST:
+                    {
+                        CCSpinRequest request = CCSpinRequest.ParseFrom(body);
+                        ChangeBet(s, request.Type, request.Bet);
+                        return true;
+                    }
+                case ApiCode.API_SPIN_GET_BONUS_REQUEST: SpinBonus(s, CCSpinRequest.ParseFrom(body).Type); return true;
+                case ApiCode.API_GET_REWARD_REQUEST: item = CCItem.ParseFrom(body); GetReward(s, item.Type, item.Id); return true;
                 case ApiCode.API_RANK_REQUEST: SendRank(s); return true;
                 case ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST: WeekRankReward(s); return true;
                 case ApiCode.API_GET_ROOM_MGR_STATE_REQUEST: SendRoomStates(s); return true;
@@ -106,10 +117,11 @@ namespace GameServer
                     }
                 case ApiCode.API_GET_PLAYER_DATA_REQUEST:
                     {
-                        f = new Fields(body);
-                        Player other = Server.Find(f.String(1));
-                        CCGetPlayerDataResponse.Builder b = CCGetPlayerDataResponse.CreateBuilder().SetTransactionId(s.m_TransactionId).SetType(f.Int(2));
-                        if (other == null) b.SetStatus(Error("no such player")).SetName(f.String(3));
+                        // Id, Name and UserType (the kind of query) of the wanted player
+                        CCPlayerSimpleInfoItem request = CCPlayerSimpleInfoItem.ParseFrom(body);
+                        Player other = Server.Find(request.Id);
+                        CCGetPlayerDataResponse.Builder b = CCGetPlayerDataResponse.CreateBuilder().SetTransactionId(s.m_TransactionId).SetType(request.UserType);
+                        if (other == null) b.SetStatus(Error("no such player")).SetName(request.Name);
                         else b.SetStatus(Ok()).SetPlayer(other.Build()).SetName(other.m_Name);
                         s.Send(ApiCode.API_GET_PLAYER_DATA_RESPONSE, b.Build());
                         return true;
@@ -180,7 +192,7 @@ namespace GameServer
             }
             else
             {
-                result = p.Pay(priceType, (long)price * num);
+                result = p.Pay(priceType, (long)price * num, FragmentOf(request.Id));
                 if (result == Result.OPERATION_OK)
                 {
                     p.AddItem(request.Type, request.Id, num);
@@ -216,16 +228,16 @@ namespace GameServer
             p.m_Coin += coins;
             CCItem coinItem = CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins).Build();
             b.AddItems(coinItem);
-            // a piece of a cue the player does not have yet
+            // pieces (fragments) of a cue the player does not have yet
             List<int> cues = CueIds();
-            cues.RemoveAll(id => p.m_Cues.ContainsKey(id));
+            cues.RemoveAll(id => p.m_Cues.ContainsKey(id) || FragmentOf(id) < 0);
             CCItem main = coinItem;
             if (cues.Count > 0)
             {
-                int cueId = cues[Server.g_Random.Next(cues.Count)];
+                int fragmentId = FragmentOf(cues[Server.g_Random.Next(cues.Count)]);
                 int pieces = 1 + Server.g_Random.Next(3);
-                p.AddItem(13, cueId, pieces);
-                main = CCItem.CreateBuilder().SetType(13).SetId(cueId).SetNum(pieces).Build();
+                p.AddItem(13, fragmentId, pieces);
+                main = CCItem.CreateBuilder().SetType(13).SetId(fragmentId).SetNum(pieces).Build();
                 b.AddItems(main);
             }
             s.Send(ApiCode.API_OPEN_BOX_RESPONSE, b.SetResult(Result.OPERATION_OK).SetItem(main).SetPlayer(p.Build()).Build());
@@ -246,18 +258,30 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Pieces needed to compose a cue: its m_Price when priced in pieces (type 4), else 10.
+        /// The fragment id of a cue (the Fragment row whose m_CueId it is), -1 if it has none; without the
+        /// table the cue's own id.
+        /// </summary>
+        private static int FragmentOf(int cueId)
+        {
+            Table fragments = Table.Get("Fragment");
+            foreach (Dictionary<string, string> row in fragments.m_Rows)
+            {
+                if (Table.Int(row, "m_CueId", -1) == cueId) return Table.Int(row, "m_Id");
+            }
+            return fragments.m_Rows.Count > 0 ? -1 : cueId;
+        }
+
+        /// <summary>
+        /// A cue is composed of 4 of its fragments, as the client counts them.
         /// </summary>
         private static void ComposeCue(Session s, int cueId)
         {
             Player p = s.m_Player;
-            Dictionary<string, string> row = Table.Get("Cue").Find(cueId);
-            int need = Table.Int(row, "m_PriceType") == 4 ? Table.Int(row, "m_Price") : 10;
             int result;
-            if (p.m_Cues.ContainsKey(cueId)) result = Result.OPERATION_REQUEST_INVALID;
+            if (p.m_Cues.ContainsKey(cueId) || FragmentOf(cueId) < 0) result = Result.OPERATION_REQUEST_INVALID;
             else
             {
-                result = p.Pay(4, need, cueId) == 0 ? Result.OPERATION_OK : Result.OPERATION_FAILD;
+                result = p.Pay(4, 4, FragmentOf(cueId)) == 0 ? Result.OPERATION_OK : Result.OPERATION_FAILD;
                 if (result == Result.OPERATION_OK) p.AddItem(10, cueId, 1);
             }
             s.Send(ApiCode.API_COMPOSE_CUE_RESPONSE, CCComposeCueResponse.CreateBuilder().SetResult(result).SetCueId(cueId).Build());
@@ -356,7 +380,7 @@ namespace GameServer
             int type = request.Type == 0 ? 1 : request.Type;
             CCSpinResponse.Builder b = CCSpinResponse.CreateBuilder().SetType(type);
             int result = Result.OPERATION_OK;
-            // a free spin uses a free turn, a paid one 20 gems times the bet, a festival one a festival turn
+            // a free spin uses a free turn, a paid one the paid slot's price of 20 gems, a festival one a festival turn
             if (type == 1)
             {
                 if (p.m_FreeSpinTimes > 0) { p.m_FreeSpinTimes--; p.m_PlayFreeSpinTimes++; }
@@ -384,46 +408,74 @@ namespace GameServer
             List<int[]> cells = Wheel(type);
             int id = Draw(cells);
             int[] cell = cells[id];
-            int num = cell[2] * (type == 2 ? Math.Max(1, p.m_SpinBet) : 1);
-            p.AddItem(cell[0], cell[1], num);
-            if (type == 2) p.m_SpinBet = 1;
-            s.Send(ApiCode.API_SPIN_RESPONSE, b.SetResult(Result.OPERATION_OK).SetId(id)
-                .SetItem(CCItem.CreateBuilder().SetType(cell[0]).SetId(cell[1]).SetNum(num)).Build());
+            p.AddItem(cell[0], cell[1], cell[2]);
+            p.m_SpinItem = CCItem.CreateBuilder().SetType(cell[0]).SetId(cell[1]).SetNum(cell[2]).Build();
+            p.m_SpinId = id;
+            p.m_SpinBet = 100;
+            p.m_SpinCollected = false;
+            Count(p, "ACT_VN_SPIN", 1);
+            s.Send(ApiCode.API_SPIN_RESPONSE, b.SetResult(Result.OPERATION_OK).SetId(id).SetItem(p.m_SpinItem).Build());
         }
 
         /// <summary>
-        /// The bet multiplies the next paid spin; it costs the ChangeBet row's price (gems by default).
+        /// A booster step (bet is the step, the ChangeBet row) on the last spin's win: it costs the row's price
+        /// and draws a multiplier from m_Bet1-5 with the chances m_BetPro1-5; Bet answers it in percent.
         /// </summary>
-        private static void ChangeBet(Session s, int type, int bet)
+        private static void ChangeBet(Session s, int type, int step)
         {
             Player p = s.m_Player;
-            Dictionary<string, string> row = Table.Get("ChangeBet").Find(bet);
-            int priceType = Table.Int(row, "m_PriceType", 1);
-            int price = Table.Int(row, "m_PriceNum", 10 * bet);
-            int result = bet <= 1 || bet > 5 ? Result.OPERATION_REQUEST_INVALID : p.Pay(priceType, price);
-            if (result == Result.OPERATION_OK) p.m_SpinBet = bet;
-            else if (result != Result.OPERATION_REQUEST_INVALID) result = Result.OPERATION_FAILD;
+            Dictionary<string, string> row = Table.Get("ChangeBet").Find(step);
+            int result;
+            if (p.m_SpinCollected || (row == null && Table.Get("ChangeBet").m_Rows.Count > 0))
+            {
+                result = Result.OPERATION_REQUEST_INVALID;
+            }
+            else
+            {
+                result = p.Pay(Table.Int(row, "m_PriceType", 1), Table.Int(row, "m_PriceNum", 5 * step));
+                if (result == Result.OPERATION_OK)
+                {
+                    double pick = Server.g_Random.NextDouble();
+                    double bet = 1 + step;
+                    for (int i = 1; i <= 5; i++)
+                    {
+                        double chance;
+                        double.TryParse(row != null && row.ContainsKey("m_BetPro" + i) ? row["m_BetPro" + i] : "0.2", System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out chance);
+                        if (pick < chance || i == 5)
+                        {
+                            bet = Table.Int(row, "m_Bet" + i, i);
+                            break;
+                        }
+                        pick -= chance;
+                    }
+                    p.m_SpinBet = (int)(bet * 100);
+                }
+                else
+                {
+                    result = Result.OPERATION_FAILD;
+                }
+            }
             s.Send(ApiCode.API_SPIN_CHANGE_BET_RESPONSE, CCSpinChangeBetResponse.CreateBuilder().SetResult(result).SetType(type).SetBet(p.m_SpinBet).Build());
         }
 
         /// <summary>
-        /// The bonus of the 2-D slot: a free-spin turn's worth of coins once all turns of the day are played.
+        /// Collects the last spin's win with its booster: the win itself was given with the spin, the booster
+        /// adds the rest.
         /// </summary>
         private static void SpinBonus(Session s, int type)
         {
             Player p = s.m_Player;
-            int spins = type == 2 ? p.m_PlayPaySpinTimes : p.m_PlayFreeSpinTimes;
             CCSpinGetBonusResponse.Builder b = CCSpinGetBonusResponse.CreateBuilder();
-            if (spins > 0 && spins % 5 == 0 && p.m_SpinBonusType != spins)
+            if (p.m_SpinCollected || p.m_SpinItem == null)
             {
-                p.m_SpinBonusType = spins;
-                int coins = 100 * spins;
-                p.m_Coin += coins;
-                b.SetResult(0).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins));
+                b.SetResult(Result.OPERATION_FAILD).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(0));
             }
             else
             {
-                b.SetResult(Result.OPERATION_FAILD).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(0));
+                int total = (int)((long)p.m_SpinItem.Num * p.m_SpinBet / 100);
+                p.AddItem(p.m_SpinItem.Type, p.m_SpinItem.Id, total - p.m_SpinItem.Num);
+                p.m_SpinCollected = true;
+                b.SetResult(0).SetItem(CCItem.CreateBuilder(p.m_SpinItem).SetNum(total));
             }
             s.Send(ApiCode.API_SPIN_GET_BONUS_RESPONSE, b.SetPlayer(p.Build()).Build());
         }
@@ -455,29 +507,20 @@ namespace GameServer
                     break;
                 case 0:
                     {
-                        long today = now / 86400000L;
-                        while (p.m_DailyBonusStates.Count < 7) p.m_DailyBonusStates.Add(BOUNS_NOT_OPEN);
-                        if (p.m_DailyBonusDay == 0 || today > p.m_LastDailyBonusDay)
+                        OpenDailyBonus(p);
+                        int day = id;
+                        if (day < 0 || day > 6 || p.m_DailyBonusStates[day] != BOUNS_NOT_GET)
                         {
-                            // a new day opens the next day's bonus (after 7 days, or a missed day, from the start)
-                            int next = today == p.m_LastDailyBonusDay + 1 && p.m_DailyBonusDay < 7 ? p.m_DailyBonusDay + 1 : 1;
-                            if (next == 1) for (int i = 0; i < 7; i++) p.m_DailyBonusStates[i] = BOUNS_NOT_OPEN;
-                            p.m_DailyBonusDay = next;
-                            p.m_DailyBonusStates[next - 1] = BOUNS_NOT_GET;
-                        }
-                        int day = id <= 0 ? p.m_DailyBonusDay : id;
-                        if (day < 1 || day > 7 || p.m_DailyBonusStates[day - 1] != BOUNS_NOT_GET)
-                        {
-                            result = p.m_DailyBonusStates[Math.Max(0, Math.Min(6, day - 1))] == BOUNS_GETTED ? Result.OPERATION_HAS_EXIST : Result.OPERATION_NOT_OPEN;
+                            result = day >= 0 && day <= 6 && p.m_DailyBonusStates[day] == BOUNS_GETTED ? Result.OPERATION_HAS_EXIST : Result.OPERATION_NOT_OPEN;
                             break;
                         }
                         Dictionary<string, string> row = Table.Get("DailyBouns").Find(day);
                         int itemType = Table.Int(row, "m_Type", 0);
-                        int num = Table.Int(row, "m_Num", 200 * day);
-                        p.AddItem(itemType, Table.Int(row, "m_ItemId", 0), num);
-                        p.m_DailyBonusStates[day - 1] = BOUNS_GETTED;
-                        p.m_LastDailyBonusDay = today;
-                        item = CCItem.CreateBuilder().SetType(itemType).SetId(Table.Int(row, "m_ItemId", 0)).SetNum(num).Build();
+                        int itemId = Table.Int(row, "m_ItemId", 0);
+                        int num = Table.Int(row, "m_Num", 200 * (day + 1));
+                        p.AddItem(itemType, itemId, num);
+                        p.m_DailyBonusStates[day] = BOUNS_GETTED;
+                        item = CCItem.CreateBuilder().SetType(itemType).SetId(itemId).SetNum(num).Build();
                         break;
                     }
                 default:
@@ -496,6 +539,32 @@ namespace GameServer
             if (item == null) item = CCItem.CreateBuilder().SetType(type == 0 ? 0 : 0).SetId(id).SetNum(0).Build();
             s.Send(ApiCode.API_GET_REWARD_RESPONSE, CCGetRewardResponse.CreateBuilder().SetResult(result).SetType(type).SetId(id)
                 .SetItem(item).SetPlayer(p.Build()).Build());
+        }
+
+        /// <summary>
+        /// The daily bonus of days 0-6: each new date opens the next day's bonus, a missed date or the end of the
+        /// week starts again from day 0.
+        /// </summary>
+        public static void OpenDailyBonus(Player p)
+        {
+            long today = Server.Now() / 86400000L;
+            while (p.m_DailyBonusStates.Count < 7) p.m_DailyBonusStates.Add(BOUNS_NOT_OPEN);
+            if (today <= p.m_LastDailyBonusDay)
+            {
+                return;
+            }
+            int next = today == p.m_LastDailyBonusDay + 1 && p.m_DailyBonusDay < 6 ? p.m_DailyBonusDay + 1 : 0;
+            if (next == 0)
+            {
+                for (int i = 0; i < 7; i++) p.m_DailyBonusStates[i] = BOUNS_NOT_OPEN;
+            }
+            p.m_DailyBonusDay = next;
+            p.m_DailyBonusStates[next] = BOUNS_NOT_GET;
+            p.m_LastDailyBonusDay = today;
+            // a new date also brings the day's free spin, and the day's tasks and events start again
+            p.m_FreeSpinTimes = Math.Max(p.m_FreeSpinTimes, 1);
+            p.m_Activities.Clear();
+            p.m_RefreshTimes = 0;
         }
 
         /// <summary>

@@ -15,21 +15,74 @@ namespace GameServer
         private static bool HandleSocial(Session s, int api, byte[] body)
         {
             Player p = s.m_Player;
-            Fields f;
+            // The activity requests all carry a CCHandleActivityContentRequest: ActivityId, Type (the operation
+            // or box type) and TargetIds (a target, a cell, a goods id) with ProgressAdds (amounts).
+            CCHandleActivityContentRequest act;
             switch (api)
             {
                 case ApiCode.API_GET_MAILS_REQUEST: SendMails(s, ApiCode.API_GET_MAILS_RESPONSE); return true;
-                case ApiCode.API_HANDLE_MAILS_REQUEST: f = new Fields(body); HandleMails(s, f.Int(1), f.Longs(2)); return true;
-                case ApiCode.API_GET_FRIENDS_REQUEST: SendFriends(s, s.m_TransactionId, null); return true;
-                case ApiCode.API_HANDLE_FRIENDS_REQUEST: f = new Fields(body); HandleFriends(s, f.Int(1), Strings(f, 2)); return true;
-                case ApiCode.API_SEARCH_FRIENDS_REQUEST: f = new Fields(body); Search(s, f.String(3)); return true;
+                case ApiCode.API_HANDLE_MAILS_REQUEST:
+                    {
+                        // Type is the res_type, the items' Time name the mails
+                        CCHandleMailsResponse request = CCHandleMailsResponse.ParseFrom(body);
+                        List<long> times = new List<long>();
+                        foreach (CCHandleMailItem item in request.ItemList) times.Add(item.Time);
+                        HandleMails(s, request.Type, times);
+                        return true;
+                    }
+                case ApiCode.API_GET_FRIENDS_REQUEST:
+                    {
+                        // Result is the friend type; for Facebook friends the items carry their Facebook ids
+                        CCGetFriendsResponse request = CCGetFriendsResponse.ParseFrom(body);
+                        foreach (CCFriendItemEx item in request.ItemsList) LinkFacebookFriend(p, item.Item.ThirdId);
+                        SendFriends(s, s.m_TransactionId, null);
+                        return true;
+                    }
+                case ApiCode.API_HANDLE_FRIENDS_REQUEST:
+                    {
+                        CCHandleFriendsResponse request = CCHandleFriendsResponse.ParseFrom(body);
+                        HandleFriends(s, request.ItemsCount > 0 ? request.ItemsList[0].Type : 0, Targets(request.ItemsList));
+                        return true;
+                    }
+                case ApiCode.API_SEARCH_FRIENDS_REQUEST:
+                    {
+                        // Name is the text searched for, Id a player id
+                        CCPlayerSimpleInfoItem request = CCPlayerSimpleInfoItem.ParseFrom(body);
+                        Search(s, request.Name.Trim().Length > 0 ? request.Name : request.Id);
+                        return true;
+                    }
                 case ApiCode.API_GET_FRIEND_ADD_REQUESTS_REQUEST: SendFriendAddRequests(s); return true;
-                case ApiCode.API_HANDLE_FRIEND_ADD_REQUESTS_REQUEST: f = new Fields(body); HandleAddRequests(s, f.Int(1), Strings(f, 2)); return true;
-                case ApiCode.API_FRIEND_CHAT_REQUEST: f = new Fields(body); Chat(s, f.String(1), f.String(2)); return true;
+                case ApiCode.API_HANDLE_FRIEND_ADD_REQUESTS_REQUEST:
+                    {
+                        CCHandleFriendsResponse request = CCHandleFriendsResponse.ParseFrom(body);
+                        HandleAddRequests(s, request.ItemsCount > 0 ? request.ItemsList[0].Type : 0, Targets(request.ItemsList));
+                        return true;
+                    }
+                case ApiCode.API_FRIEND_CHAT_REQUEST:
+                    {
+                        CCChatMessageEx request = CCChatMessageEx.ParseFrom(body);
+                        foreach (CCChatMessage message in request.MessagesList) Chat(s, request.FriendId, message.Content);
+                        return true;
+                    }
                 case ApiCode.API_GET_FRIENDS_CHAT_MESSAGE_REQUEST:
                     foreach (KeyValuePair<string, List<ChatLine>> chat in p.m_Chats) SendChat(s, chat.Key, chat.Value);
                     return true;
-                case ApiCode.API_FRIEND_MATCH_REQUEST: f = new Fields(body); FriendMatch(s, f.String(1), f.Int(2), f.Has(3) ? f.Int(3) : -1); return true;
+                case ApiCode.API_FRIEND_MATCH_REQUEST:
+                    {
+                        // a challenge is a CCFriendMatchRequest (first field 1, the friend's id: tag 0x0a), an
+                        // answer to one a CCFriendMatchResponse (first field 1, the result: tag 0x08)
+                        if (body.Length > 0 && body[0] == 0x0a)
+                        {
+                            CCFriendMatchRequest request = CCFriendMatchRequest.ParseFrom(body);
+                            FriendMatch(s, request.FriendId, request.ContestType, -1);
+                        }
+                        else
+                        {
+                            CCFriendMatchResponse answer = CCFriendMatchResponse.ParseFrom(body);
+                            FriendMatch(s, answer.FriendId, answer.ContestType, answer.Result);
+                        }
+                        return true;
+                    }
                 case ApiCode.API_UPLOAD_TASK_DATA_REQEUST:
                     {
                         CCUploadTaskDataRequest request = CCUploadTaskDataRequest.ParseFrom(body);
@@ -38,27 +91,50 @@ namespace GameServer
                         return true;
                     }
                 case ApiCode.API_GET_TASK_REWARD_REQEUST: TaskReward(s, CCGetTaskRewardRequest.ParseFrom(body)); return true;
-                case ApiCode.API_GET_ACTIVITY_REQUEST: SendActivities(s, new Fields(body).Int(1)); return true;
+                case ApiCode.API_GET_ACTIVITY_REQUEST: SendActivities(s, 0); return true;
                 case ApiCode.API_HANDLE_ACTIVITY_CONTENT_REQUEST: ActivityContent(s, CCHandleActivityContentRequest.ParseFrom(body)); return true;
-                case ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_REQUEST: f = new Fields(body); Exchange(s, f.Int(1), f.Int(2)); return true;
-                case ApiCode.API_REFRESH_COM_DAILY_ACT_CONTENT_REQUEST: RefreshDaily(s, new Fields(body).Int(1)); return true;
-                case ApiCode.API_HANDLE_COM_ACT_SHOW_DATA_REQUEST: return true;
-                case ApiCode.API_GET_HAMPER_REQUEST: f = new Fields(body); SendHamper(s, f.Int(1), f.Int(2, EVENT_ID)); return true;
-                case ApiCode.API_HANDLE_HAMPER_REQUEST: f = new Fields(body); Hamper(s, f.Int(1), f.Int(2, EVENT_ID), f.Int(3, -1)); return true;
-                case ApiCode.API_OPEN_ACTIVITY_BOX_REQUEST: f = new Fields(body); OpenActivityBox(s, f.Int(1), f.Int(2)); return true;
-                case ApiCode.API_ACTIVITY_GOODS_DEAL_REQEUST: f = new Fields(body); GoodsDeal(s, f.Int(1), f.Messages(2)); return true;
-                case ApiCode.API_COM_THIRD_LINK_REQUEST:
-                    s.Send(ApiCode.API_COM_THIRD_LINK_RESPONSE, CCComThirdLinkResponse.CreateBuilder().SetResult(Result.OPERATION_NOT_OPEN).SetType(new Fields(body).Int(1)).Build());
+                case ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_REQUEST:
+                    act = CCHandleActivityContentRequest.ParseFrom(body);
+                    Exchange(s, act.ActivityId, act.TargetIdsCount > 0 ? act.TargetIdsList[0] : -1);
                     return true;
+                case ApiCode.API_REFRESH_COM_DAILY_ACT_CONTENT_REQUEST:
+                    act = CCHandleActivityContentRequest.ParseFrom(body);
+                    RefreshDaily(s, act.TargetIdsCount > 0 ? act.TargetIdsList[0] : -1);
+                    return true;
+                case ApiCode.API_HANDLE_COM_ACT_SHOW_DATA_REQUEST: return true;
+                case ApiCode.API_GET_HAMPER_REQUEST: act = CCHandleActivityContentRequest.ParseFrom(body); SendHamper(s, act.Type, act.ActivityId); return true;
+                case ApiCode.API_HANDLE_HAMPER_REQUEST:
+                    act = CCHandleActivityContentRequest.ParseFrom(body);
+                    Hamper(s, act.Type, act.ActivityId, act.TargetIdsCount > 0 ? act.TargetIdsList[0] : -1);
+                    return true;
+                case ApiCode.API_OPEN_ACTIVITY_BOX_REQUEST: act = CCHandleActivityContentRequest.ParseFrom(body); OpenActivityBox(s, act.ActivityId, act.Type); return true;
+                case ApiCode.API_ACTIVITY_GOODS_DEAL_REQEUST: GoodsDeal(s, CCHandleActivityContentRequest.ParseFrom(body)); return true;
             }
             return false;
         }
 
-        private static List<string> Strings(Fields f, int number)
+        private static List<string> Targets(IList<CCComHandleResponseItem> items)
         {
             List<string> list = new List<string>();
-            foreach (byte[] b in f.Messages(number)) list.Add(System.Text.Encoding.UTF8.GetString(b));
+            foreach (CCComHandleResponseItem item in items) list.Add(item.TargetId);
             return list;
+        }
+
+        /// <summary>
+        /// A Facebook friend who plays (a player linked to that Facebook id) becomes a friend.
+        /// </summary>
+        private static void LinkFacebookFriend(Player p, string facebookId)
+        {
+            if (string.IsNullOrEmpty(facebookId)) return;
+            foreach (Player x in Server.g_Players.Values)
+            {
+                if (x != p && x.m_FacebookId == facebookId && !p.m_Friends.ContainsKey(x.m_Id))
+                {
+                    long now = Server.Now();
+                    p.m_Friends[x.m_Id] = now;
+                    x.m_Friends[p.m_Id] = now;
+                }
+            }
         }
 
         #region mail
@@ -81,12 +157,6 @@ namespace GameServer
             p.m_Mails.RemoveAll(m => m.m_Time < Server.Now() - 7 * 86400000L);
             CCGetMailsResponse.Builder b = CCGetMailsResponse.CreateBuilder();
             foreach (Mail m in p.m_Mails) b.AddItems(BuildMail(p, m));
-            if (b.ItemsCount == 0)
-            {
-                // an empty list would be an empty body; a welcome note stands in for it
-                Mail note = new Mail() { m_Time = Server.Now(), m_SenderId = "0", m_SenderName = "Pool", m_Subject = "Inbox", m_Content = "No new mail.", m_State = 1 };
-                b.AddItems(BuildMail(p, note));
-            }
             s.Send(code, b.Build());
         }
 
@@ -255,7 +325,6 @@ namespace GameServer
                 }
                 b.AddItems(CCComHandleResponseItem.CreateBuilder().SetTargetId(id).SetType(type).SetResult(result).SetTime(now).SetDeleted(deleted));
             }
-            if (b.ItemsCount == 0) b.AddItems(CCComHandleResponseItem.CreateBuilder().SetTargetId("").SetType(type).SetResult(Result.OPERATION_REQUEST_INVALID));
             s.Send(ApiCode.API_HANDLE_FRIENDS_RESPONSE, b.Build());
         }
 
@@ -381,27 +450,46 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A challenge to a friend (result -1) or an answer to one (0 accept, 1 refuse). A computer friend takes
-        /// a challenge and the game starts against it; a person is not played against here.
+        /// A challenge to a friend (result -1) or the answer to a friend's challenge (0 accept, 1 refuse). A
+        /// computer friend takes a challenge at once; a person online gets it (65) and its answer goes back (365).
+        /// An accepted challenge starts a game for each side, with the other's profile as the AI opponent.
         /// </summary>
         private static void FriendMatch(Session s, string friendId, int contestType, int result)
         {
             Player p = s.m_Player;
             Player friend = Server.Find(friendId);
-            if (result >= 0)
+            bool friends = friend != null && p.m_Friends.ContainsKey(friendId);
+            if (result < 0)
             {
-                // the answer to a challenge that only a person could have sent: nobody to start a game with
+                if (friends && !friend.m_IsAi && friend.Online && friend.m_Match == null)
+                {
+                    friend.m_Challenges[p.m_Id] = contestType;
+                    friend.m_Session.Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchRequest.CreateBuilder().SetFriendId(p.m_Id).SetContestType(contestType).Build());
+                    return;
+                }
+                bool accepted = friends && friend.m_IsAi;
+                s.Send(ApiCode.API_FRIEND_MATCH_RESPONSE, CCFriendMatchResponse.CreateBuilder().SetResult(accepted ? 0 : 1)
+                    .SetFriendId(friendId).SetContestType(contestType).Build());
+                if (accepted)
+                {
+                    StartMatch(s, contestType, friend);
+                }
                 return;
             }
-            bool accepted = friend != null && friend.m_IsAi && p.m_Friends.ContainsKey(friendId);
-            s.Send(ApiCode.API_FRIEND_MATCH_RESPONSE, CCFriendMatchResponse.CreateBuilder().SetResult(accepted ? 0 : 1)
-                .SetFriendId(friendId).SetContestType(contestType).Build());
-            if (accepted)
+            int asked;
+            if (friend == null || !p.m_Challenges.TryGetValue(friendId, out asked))
             {
-                StartMatch(s, contestType);
-                if (p.m_Match != null && p.m_Match.m_Tour == null)
+                return;
+            }
+            p.m_Challenges.Remove(friendId);
+            if (friend.Online)
+            {
+                friend.m_Session.Send(ApiCode.API_FRIEND_MATCH_RESPONSE, CCFriendMatchResponse.CreateBuilder().SetResult(result)
+                    .SetFriendId(p.m_Id).SetContestType(asked).Build());
+                if (result == 0)
                 {
-                    p.m_Match.m_Ai = friend;
+                    StartMatch(friend.m_Session, asked, p);
+                    StartMatch(s, asked, friend);
                 }
             }
         }
@@ -453,124 +541,260 @@ namespace GameServer
             return Server.Now() + Server.WeekLeftTime();
         }
 
-        private static CCActivityContentDataItem BuildContent(int id, Progress pr)
-        {
-            return CCActivityContentDataItem.CreateBuilder().SetId(id).SetProgress(pr.m_Num).SetCompleted(pr.m_Num >= Target(id))
-                .SetRewarded(pr.m_Rewarded).SetDoneTimes(pr.m_DoneTimes).SetNextRefreshTime(NextDay()).SetAllDoneTimes(pr.m_DoneTimes)
-                .SetCreateTime(pr.m_UpdateTime).SetCanRefresh(!pr.m_Rewarded).SetUpdateTime(pr.m_UpdateTime).Build();
-        }
-
         private static long NextDay()
         {
             return (Server.Now() / 86400000L + 1) * 86400000L;
         }
 
         /// <summary>
-        /// A target's goal: m_TargetNum of its ActivityContent row, else 1 for ids below 100, else 5.
+        /// An item list of the data tables: "type%id%num" items joined by "%%".
         /// </summary>
-        private static int Target(int id)
+        public static List<CCItem> ParseItems(string text)
         {
-            List<Dictionary<string, string>> rows = Table.Get("ActivityContent").m_Rows;
-            if (id >= 0 && id < rows.Count) return Math.Max(1, Table.Int(rows[id], "m_TargetNum", 1));
-            return id < 100 ? 1 : 5;
+            List<CCItem> items = new List<CCItem>();
+            foreach (string item in (text ?? "").Split(new string[] { "%%" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] parts = item.Split('%');
+                int type, id, num;
+                if (parts.Length >= 3 && int.TryParse(parts[0], out type) && int.TryParse(parts[1], out id) && int.TryParse(parts[2], out num))
+                {
+                    items.Add(CCItem.CreateBuilder().SetType(type).SetId(id).SetNum(num).Build());
+                }
+            }
+            return items;
         }
 
+        private static string Cell(Dictionary<string, string> row, string column)
+        {
+            string value;
+            return row != null && row.TryGetValue(column, out value) ? value : "";
+        }
+
+        /// <summary>
+        /// Gives items: activity goods (types 1000 and up: festival coins, letters) go to the activity's stock,
+        /// the rest to the player. Returns them as the replies list them.
+        /// </summary>
+        private static List<CCItemEx> Grant(Player p, int activityId, List<CCItem> items)
+        {
+            List<CCItemEx> given = new List<CCItemEx>();
+            foreach (CCItem item in items)
+            {
+                if (item.Type >= 1000) Player.AddGoods(p.Goods(activityId), item.Type, item.Id, item.Num);
+                else p.AddItem(item.Type, item.Id, item.Num);
+                given.Add(CCItemEx.CreateBuilder().SetType(item.Type).SetId(item.Id).SetNum(item.Num).SetOldType(item.Type).Build());
+            }
+            return given;
+        }
+
+        /// <summary>
+        /// Takes a cost in activity goods, coins or gems; false (nothing taken) if the player is short.
+        /// </summary>
+        private static bool Take(Player p, int activityId, CCItem cost, int times)
+        {
+            long num = (long)cost.Num * times;
+            if (cost.Type < 1000)
+            {
+                return p.Pay(cost.Type, num) == Result.OPERATION_OK;
+            }
+            Dictionary<int, long> goods = p.Goods(activityId);
+            long have;
+            goods.TryGetValue(Player.GoodsKey(cost.Type, cost.Id), out have);
+            if (have < num) return false;
+            Player.AddGoods(goods, cost.Type, cost.Id, -num);
+            return true;
+        }
+
+        /// <summary>
+        /// The table row of an activity's target: the event's daily tasks and then its redeem targets
+        /// (EventDailyTask, EventRewards), the festival's tasks (ActivityContent).
+        /// </summary>
+        private static Dictionary<string, string> TargetRow(int activityId, int id)
+        {
+            if (activityId == EVENT_ID)
+            {
+                return Table.Get("EventDailyTask").Find(id) ?? Table.Get("EventRewards").Find(id);
+            }
+            return Table.Get("ActivityContent").Find(id);
+        }
+
+        private static int Target(int activityId, int id)
+        {
+            return Math.Max(1, Table.Int(TargetRow(activityId, id), "m_TargetNum", 1));
+        }
+
+        private static CCActivityContentDataItem BuildContent(int activityId, int id, Progress pr)
+        {
+            return CCActivityContentDataItem.CreateBuilder().SetId(id).SetProgress(pr.m_Num).SetCompleted(pr.m_Num >= Target(activityId, id))
+                .SetRewarded(pr.m_Rewarded).SetDoneTimes(pr.m_DoneTimes).SetNextRefreshTime(NextDay()).SetAllDoneTimes(pr.m_DoneTimes)
+                .SetCreateTime(pr.m_UpdateTime).SetCanRefresh(!pr.m_Rewarded).SetUpdateTime(pr.m_UpdateTime).Build();
+        }
+
+        /// <summary>
+        /// Counts what the player did for the targets whose m_VisitName names it (ACT_VN_PLAY_GAMES,
+        /// ACT_VN_WIN_GAMES, ACT_VN_POT_BALLS, ACT_VN_SPIN, ACT_VN_WATCH_VIDEOS ...).
+        /// </summary>
+        public static void Count(Player p, string visitName, int add)
+        {
+            foreach (KeyValuePair<int, string> source in new KeyValuePair<int, string>[] {
+                new KeyValuePair<int, string>(EVENT_ID, "EventDailyTask"), new KeyValuePair<int, string>(EVENT_ID, "EventRewards"),
+                new KeyValuePair<int, string>(FESTIVAL_ID, "ActivityContent") })
+            {
+                foreach (Dictionary<string, string> row in Table.Get(source.Value).m_Rows)
+                {
+                    if (!Cell(row, "m_VisitName").StartsWith(visitName)) continue;
+                    int id = Table.Int(row, "m_Id");
+                    Progress pr = p.Activity(source.Key, id);
+                    if (pr.m_Rewarded) continue;
+                    pr.m_Num = Math.Min(Target(source.Key, id), pr.m_Num + add);
+                    pr.m_UpdateTime = Server.Now();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The event's data: the day's tasks, its events (Event rows, for the day) and its redeem targets.
+        /// </summary>
+        private static CCComActivityData BuildEvent(Player p)
+        {
+            CCComDailyActivityData.Builder daily = CCComDailyActivityData.CreateBuilder().SetRefreshTimes(p.m_RefreshTimes).SetWinTimes(p.m_WinsToday);
+            foreach (Dictionary<string, string> row in Table.Get("EventDailyTask").m_Rows)
+            {
+                int id = Table.Int(row, "m_Id");
+                daily.AddContentDataItems(BuildContent(EVENT_ID, id, p.Activity(EVENT_ID, id)));
+            }
+            long dayStart = Server.Now() / 86400000L * 86400000L;
+            CCComComActivityData.Builder events = CCComComActivityData.CreateBuilder();
+            foreach (Dictionary<string, string> row in Table.Get("Event").m_Rows)
+            {
+                events.AddTypeDataItems(CCComComActTypeDataItem.CreateBuilder().SetTypeId(Table.Int(row, "m_Id")).SetTypeType(Table.Int(row, "m_Type"))
+                    .SetStartTime(dayStart).SetEndTime(dayStart + Math.Max(86400, Table.Int(row, "m_Duration")) * 1000L).SetNextRefreshTime(NextDay()));
+            }
+            foreach (Dictionary<string, string> row in Table.Get("EventRewards").m_Rows)
+            {
+                int id = Table.Int(row, "m_Id");
+                events.AddContentDataItems(BuildContent(EVENT_ID, id, p.Activity(EVENT_ID, id)));
+            }
+            return CCComActivityData.CreateBuilder().SetInitState(1).SetComDailyActData(daily).SetComComActData(events).Build();
+        }
+
+        /// <summary>
+        /// The two activities: the event (daily tasks, redeem, hamper) and the festival (tasks, letters,
+        /// prizes), each running to the end of the week.
+        /// </summary>
         public static void SendActivities(Session s, int responseType)
         {
             Player p = s.m_Player;
-            long now = Server.Now();
             CCGetActivityResponse.Builder b = CCGetActivityResponse.CreateBuilder().SetResult(0).SetResponseType(responseType);
-            foreach (int id in new int[] { FESTIVAL_ID, EVENT_ID })
+            long weekStart = WeekEnd() - 7 * 86400000L;
+            CCActivityItem.Builder ev = CCActivityItem.CreateBuilder().SetUid(p.m_Id).SetActivityId(EVENT_ID).SetEndTime(WeekEnd())
+                .SetCreateTime(weekStart).SetGoods(p.BuildGoods(EVENT_ID)).SetNextRefreshTime(NextDay()).SetComActivityData(BuildEvent(p));
+            b.AddActivityItems(ev);
+
+            CCActivityContentData.Builder tasks = CCActivityContentData.CreateBuilder();
+            foreach (Dictionary<string, string> row in Table.Get("ActivityContent").m_Rows)
             {
-                b.AddActivityItems(CCActivityItem.CreateBuilder().SetUid(p.m_Id).SetActivityId(id).SetEndTime(WeekEnd())
-                    .SetCreateTime(now - Server.WeekLeftTime() % 86400000L).SetGoods(p.BuildGoods(id)).SetNextRefreshTime(NextDay())
-                    .SetExchangeEndTime(WeekEnd()));
+                int id = Table.Int(row, "m_Id");
+                tasks.AddContentDataItems(BuildContent(FESTIVAL_ID, id, p.Activity(FESTIVAL_ID, id)));
             }
+            CCActivityExchangeData.Builder exchanges = CCActivityExchangeData.CreateBuilder();
+            foreach (Dictionary<string, string> row in Table.Get("ActivityExchange").m_Rows)
+            {
+                int id = Table.Int(row, "m_Id");
+                int times;
+                p.m_Exchanges.TryGetValue(id, out times);
+                exchanges.AddExchangeDataItems(CCActivityExchangeDataItem.CreateBuilder().SetId(id).SetExhangeTimes(times));
+            }
+            CCActivityItem.Builder festival = CCActivityItem.CreateBuilder().SetUid(p.m_Id).SetActivityId(FESTIVAL_ID).SetEndTime(WeekEnd())
+                .SetCreateTime(weekStart).SetGoods(p.BuildGoods(FESTIVAL_ID)).SetTaskData(tasks).SetExchangeData(exchanges)
+                .SetNextRefreshTime(NextDay()).SetExchangeEndTime(WeekEnd()).AddRangeComCostItems(BoxCosts());
+            b.AddActivityItems(festival);
             s.Send(ApiCode.API_GET_ACTIVITY_RESPONSE, b.Build());
         }
 
         /// <summary>
-        /// Type 1 takes the reward of completed targets, 2 adds progress to targets (ProgressAdds), others report
-        /// the targets' state. A reward is 200 coins and one festival goods (letter) of the target's id mod 5.
+        /// Type 1 takes the reward (m_RewardItems) of a target that reached m_TargetNum, 2 adds ProgressAdds to
+        /// targets (videos watched), others report the targets.
         /// </summary>
         private static void ActivityContent(Session s, CCHandleActivityContentRequest request)
         {
             Player p = s.m_Player;
+            int activityId = request.ActivityId;
             CCHandleActivityContentResponse.Builder b = CCHandleActivityContentResponse.CreateBuilder()
-                .SetActivityId(request.ActivityId).SetType(request.Type).SetResponseType(request.Type);
+                .SetActivityId(activityId).SetType(request.Type).SetResponseType(request.Type);
             int result = Result.OPERATION_OK;
             for (int i = 0; i < request.TargetIdsCount; i++)
             {
                 int id = request.TargetIdsList[i];
-                Progress pr = p.Activity(request.ActivityId, id);
-                if (request.Type == 2)
+                Progress pr = p.Activity(activityId, id);
+                Dictionary<string, string> row = TargetRow(activityId, id);
+                if (row == null)
+                {
+                    result = Result.OPERATION_REQUEST_INVALID;
+                }
+                else if (request.Type == 2)
                 {
                     int add = i < request.ProgressAddsCount ? request.ProgressAddsList[i] : 1;
-                    pr.m_Num = Math.Min(Target(id), pr.m_Num + Math.Max(0, add));
+                    pr.m_Num = Math.Min(Target(activityId, id), pr.m_Num + Math.Max(0, add));
                     pr.m_UpdateTime = Server.Now();
                 }
                 else if (request.Type == 1)
                 {
                     if (pr.m_Rewarded) result = Result.OPERATION_HAS_EXIST;
-                    else if (pr.m_Num < Target(id) && request.ActivityId != EVENT_ID) result = Result.OPERATION_NOT_OPEN;
+                    else if (pr.m_Num < Target(activityId, id)) result = Result.OPERATION_NOT_OPEN;
                     else
                     {
                         pr.m_Rewarded = true;
                         pr.m_DoneTimes++;
-                        p.m_Coin += 200;
-                        Player.AddGoods(p.Goods(FESTIVAL_ID), id % 5, 1);
-                        b.AddItems(CCItemEx.CreateBuilder().SetType(0).SetId(0).SetNum(200).SetOldType(0));
-                        b.AddItems(CCItemEx.CreateBuilder().SetType(FESTIVAL_ID).SetId(id % 5).SetNum(1).SetOldType(FESTIVAL_ID));
+                        b.AddRangeItems(Grant(p, activityId, ParseItems(Cell(row, "m_RewardItems"))));
                     }
                 }
-                b.AddContentDataItems(BuildContent(id, pr));
+                b.AddContentDataItems(BuildContent(activityId, id, pr));
             }
-            s.Send(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, b.SetResult(result).SetGoods(p.BuildGoods(FESTIVAL_ID)).SetPlayer(p.Build()).SetComActValid(true).Build());
+            if (activityId == EVENT_ID) b.SetComActivityData(BuildEvent(p));
+            s.Send(ApiCode.API_HANDLE_ACTIVITY_CONTENT_RESPONSE, b.SetResult(result).SetGoods(p.BuildGoods(activityId)).SetPlayer(p.Build()).SetComActValid(true).Build());
         }
 
         /// <summary>
-        /// Re-rolls a daily target that is not rewarded yet: its progress starts again.
+        /// Re-rolls a daily task not rewarded yet: its progress starts again; three times a day.
         /// </summary>
         private static void RefreshDaily(Session s, int id)
         {
             Player p = s.m_Player;
             Progress pr = p.Activity(EVENT_ID, id);
-            int result = pr.m_Rewarded ? Result.OPERATION_REQUEST_INVALID : Result.OPERATION_OK;
+            int result = pr.m_Rewarded || Table.Get("EventDailyTask").Find(id) == null ? Result.OPERATION_REQUEST_INVALID
+                : p.m_RefreshTimes >= 3 ? Result.OPERATION_HAS_EXIST : Result.OPERATION_OK;
             if (result == Result.OPERATION_OK)
             {
+                p.m_RefreshTimes++;
                 pr.m_Num = 0;
                 pr.m_UpdateTime = Server.Now();
             }
             s.Send(ApiCode.API_REFRESH_COM_DAILY_ACT_CONTENT_RESPONSE, CCRefreshComDailyActContentResponse.CreateBuilder().SetResult(result)
-                .SetContentDataItem(BuildContent(id, pr)).Build());
+                .SetComDailyActData(BuildEvent(p).ComDailyActData).SetContentDataItem(BuildContent(EVENT_ID, id, pr)).Build());
         }
 
         /// <summary>
-        /// A prize of the festival: costs one of each of the five goods (letters), gives 1000 coins times the
-        /// target id + 1; each prize three times at most.
+        /// A prize of the festival (ActivityExchange row): costs m_CostItem in letters, gives m_ExchangeItems, at
+        /// most m_TopLimit times.
         /// </summary>
         private static void Exchange(Session s, int activityId, int targetId)
         {
             Player p = s.m_Player;
-            Dictionary<int, long> goods = p.Goods(activityId);
+            Dictionary<string, string> row = Table.Get("ActivityExchange").Find(targetId);
             int times;
             p.m_Exchanges.TryGetValue(targetId, out times);
-            bool enough = true;
-            for (int g = 0; g < 5; g++)
-            {
-                long have;
-                goods.TryGetValue(g, out have);
-                if (have < 1) enough = false;
-            }
             CCHandleActivityExchangeResponse.Builder b = CCHandleActivityExchangeResponse.CreateBuilder().SetActivityId(activityId).SetTargetId(targetId);
-            int result = times >= 3 ? Result.OPERATION_HAS_EXIST : !enough ? Result.OPERATION_LACK_CHIP : Result.OPERATION_OK;
+            List<CCItem> cost = ParseItems(Cell(row, "m_CostItem"));
+            int limit = Table.Int(row, "m_TopLimit", 1);
+            int result = row == null ? Result.OPERATION_REQUEST_INVALID : limit > 0 && times >= limit ? Result.OPERATION_HAS_EXIST : Result.OPERATION_OK;
+            if (result == Result.OPERATION_OK && cost.Count > 0 && !Take(p, activityId, cost[0], 1))
+            {
+                result = Result.OPERATION_LACK_CHIP;
+            }
             if (result == Result.OPERATION_OK)
             {
-                for (int g = 0; g < 5; g++) goods[g]--;
                 p.m_Exchanges[targetId] = ++times;
-                int coins = 1000 * (targetId + 1);
-                p.m_Coin += coins;
-                b.AddItems(CCItemEx.CreateBuilder().SetType(0).SetId(0).SetNum(coins).SetOldType(0));
+                b.AddRangeItems(Grant(p, activityId, ParseItems(Cell(row, "m_ExchangeItems"))));
             }
             s.Send(ApiCode.API_HANDLE_ACTIVITY_EXCHANGE_RESPONSE, b.SetResult(result)
                 .SetExchangeDataItem(CCActivityExchangeDataItem.CreateBuilder().SetId(targetId).SetExhangeTimes(times))
@@ -578,54 +802,81 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A letter box of the festival: box type 0 costs 20 gems, others 50; it gives 1 to 3 random goods.
+        /// The letter boxes of the festival, from ActivityComCost: box type i costs row i's m_Cost.
+        /// </summary>
+        private static List<CCActivityComCostItem> BoxCosts()
+        {
+            List<CCActivityComCostItem> costs = new List<CCActivityComCostItem>();
+            foreach (Dictionary<string, string> row in Table.Get("ActivityComCost").m_Rows)
+            {
+                List<CCItem> cost = ParseItems(Cell(row, "m_Cost"));
+                if (cost.Count == 0) continue;
+                costs.Add(CCActivityComCostItem.CreateBuilder().SetActivityId(FESTIVAL_ID).SetTargetName(Cell(row, "m_TargetName")).SetCostItem(cost[0]).Build());
+            }
+            return costs;
+        }
+
+        /// <summary>
+        /// The letters of the festival: the goods that ActivityGoodsPrice sells.
+        /// </summary>
+        private static List<CCItem> Letters()
+        {
+            List<CCItem> letters = new List<CCItem>();
+            foreach (Dictionary<string, string> row in Table.Get("ActivityGoodsPrice").m_Rows)
+            {
+                letters.AddRange(ParseItems(Cell(row, "m_Item")));
+            }
+            return letters;
+        }
+
+        /// <summary>
+        /// A letter box: costs its ActivityComCost price and gives 1 to 3 random letters.
         /// </summary>
         private static void OpenActivityBox(Session s, int activityId, int boxType)
         {
             Player p = s.m_Player;
-            int price = boxType == 0 ? 20 : 50;
-            int result = p.Pay(1, price);
-            CCOpenActivityBoxResponse.Builder b = CCOpenActivityBoxResponse.CreateBuilder().SetActivityId(activityId);
+            List<CCActivityComCostItem> costs = BoxCosts();
+            List<CCItem> letters = Letters();
+            CCOpenActivityBoxResponse.Builder b = CCOpenActivityBoxResponse.CreateBuilder().SetActivityId(activityId).AddRangeActivityCostItems(costs);
+            int result = boxType < 0 || boxType >= costs.Count || letters.Count == 0 ? Result.OPERATION_REQUEST_INVALID
+                : Take(p, activityId, costs[boxType].CostItem, 1) ? Result.OPERATION_OK : Result.OPERATION_LACK_CHIP;
             if (result == Result.OPERATION_OK)
             {
-                int n = 1 + Server.g_Random.Next(boxType == 0 ? 2 : 3);
+                int n = 1 + Server.g_Random.Next(3);
+                List<CCItem> won = new List<CCItem>();
                 for (int i = 0; i < n; i++)
                 {
-                    int g = Server.g_Random.Next(5);
-                    Player.AddGoods(p.Goods(activityId), g, 1);
-                    b.AddItems(CCItemEx.CreateBuilder().SetType(activityId).SetId(g).SetNum(1).SetOldType(activityId));
+                    CCItem letter = letters[Server.g_Random.Next(letters.Count)];
+                    won.Add(CCItem.CreateBuilder(letter).SetNum(1).Build());
                 }
+                b.AddRangeItems(Grant(p, activityId, won));
             }
-            b.AddActivityCostItems(CCActivityComCostItem.CreateBuilder().SetActivityId(activityId).SetTargetName("box" + boxType)
-                .SetCostItem(CCItem.CreateBuilder().SetType(1).SetId(0).SetNum(price)));
             s.Send(ApiCode.API_OPEN_ACTIVITY_BOX_RESPONSE, b.SetResult(result).SetPlayer(p.Build()).SetActivityGoods(p.BuildGoods(activityId)).Build());
         }
 
         /// <summary>
-        /// Buys goods (letters) for gems, 5 gems each; items are {id 1, num 2} pairs.
+        /// Buys letters: TargetIds the letter ids, ProgressAdds how many; each at its ActivityGoodsPrice
+        /// m_CostItem.
         /// </summary>
-        private static void GoodsDeal(Session s, int activityId, List<byte[]> items)
+        private static void GoodsDeal(Session s, CCHandleActivityContentRequest request)
         {
             Player p = s.m_Player;
-            List<int[]> wanted = new List<int[]>();
-            long total = 0;
-            foreach (byte[] item in items)
+            int activityId = request.ActivityId;
+            List<CCItem> bought = new List<CCItem>();
+            int result = request.TargetIdsCount == 0 ? Result.OPERATION_REQUEST_INVALID : Result.OPERATION_OK;
+            for (int i = 0; i < request.TargetIdsCount && i < request.ProgressAddsCount && result == Result.OPERATION_OK; i++)
             {
-                Fields f = new Fields(item);
-                if (f.Int(2) <= 0) continue;
-                wanted.Add(new int[] { f.Int(1), f.Int(2) });
-                total += 5L * f.Int(2);
+                int id = request.TargetIdsList[i];
+                int num = request.ProgressAddsList[i];
+                Dictionary<string, string> price = Table.Get("ActivityGoodsPrice").m_Rows.Find(row =>
+                    ParseItems(Cell(row, "m_Item")).Exists(x => x.Id == id));
+                List<CCItem> cost = ParseItems(Cell(price, "m_CostItem"));
+                if (num <= 0 || price == null || cost.Count == 0) result = Result.OPERATION_REQUEST_INVALID;
+                else if (!Take(p, activityId, cost[0], num)) result = cost[0].Type == 1 ? Result.OPERATION_LACK_GOLD : Result.OPERATION_LACK_CHIP;
+                else bought.Add(CCItem.CreateBuilder(ParseItems(Cell(price, "m_Item")).Find(x => x.Id == id)).SetNum(num).Build());
             }
-            int result = wanted.Count == 0 ? Result.OPERATION_REQUEST_INVALID : p.Pay(1, total);
             CCActivityGoodsDealResponse.Builder b = CCActivityGoodsDealResponse.CreateBuilder().SetActivityId(activityId);
-            if (result == Result.OPERATION_OK)
-            {
-                foreach (int[] w in wanted)
-                {
-                    Player.AddGoods(p.Goods(activityId), w[0], w[1]);
-                    b.AddItems(CCItemEx.CreateBuilder().SetType(activityId).SetId(w[0]).SetNum(w[1]).SetOldType(activityId));
-                }
-            }
+            b.AddRangeItems(Grant(p, activityId, bought));
             s.Send(ApiCode.API_ACTIVITY_GOODS_DEAL_RESPONSE, b.SetResult(result).SetGoods(p.BuildGoods(activityId)).SetPlayer(p.Build()).Build());
         }
 
@@ -712,7 +963,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Wins of the day count for the festival: every third win of a day brings 300 coins and a festival spin.
+        /// A game counts for the day's wins (the event's daily win rewards), the tasks and the festival.
         /// </summary>
         private static CCDailyWinReward DailyWinReward(Player p, bool isWin)
         {
@@ -722,21 +973,22 @@ namespace GameServer
                 p.m_WinsDay = today;
                 p.m_WinsToday = 0;
             }
-            CCDailyWinReward.Builder b = CCDailyWinReward.CreateBuilder().SetActivityId(FESTIVAL_ID);
+            CCDailyWinReward.Builder b = CCDailyWinReward.CreateBuilder().SetActivityId(EVENT_ID);
             if (isWin) p.m_WinsToday++;
             UpdateFestival(p, isWin);
-            if (isWin && p.m_WinsToday % 3 == 0)
+            Count(p, "ACT_VN_PLAY_GAMES", 1);
+            if (isWin) Count(p, "ACT_VN_WIN_GAMES", 1);
+            // the EventDailyWinReward row for this many wins today gives its m_RewardItems
+            Dictionary<string, string> row = isWin ? Table.Get("EventDailyWinReward").m_Rows.Find(r => Table.Int(r, "m_TargetNum") == p.m_WinsToday) : null;
+            if (row != null)
             {
-                p.m_Coin += 300;
-                p.m_FestivalSpinTimes++;
-                b.SetResult(0).AddItems(CCItemEx.CreateBuilder().SetType(0).SetId(0).SetNum(300).SetOldType(0))
-                    .AddItems(CCItemEx.CreateBuilder().SetType(3).SetId(FESTIVAL_ID).SetNum(1).SetOldType(3));
+                b.SetResult(0).AddRangeItems(Grant(p, EVENT_ID, ParseItems(Cell(row, "m_RewardItems"))));
             }
             else
             {
                 b.SetResult(Result.OPERATION_NOT_OPEN);
             }
-            return b.SetGoods(p.BuildGoods(FESTIVAL_ID)).SetWinTimes(p.m_WinsToday).Build();
+            return b.SetGoods(p.BuildGoods(EVENT_ID)).SetWinTimes(p.m_WinsToday).Build();
         }
 
         /// <summary>

@@ -171,11 +171,14 @@ namespace GameServer
         public Dictionary<int, int> m_Fragments = new Dictionary<int, int>();
         public List<int> m_IconIds = new List<int>();
         public List<int> m_IconFrameIds = new List<int>();
-        public int m_FreeSpinTimes = 1;
+        public int m_FreeSpinTimes;
         public int m_FestivalSpinTimes;
         public int m_Medal;
-        public int m_SpinBet = 1;
-        public int m_SpinBonusType;
+        // the last spin's win, which a booster (bet, in percent) may raise until it is collected
+        public int m_SpinBet = 100;
+        public CCItem m_SpinItem;
+        public int m_SpinId;
+        public bool m_SpinCollected = true;
         public int m_PlayFreeSpinTimes;
         public int m_PlayPaySpinTimes;
         public int m_PlayFestivalSpinTimes;
@@ -193,6 +196,7 @@ namespace GameServer
         public long m_LastWeeklyWinnings;
         public int m_PrizedState;
         public long m_FreeCoinsEndTime;
+        // the day (0-6) of the daily bonus opened last, and the date (days since 1970) it was opened
         public int m_DailyBonusDay;
         public long m_LastDailyBonusDay;
         public long m_LastEnergyDay;
@@ -206,6 +210,7 @@ namespace GameServer
         // activity id -> goods (letters, tokens) id -> count
         public Dictionary<int, Dictionary<int, long>> m_Goods = new Dictionary<int, Dictionary<int, long>>();
         public Dictionary<int, int> m_Exchanges = new Dictionary<int, int>();
+        public int m_RefreshTimes;
         public int m_HamperStep;
         public int m_HamperResets;
         public List<CCHamperItem> m_Hamper = new List<CCHamperItem>();
@@ -215,9 +220,12 @@ namespace GameServer
         public Dictionary<string, long> m_Friends = new Dictionary<string, long>();
         public Dictionary<string, long> m_FriendAddRequests = new Dictionary<string, long>();
         public Dictionary<string, long> m_GiftSent = new Dictionary<string, long>();
+        // friend id -> mode of a challenge from that friend not answered yet
+        public Dictionary<string, int> m_Challenges = new Dictionary<string, int>();
         public Dictionary<string, List<ChatLine>> m_Chats = new Dictionary<string, List<ChatLine>>();
 
         public Match m_Match;
+        public Tour m_Tour;
         public int m_LastContestType = -1;
         public CCWinResponse m_LastWin;
         public int m_WinsToday;
@@ -229,9 +237,22 @@ namespace GameServer
             m_Id = id;
             m_Name = "Guest" + id.Substring(Math.Max(0, id.Length - 4));
             m_Token = Guid.NewGuid().ToString("N");
-            m_Cues[1] = new Cue() { m_Id = 1 };
-            m_Tables.Add(1);
-            m_IconIds.Add(0);
+            // What costs nothing is had from the start: standard cues (type 1000), tables and avatars priced 0.
+            foreach (Dictionary<string, string> row in Table.Get("Cue").m_Rows)
+            {
+                if (Table.Int(row, "m_Price") == 0 && Table.Int(row, "m_Type") == 1000) AddItem(10, Table.Int(row, "m_Id"), 1);
+            }
+            foreach (Dictionary<string, string> row in Table.Get("Table").m_Rows)
+            {
+                if (Table.Int(row, "m_Price") == 0) AddItem(11, Table.Int(row, "m_Id"), 1);
+            }
+            foreach (Dictionary<string, string> row in Table.Get("AvatarIcon").m_Rows)
+            {
+                if (Table.Int(row, "m_Price") == 0) AddItem(14, Table.Int(row, "m_Id"), 1);
+            }
+            AddItem(10, 1, 1);
+            AddItem(11, 1, 1);
+            AddItem(14, 0, 1);
             m_IconFrameIds.Add(0);
             m_FreeCoinsEndTime = Server.Now();
         }
@@ -241,25 +262,32 @@ namespace GameServer
             get { return m_Session != null && m_Session.m_Open; }
         }
 
+        /// <summary>
+        /// The level as the client takes it: 0-based, the number of Exp table rows (m_Value exp each) that
+        /// the total exp has passed; 1000 exp a level without the table.
+        /// </summary>
         public int Lv
         {
             get
             {
-                // Exp table: m_Value is the exp needed for the next level; 1000 a level without it.
                 Table exp = Table.Get("Exp");
+                if (exp.m_Rows.Count == 0)
+                {
+                    return (int)(m_Exp / 1000);
+                }
                 long left = m_Exp;
-                int lv = 1;
+                int lv = 0;
                 foreach (Dictionary<string, string> row in exp.m_Rows)
                 {
                     int need = Table.Int(row, "m_Value");
                     if (need <= 0 || left < need)
                     {
-                        return lv;
+                        break;
                     }
                     left -= need;
                     lv++;
                 }
-                return exp.m_Rows.Count > 0 ? lv : 1 + (int)(m_Exp / 1000);
+                return Math.Min(lv, exp.m_Rows.Count - 1);
             }
         }
 
@@ -311,9 +339,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Takes a price: type 0 coins, 1 gems, 4 cue pieces (of cueId). Returns the BuyItemResult.
+        /// Takes a price: type 0 coins, 1 gems, 4 cue pieces (of fragment fragmentId). Returns the BuyItemResult.
         /// </summary>
-        public int Pay(int priceType, long price, int cueId = 0)
+        public int Pay(int priceType, long price, int fragmentId = 0)
         {
             switch (priceType)
             {
@@ -327,9 +355,9 @@ namespace GameServer
                     return 0;
                 case 4:
                     int have;
-                    m_Fragments.TryGetValue(cueId, out have);
+                    m_Fragments.TryGetValue(fragmentId, out have);
                     if (have < price) return Result.OPERATION_REQUEST_INVALID;
-                    m_Fragments[cueId] = have - (int)price;
+                    m_Fragments[fragmentId] = have - (int)price;
                     return 0;
             }
             return Result.OPERATION_NOT_SELL;
@@ -342,11 +370,19 @@ namespace GameServer
             dict[key] = have + num;
         }
 
-        public static void AddGoods(Dictionary<int, long> goods, int id, long num)
+        /// <summary>
+        /// Activity goods are kept by type and id together.
+        /// </summary>
+        public static int GoodsKey(int type, int id)
+        {
+            return type * 1000 + id;
+        }
+
+        public static void AddGoods(Dictionary<int, long> goods, int type, int id, long num)
         {
             long have;
-            goods.TryGetValue(id, out have);
-            goods[id] = have + num;
+            goods.TryGetValue(GoodsKey(type, id), out have);
+            goods[GoodsKey(type, id)] = have + num;
         }
 
         public Progress Activity(int activityId, int targetId)
@@ -382,7 +418,7 @@ namespace GameServer
             CCActivityGoods.Builder b = CCActivityGoods.CreateBuilder();
             foreach (KeyValuePair<int, long> g in Goods(activityId))
             {
-                b.AddItems(CCItem.CreateBuilder().SetType(activityId).SetId(g.Key).SetNum((int)g.Value));
+                b.AddItems(CCItem.CreateBuilder().SetType(g.Key / 1000).SetId(g.Key % 1000).SetNum((int)g.Value));
             }
             return b.Build();
         }
@@ -430,7 +466,7 @@ namespace GameServer
                 .SetLinkFacebookState(m_FacebookId.Length > 0).SetLinkFacebookRewarded(m_FacebookRewarded)
                 .SetLimitedTimeRestartTime(m_LimitedTimeRestartTime).SetLimitedTimeRestartValid(m_LimitedTimeRestartTime <= Server.Now())
                 .SetIp("127.0.0.1").SetWatchVideoTimes(m_WatchVideoTimes).SetSpinBet(m_SpinBet)
-                .SetSpinBonusItemType(m_SpinBonusType).SetPlayFreeSpinTimes(m_PlayFreeSpinTimes)
+                .SetSpinBonusItemType(m_SpinCollected ? 2 : 1).SetSpinBonusItemSpinId(m_SpinId).SetPlayFreeSpinTimes(m_PlayFreeSpinTimes)
                 .SetPlayPaySpinTimes(m_PlayPaySpinTimes).SetPlayFestivalSpinTimes(m_PlayFestivalSpinTimes)
                 .SetLastPlaygameState(CCLastPlayGameState.CreateBuilder().SetState(1))
                 .AddRangeFestivalActivityDatas(m_Festivals);

@@ -147,16 +147,12 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Sends one frame. The client parses every body it gets, so an empty one is a bug here.
+        /// Sends one frame. A message with no field set has an empty body (L = 4), which the client reads as
+        /// that message with every field unset.
         /// </summary>
         public void Send(int code, IMessageLite message)
         {
             byte[] body = (byte[])message.GetType().GetMethod("ToByteArray", Type.EmptyTypes).Invoke(message, null);
-            if (body.Length == 0)
-            {
-                Console.WriteLine("warning: empty body for code " + code + " not sent");
-                return;
-            }
             byte[] frame = new byte[8 + body.Length];
             WriteInt(frame, 0, 4 + body.Length);
             WriteInt(frame, 4, code);
@@ -174,138 +170,6 @@ namespace GameServer
                 m_Open = false;
             }
             Console.WriteLine("  -> " + code + " " + message.GetType().Name + " (" + body.Length + " bytes)");
-        }
-    }
-
-    /// <summary>
-    /// The fields of a request body by number, for requests that have no message class of their own:
-    /// varints as numbers, fixed32 as floats, length-delimited as bytes (strings, sub-messages, packed lists).
-    /// </summary>
-    public class Fields
-    {
-        private Dictionary<int, List<object>> m_Values = new Dictionary<int, List<object>>();
-
-        public Fields(byte[] body)
-        {
-            int at = 0;
-            while (at < body.Length)
-            {
-                ulong tag = Varint(body, ref at);
-                int number = (int)(tag >> 3);
-                object value;
-                switch ((int)(tag & 7))
-                {
-                    case 0: value = (long)Varint(body, ref at); break;
-                    case 1: value = BitConverter.ToDouble(body, at); at += 8; break;
-                    case 2:
-                        int len = (int)Varint(body, ref at);
-                        byte[] bytes = new byte[len];
-                        Array.Copy(body, at, bytes, 0, len);
-                        at += len;
-                        value = bytes;
-                        break;
-                    case 5: value = BitConverter.ToSingle(body, at); at += 4; break;
-                    default: return;
-                }
-                List<object> list;
-                if (!m_Values.TryGetValue(number, out list))
-                {
-                    list = new List<object>();
-                    m_Values[number] = list;
-                }
-                list.Add(value);
-            }
-        }
-
-        private static ulong Varint(byte[] b, ref int at)
-        {
-            ulong result = 0;
-            for (int shift = 0; at < b.Length; shift += 7)
-            {
-                byte x = b[at++];
-                result |= (ulong)(x & 0x7f) << shift;
-                if ((x & 0x80) == 0) break;
-            }
-            return result;
-        }
-
-        public bool Has(int number)
-        {
-            return m_Values.ContainsKey(number);
-        }
-
-        public long Long(int number, long def = 0)
-        {
-            List<object> list;
-            if (!m_Values.TryGetValue(number, out list)) return def;
-            object v = list[0];
-            if (v is long) return (long)v;
-            if (v is float) return (long)(float)v;
-            if (v is double) return (long)(double)v;
-            return def;
-        }
-
-        public int Int(int number, int def = 0)
-        {
-            return (int)Long(number, def);
-        }
-
-        public bool Bool(int number)
-        {
-            return Long(number) != 0;
-        }
-
-        public float Float(int number)
-        {
-            List<object> list;
-            if (!m_Values.TryGetValue(number, out list)) return 0;
-            object v = list[0];
-            return v is float ? (float)v : v is double ? (float)(double)v : v is long ? (long)v : 0;
-        }
-
-        public string String(int number)
-        {
-            List<object> list;
-            if (!m_Values.TryGetValue(number, out list) || !(list[0] is byte[])) return "";
-            return System.Text.Encoding.UTF8.GetString((byte[])list[0]);
-        }
-
-        public List<byte[]> Messages(int number)
-        {
-            List<byte[]> result = new List<byte[]>();
-            List<object> list;
-            if (m_Values.TryGetValue(number, out list))
-            {
-                foreach (object v in list)
-                {
-                    if (v is byte[]) result.Add((byte[])v);
-                }
-            }
-            return result;
-        }
-
-        /// <summary>
-        /// A repeated number field, packed or not.
-        /// </summary>
-        public List<long> Longs(int number)
-        {
-            List<long> result = new List<long>();
-            List<object> list;
-            if (!m_Values.TryGetValue(number, out list)) return result;
-            foreach (object v in list)
-            {
-                if (v is long)
-                {
-                    result.Add((long)v);
-                }
-                else if (v is byte[])
-                {
-                    byte[] b = (byte[])v;
-                    int at = 0;
-                    while (at < b.Length) result.Add((long)Varint(b, ref at));
-                }
-            }
-            return result;
         }
     }
 
@@ -367,7 +231,9 @@ namespace GameServer
             string[] names = { "Ace", "Cushion", "Bank", "Spin", "Break", "Pocket", "Rail", "Chalk" };
             Player ai = NewPlayer(true);
             ai.m_Name = names[g_Random.Next(names.Length)] + " " + ai.m_Id;
-            ai.m_Exp = Math.Max(0, lv - 1) * 1000 + g_Random.Next(1000);
+            List<Dictionary<string, string>> exp = Table.Get("Exp").m_Rows;
+            for (int i = 0; i < lv; i++) ai.m_Exp += i < exp.Count ? Table.Int(exp[i], "m_Value") : 1000;
+            ai.m_Exp += g_Random.Next(50);
             ai.m_IconId = g_Random.Next(8);
             ai.m_WeeklyWinnings = g_Random.Next(0, 50) * 1000;
             ai.m_Coin = g_Random.Next(1, 200) * 1000;
@@ -386,7 +252,7 @@ namespace GameServer
             }
             for (; count < 12; count++)
             {
-                NewAi(1 + g_Random.Next(20));
+                NewAi(g_Random.Next(20));
             }
         }
     }

@@ -11,8 +11,8 @@ namespace com.zenradex.proto {
   public sealed class CCActivityContentData : pb::GeneratedMessageLite<CCActivityContentData, CCActivityContentData.Builder> {
     private CCActivityContentData() { }
     private static readonly CCActivityContentData defaultInstance = new CCActivityContentData().MakeReadOnly();
-    private static readonly string[] _cCActivityContentDataFieldNames = new string[] {  };
-    private static readonly uint[] _cCActivityContentDataFieldTags = new uint[] {  };
+    private static readonly string[] _cCActivityContentDataFieldNames = new string[] { "content_data_items" };
+    private static readonly uint[] _cCActivityContentDataFieldTags = new uint[] { 10 };
     public static CCActivityContentData DefaultInstance {
       get { return defaultInstance; }
     }
@@ -25,8 +25,23 @@ namespace com.zenradex.proto {
       get { return this; }
     }
     
+    public const int ContentDataItemsFieldNumber = 1;
+    private pbc::PopsicleList<global::com.zenradex.proto.CCActivityContentDataItem> contentDataItems_ = new pbc::PopsicleList<global::com.zenradex.proto.CCActivityContentDataItem>();
+    public scg::IList<global::com.zenradex.proto.CCActivityContentDataItem> ContentDataItemsList {
+      get { return contentDataItems_; }
+    }
+    public int ContentDataItemsCount {
+      get { return contentDataItems_.Count; }
+    }
+    public global::com.zenradex.proto.CCActivityContentDataItem GetContentDataItems(int index) {
+      return contentDataItems_[index];
+    }
+    
     public override bool IsInitialized {
       get {
+        foreach (global::com.zenradex.proto.CCActivityContentDataItem element in ContentDataItemsList) {
+          if (!element.IsInitialized) return false;
+        }
         return true;
       }
     }
@@ -34,6 +49,9 @@ namespace com.zenradex.proto {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _cCActivityContentDataFieldNames;
+      if (contentDataItems_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], contentDataItems_);
+      }
     }
     
     private int memoizedSerializedSize = -1;
@@ -50,6 +68,9 @@ namespace com.zenradex.proto {
       if (size != -1) return size;
       
       size = 0;
+      foreach (global::com.zenradex.proto.CCActivityContentDataItem element in ContentDataItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -57,16 +78,22 @@ namespace com.zenradex.proto {
     #region Lite runtime methods
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      foreach(global::com.zenradex.proto.CCActivityContentDataItem i in contentDataItems_)
+        hash ^= i.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       CCActivityContentData other = obj as CCActivityContentData;
       if (other == null) return false;
+      if(contentDataItems_.Count != other.contentDataItems_.Count) return false;
+      for(int ix=0; ix < contentDataItems_.Count; ix++)
+        if(!contentDataItems_[ix].Equals(other.contentDataItems_[ix])) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("content_data_items", contentDataItems_, writer);
     }
     #endregion
     
@@ -101,6 +128,7 @@ namespace com.zenradex.proto {
       return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
     }
     private CCActivityContentData MakeReadOnly() {
+      contentDataItems_.MakeReadOnly();
       return this;
     }
     
@@ -184,6 +212,9 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCActivityContentData other) {
         if (other == global::com.zenradex.proto.CCActivityContentData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.contentDataItems_.Count != 0) {
+          result.contentDataItems_.Add(other.contentDataItems_);
+        }
         return this;
       }
       
@@ -216,12 +247,60 @@ namespace com.zenradex.proto {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.contentDataItems_, global::com.zenradex.proto.CCActivityContentDataItem.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public pbc::IPopsicleList<global::com.zenradex.proto.CCActivityContentDataItem> ContentDataItemsList {
+        get { return PrepareBuilder().contentDataItems_; }
+      }
+      public int ContentDataItemsCount {
+        get { return result.ContentDataItemsCount; }
+      }
+      public global::com.zenradex.proto.CCActivityContentDataItem GetContentDataItems(int index) {
+        return result.GetContentDataItems(index);
+      }
+      public Builder SetContentDataItems(int index, global::com.zenradex.proto.CCActivityContentDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.contentDataItems_[index] = value;
+        return this;
+      }
+      public Builder SetContentDataItems(int index, global::com.zenradex.proto.CCActivityContentDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.contentDataItems_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddContentDataItems(global::com.zenradex.proto.CCActivityContentDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.contentDataItems_.Add(value);
+        return this;
+      }
+      public Builder AddContentDataItems(global::com.zenradex.proto.CCActivityContentDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.contentDataItems_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeContentDataItems(scg::IEnumerable<global::com.zenradex.proto.CCActivityContentDataItem> values) {
+        PrepareBuilder();
+        result.contentDataItems_.Add(values);
+        return this;
+      }
+      public Builder ClearContentDataItems() {
+        PrepareBuilder();
+        result.contentDataItems_.Clear();
+        return this;
+      }
     }
     static CCActivityContentData() {
       object.ReferenceEquals(global::com.zenradex.proto.PoolProto.Descriptor, null);

@@ -11,8 +11,8 @@ namespace com.zenradex.proto {
   public sealed class CCActivityExchangeData : pb::GeneratedMessageLite<CCActivityExchangeData, CCActivityExchangeData.Builder> {
     private CCActivityExchangeData() { }
     private static readonly CCActivityExchangeData defaultInstance = new CCActivityExchangeData().MakeReadOnly();
-    private static readonly string[] _cCActivityExchangeDataFieldNames = new string[] {  };
-    private static readonly uint[] _cCActivityExchangeDataFieldTags = new uint[] {  };
+    private static readonly string[] _cCActivityExchangeDataFieldNames = new string[] { "exchange_data_items" };
+    private static readonly uint[] _cCActivityExchangeDataFieldTags = new uint[] { 10 };
     public static CCActivityExchangeData DefaultInstance {
       get { return defaultInstance; }
     }
@@ -25,8 +25,23 @@ namespace com.zenradex.proto {
       get { return this; }
     }
     
+    public const int ExchangeDataItemsFieldNumber = 1;
+    private pbc::PopsicleList<global::com.zenradex.proto.CCActivityExchangeDataItem> exchangeDataItems_ = new pbc::PopsicleList<global::com.zenradex.proto.CCActivityExchangeDataItem>();
+    public scg::IList<global::com.zenradex.proto.CCActivityExchangeDataItem> ExchangeDataItemsList {
+      get { return exchangeDataItems_; }
+    }
+    public int ExchangeDataItemsCount {
+      get { return exchangeDataItems_.Count; }
+    }
+    public global::com.zenradex.proto.CCActivityExchangeDataItem GetExchangeDataItems(int index) {
+      return exchangeDataItems_[index];
+    }
+    
     public override bool IsInitialized {
       get {
+        foreach (global::com.zenradex.proto.CCActivityExchangeDataItem element in ExchangeDataItemsList) {
+          if (!element.IsInitialized) return false;
+        }
         return true;
       }
     }
@@ -34,6 +49,9 @@ namespace com.zenradex.proto {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _cCActivityExchangeDataFieldNames;
+      if (exchangeDataItems_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], exchangeDataItems_);
+      }
     }
     
     private int memoizedSerializedSize = -1;
@@ -50,6 +68,9 @@ namespace com.zenradex.proto {
       if (size != -1) return size;
       
       size = 0;
+      foreach (global::com.zenradex.proto.CCActivityExchangeDataItem element in ExchangeDataItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -57,16 +78,22 @@ namespace com.zenradex.proto {
     #region Lite runtime methods
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      foreach(global::com.zenradex.proto.CCActivityExchangeDataItem i in exchangeDataItems_)
+        hash ^= i.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       CCActivityExchangeData other = obj as CCActivityExchangeData;
       if (other == null) return false;
+      if(exchangeDataItems_.Count != other.exchangeDataItems_.Count) return false;
+      for(int ix=0; ix < exchangeDataItems_.Count; ix++)
+        if(!exchangeDataItems_[ix].Equals(other.exchangeDataItems_[ix])) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("exchange_data_items", exchangeDataItems_, writer);
     }
     #endregion
     
@@ -101,6 +128,7 @@ namespace com.zenradex.proto {
       return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
     }
     private CCActivityExchangeData MakeReadOnly() {
+      exchangeDataItems_.MakeReadOnly();
       return this;
     }
     
@@ -184,6 +212,9 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCActivityExchangeData other) {
         if (other == global::com.zenradex.proto.CCActivityExchangeData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.exchangeDataItems_.Count != 0) {
+          result.exchangeDataItems_.Add(other.exchangeDataItems_);
+        }
         return this;
       }
       
@@ -216,12 +247,60 @@ namespace com.zenradex.proto {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.exchangeDataItems_, global::com.zenradex.proto.CCActivityExchangeDataItem.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public pbc::IPopsicleList<global::com.zenradex.proto.CCActivityExchangeDataItem> ExchangeDataItemsList {
+        get { return PrepareBuilder().exchangeDataItems_; }
+      }
+      public int ExchangeDataItemsCount {
+        get { return result.ExchangeDataItemsCount; }
+      }
+      public global::com.zenradex.proto.CCActivityExchangeDataItem GetExchangeDataItems(int index) {
+        return result.GetExchangeDataItems(index);
+      }
+      public Builder SetExchangeDataItems(int index, global::com.zenradex.proto.CCActivityExchangeDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.exchangeDataItems_[index] = value;
+        return this;
+      }
+      public Builder SetExchangeDataItems(int index, global::com.zenradex.proto.CCActivityExchangeDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.exchangeDataItems_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddExchangeDataItems(global::com.zenradex.proto.CCActivityExchangeDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.exchangeDataItems_.Add(value);
+        return this;
+      }
+      public Builder AddExchangeDataItems(global::com.zenradex.proto.CCActivityExchangeDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.exchangeDataItems_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeExchangeDataItems(scg::IEnumerable<global::com.zenradex.proto.CCActivityExchangeDataItem> values) {
+        PrepareBuilder();
+        result.exchangeDataItems_.Add(values);
+        return this;
+      }
+      public Builder ClearExchangeDataItems() {
+        PrepareBuilder();
+        result.exchangeDataItems_.Clear();
+        return this;
+      }
     }
     static CCActivityExchangeData() {
       object.ReferenceEquals(global::com.zenradex.proto.PoolProto.Descriptor, null);

@@ -11,8 +11,8 @@ namespace com.zenradex.proto {
   public sealed class CCComComActivityData : pb::GeneratedMessageLite<CCComComActivityData, CCComComActivityData.Builder> {
     private CCComComActivityData() { }
     private static readonly CCComComActivityData defaultInstance = new CCComComActivityData().MakeReadOnly();
-    private static readonly string[] _cCComComActivityDataFieldNames = new string[] {  };
-    private static readonly uint[] _cCComComActivityDataFieldTags = new uint[] {  };
+    private static readonly string[] _cCComComActivityDataFieldNames = new string[] { "content_data_items", "next_type_data_items", "type_data_items" };
+    private static readonly uint[] _cCComComActivityDataFieldTags = new uint[] { 26, 18, 10 };
     public static CCComComActivityData DefaultInstance {
       get { return defaultInstance; }
     }
@@ -25,8 +25,53 @@ namespace com.zenradex.proto {
       get { return this; }
     }
     
+    public const int TypeDataItemsFieldNumber = 1;
+    private pbc::PopsicleList<global::com.zenradex.proto.CCComComActTypeDataItem> typeDataItems_ = new pbc::PopsicleList<global::com.zenradex.proto.CCComComActTypeDataItem>();
+    public scg::IList<global::com.zenradex.proto.CCComComActTypeDataItem> TypeDataItemsList {
+      get { return typeDataItems_; }
+    }
+    public int TypeDataItemsCount {
+      get { return typeDataItems_.Count; }
+    }
+    public global::com.zenradex.proto.CCComComActTypeDataItem GetTypeDataItems(int index) {
+      return typeDataItems_[index];
+    }
+    
+    public const int NextTypeDataItemsFieldNumber = 2;
+    private pbc::PopsicleList<global::com.zenradex.proto.CCComComActTypeDataItem> nextTypeDataItems_ = new pbc::PopsicleList<global::com.zenradex.proto.CCComComActTypeDataItem>();
+    public scg::IList<global::com.zenradex.proto.CCComComActTypeDataItem> NextTypeDataItemsList {
+      get { return nextTypeDataItems_; }
+    }
+    public int NextTypeDataItemsCount {
+      get { return nextTypeDataItems_.Count; }
+    }
+    public global::com.zenradex.proto.CCComComActTypeDataItem GetNextTypeDataItems(int index) {
+      return nextTypeDataItems_[index];
+    }
+    
+    public const int ContentDataItemsFieldNumber = 3;
+    private pbc::PopsicleList<global::com.zenradex.proto.CCActivityContentDataItem> contentDataItems_ = new pbc::PopsicleList<global::com.zenradex.proto.CCActivityContentDataItem>();
+    public scg::IList<global::com.zenradex.proto.CCActivityContentDataItem> ContentDataItemsList {
+      get { return contentDataItems_; }
+    }
+    public int ContentDataItemsCount {
+      get { return contentDataItems_.Count; }
+    }
+    public global::com.zenradex.proto.CCActivityContentDataItem GetContentDataItems(int index) {
+      return contentDataItems_[index];
+    }
+    
     public override bool IsInitialized {
       get {
+        foreach (global::com.zenradex.proto.CCComComActTypeDataItem element in TypeDataItemsList) {
+          if (!element.IsInitialized) return false;
+        }
+        foreach (global::com.zenradex.proto.CCComComActTypeDataItem element in NextTypeDataItemsList) {
+          if (!element.IsInitialized) return false;
+        }
+        foreach (global::com.zenradex.proto.CCActivityContentDataItem element in ContentDataItemsList) {
+          if (!element.IsInitialized) return false;
+        }
         return true;
       }
     }
@@ -34,6 +79,15 @@ namespace com.zenradex.proto {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _cCComComActivityDataFieldNames;
+      if (typeDataItems_.Count > 0) {
+        output.WriteMessageArray(1, field_names[2], typeDataItems_);
+      }
+      if (nextTypeDataItems_.Count > 0) {
+        output.WriteMessageArray(2, field_names[1], nextTypeDataItems_);
+      }
+      if (contentDataItems_.Count > 0) {
+        output.WriteMessageArray(3, field_names[0], contentDataItems_);
+      }
     }
     
     private int memoizedSerializedSize = -1;
@@ -50,6 +104,15 @@ namespace com.zenradex.proto {
       if (size != -1) return size;
       
       size = 0;
+      foreach (global::com.zenradex.proto.CCComComActTypeDataItem element in TypeDataItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      foreach (global::com.zenradex.proto.CCComComActTypeDataItem element in NextTypeDataItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, element);
+      }
+      foreach (global::com.zenradex.proto.CCActivityContentDataItem element in ContentDataItemsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(3, element);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -57,16 +120,34 @@ namespace com.zenradex.proto {
     #region Lite runtime methods
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      foreach(global::com.zenradex.proto.CCComComActTypeDataItem i in typeDataItems_)
+        hash ^= i.GetHashCode();
+      foreach(global::com.zenradex.proto.CCComComActTypeDataItem i in nextTypeDataItems_)
+        hash ^= i.GetHashCode();
+      foreach(global::com.zenradex.proto.CCActivityContentDataItem i in contentDataItems_)
+        hash ^= i.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       CCComComActivityData other = obj as CCComComActivityData;
       if (other == null) return false;
+      if(typeDataItems_.Count != other.typeDataItems_.Count) return false;
+      for(int ix=0; ix < typeDataItems_.Count; ix++)
+        if(!typeDataItems_[ix].Equals(other.typeDataItems_[ix])) return false;
+      if(nextTypeDataItems_.Count != other.nextTypeDataItems_.Count) return false;
+      for(int ix=0; ix < nextTypeDataItems_.Count; ix++)
+        if(!nextTypeDataItems_[ix].Equals(other.nextTypeDataItems_[ix])) return false;
+      if(contentDataItems_.Count != other.contentDataItems_.Count) return false;
+      for(int ix=0; ix < contentDataItems_.Count; ix++)
+        if(!contentDataItems_[ix].Equals(other.contentDataItems_[ix])) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("type_data_items", typeDataItems_, writer);
+      PrintField("next_type_data_items", nextTypeDataItems_, writer);
+      PrintField("content_data_items", contentDataItems_, writer);
     }
     #endregion
     
@@ -101,6 +182,9 @@ namespace com.zenradex.proto {
       return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
     }
     private CCComComActivityData MakeReadOnly() {
+      typeDataItems_.MakeReadOnly();
+      nextTypeDataItems_.MakeReadOnly();
+      contentDataItems_.MakeReadOnly();
       return this;
     }
     
@@ -184,6 +268,15 @@ namespace com.zenradex.proto {
       public override Builder MergeFrom(CCComComActivityData other) {
         if (other == global::com.zenradex.proto.CCComComActivityData.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.typeDataItems_.Count != 0) {
+          result.typeDataItems_.Add(other.typeDataItems_);
+        }
+        if (other.nextTypeDataItems_.Count != 0) {
+          result.nextTypeDataItems_.Add(other.nextTypeDataItems_);
+        }
+        if (other.contentDataItems_.Count != 0) {
+          result.contentDataItems_.Add(other.contentDataItems_);
+        }
         return this;
       }
       
@@ -216,12 +309,156 @@ namespace com.zenradex.proto {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.typeDataItems_, global::com.zenradex.proto.CCComComActTypeDataItem.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 18: {
+              input.ReadMessageArray(tag, field_name, result.nextTypeDataItems_, global::com.zenradex.proto.CCComComActTypeDataItem.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 26: {
+              input.ReadMessageArray(tag, field_name, result.contentDataItems_, global::com.zenradex.proto.CCActivityContentDataItem.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public pbc::IPopsicleList<global::com.zenradex.proto.CCComComActTypeDataItem> TypeDataItemsList {
+        get { return PrepareBuilder().typeDataItems_; }
+      }
+      public int TypeDataItemsCount {
+        get { return result.TypeDataItemsCount; }
+      }
+      public global::com.zenradex.proto.CCComComActTypeDataItem GetTypeDataItems(int index) {
+        return result.GetTypeDataItems(index);
+      }
+      public Builder SetTypeDataItems(int index, global::com.zenradex.proto.CCComComActTypeDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.typeDataItems_[index] = value;
+        return this;
+      }
+      public Builder SetTypeDataItems(int index, global::com.zenradex.proto.CCComComActTypeDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.typeDataItems_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddTypeDataItems(global::com.zenradex.proto.CCComComActTypeDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.typeDataItems_.Add(value);
+        return this;
+      }
+      public Builder AddTypeDataItems(global::com.zenradex.proto.CCComComActTypeDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.typeDataItems_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeTypeDataItems(scg::IEnumerable<global::com.zenradex.proto.CCComComActTypeDataItem> values) {
+        PrepareBuilder();
+        result.typeDataItems_.Add(values);
+        return this;
+      }
+      public Builder ClearTypeDataItems() {
+        PrepareBuilder();
+        result.typeDataItems_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::com.zenradex.proto.CCComComActTypeDataItem> NextTypeDataItemsList {
+        get { return PrepareBuilder().nextTypeDataItems_; }
+      }
+      public int NextTypeDataItemsCount {
+        get { return result.NextTypeDataItemsCount; }
+      }
+      public global::com.zenradex.proto.CCComComActTypeDataItem GetNextTypeDataItems(int index) {
+        return result.GetNextTypeDataItems(index);
+      }
+      public Builder SetNextTypeDataItems(int index, global::com.zenradex.proto.CCComComActTypeDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.nextTypeDataItems_[index] = value;
+        return this;
+      }
+      public Builder SetNextTypeDataItems(int index, global::com.zenradex.proto.CCComComActTypeDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.nextTypeDataItems_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddNextTypeDataItems(global::com.zenradex.proto.CCComComActTypeDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.nextTypeDataItems_.Add(value);
+        return this;
+      }
+      public Builder AddNextTypeDataItems(global::com.zenradex.proto.CCComComActTypeDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.nextTypeDataItems_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeNextTypeDataItems(scg::IEnumerable<global::com.zenradex.proto.CCComComActTypeDataItem> values) {
+        PrepareBuilder();
+        result.nextTypeDataItems_.Add(values);
+        return this;
+      }
+      public Builder ClearNextTypeDataItems() {
+        PrepareBuilder();
+        result.nextTypeDataItems_.Clear();
+        return this;
+      }
+      
+      public pbc::IPopsicleList<global::com.zenradex.proto.CCActivityContentDataItem> ContentDataItemsList {
+        get { return PrepareBuilder().contentDataItems_; }
+      }
+      public int ContentDataItemsCount {
+        get { return result.ContentDataItemsCount; }
+      }
+      public global::com.zenradex.proto.CCActivityContentDataItem GetContentDataItems(int index) {
+        return result.GetContentDataItems(index);
+      }
+      public Builder SetContentDataItems(int index, global::com.zenradex.proto.CCActivityContentDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.contentDataItems_[index] = value;
+        return this;
+      }
+      public Builder SetContentDataItems(int index, global::com.zenradex.proto.CCActivityContentDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.contentDataItems_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddContentDataItems(global::com.zenradex.proto.CCActivityContentDataItem value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.contentDataItems_.Add(value);
+        return this;
+      }
+      public Builder AddContentDataItems(global::com.zenradex.proto.CCActivityContentDataItem.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.contentDataItems_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeContentDataItems(scg::IEnumerable<global::com.zenradex.proto.CCActivityContentDataItem> values) {
+        PrepareBuilder();
+        result.contentDataItems_.Add(values);
+        return this;
+      }
+      public Builder ClearContentDataItems() {
+        PrepareBuilder();
+        result.contentDataItems_.Clear();
+        return this;
+      }
     }
     static CCComComActivityData() {
       object.ReferenceEquals(global::com.zenradex.proto.PoolProto.Descriptor, null);

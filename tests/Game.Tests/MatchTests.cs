@@ -1,0 +1,216 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// An offline eight-ball match against the AI, set up the way GameMgr.StartPlay_Offline sets it up
+/// and run by stepping the engine's frames: shots go through the force bar's input, the table's
+/// physics moves the balls, the rules pass the turn and the AI plays its own.
+/// </summary>
+[Collection("Engine")]
+public class MatchTests : IDisposable
+{
+    private const float FRAME = 1f / 30f;
+
+    private readonly string m_OldDataDir;
+    private readonly string m_DataDir;
+
+    public MatchTests()
+    {
+        m_OldDataDir = Environment.GetEnvironmentVariable("POOL_DATA_DIR");
+        m_DataDir = Path.Combine(Path.GetTempPath(), "pool_match_" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("POOL_DATA_DIR", m_DataDir);
+    }
+
+    public void Dispose()
+    {
+        UnityEngine.Engine.Reset();
+        Environment.SetEnvironmentVariable("POOL_DATA_DIR", m_OldDataDir);
+        if (Directory.Exists(m_DataDir))
+        {
+            Directory.Delete(m_DataDir, true);
+        }
+    }
+
+    /// <summary>
+    /// The objects the play scene is reached through, then an offline match as the offline mode card
+    /// starts it: eight-ball against the AI.
+    /// </summary>
+    private static PoolCtr StartOfflineMatch()
+    {
+        UnityEngine.Engine.Reset();
+        new GameObject("GameMgr").AddComponent<GameMgr>();
+        new GameObject("UIMgr2D").AddComponent<UIMgr2D>();
+        new GameObject("SoundManager").AddComponent<SoundManager>();
+        GameObject play = new GameObject("PlaySceneCtr");
+        play.tag = "PlaySceneCtr";
+        PlaySceneCtr playSceneCtr = play.AddComponent<PlaySceneCtr>();
+        if (playSceneCtr.camera3D.GetComponent<CameraSF>() == null)
+        {
+            playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
+        }
+        UnityEngine.Engine.Step(FRAME);
+
+        PoolData pData = GameData.Instance().poolData;
+        pData.poolType = PoolType.EIGHTBALL;
+        pData.isOpponentAI = true;
+        GameMgr.Instance().StartPlay_Offline();
+
+        PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+        Assert.True(RunUntil(() => poolCtr.IsWaittingState, 5f));
+        return poolCtr;
+    }
+
+    private static bool RunUntil(Func<bool> done, float maxSeconds)
+    {
+        for (float t = 0f; t < maxSeconds; t += FRAME)
+        {
+            if (done())
+            {
+                return true;
+            }
+            UnityEngine.Engine.Step(FRAME);
+        }
+        return done();
+    }
+
+    /// <summary>
+    /// Press on the force bar, drag it down to the given force and let go, as the player does.
+    /// </summary>
+    private static void PlayerShoot(PoolCtr poolCtr, float force)
+    {
+        ForceCtr forceCtr = UIMgr2D.Instance().playPanelCtr.forceCtr;
+        forceCtr.SendMessage("OnPress", true);
+        forceCtr.SendMessage("OnDrag", new Vector2(0f, -200f * force));
+        forceCtr.SendMessage("OnPress", false);
+        Assert.False(poolCtr.IsWaittingState);
+    }
+
+    private static VSRule.GameRoundState Round(PoolCtr poolCtr)
+    {
+        return (VSRule.GameRoundState)poolCtr.M_PoolTable.getRoundState();
+    }
+
+    private static float[] BallPositions(PoolCtr poolCtr)
+    {
+        PoolBall[] balls = poolCtr.M_PoolTable.balls;
+        float[] pos = new float[balls.Length * 2];
+        for (int i = 0; i < balls.Length; i++)
+        {
+            pos[i * 2] = balls[i].x;
+            pos[i * 2 + 1] = balls[i].y;
+        }
+        return pos;
+    }
+
+    private static bool Moved(float[] before, float[] after)
+    {
+        for (int i = 2; i < before.Length; i++)
+        {
+            if (Mathf.Abs(before[i] - after[i]) > 1f)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Waits out the shot: the balls run until they rest and the rules hand out the next turn.
+    /// </summary>
+    private static void WaitShotOver(PoolCtr poolCtr)
+    {
+        Assert.True(RunUntil(() => poolCtr.IsWaittingState, 60f));
+    }
+
+    [Fact]
+    public void PlayerBreaksThenTheAiTakesItsShot()
+    {
+        PoolCtr poolCtr = StartOfflineMatch();
+        Assert.True(poolCtr.IsSelfTurn);
+        Assert.Equal(0, Round(poolCtr).campstate);
+
+        float[] rack = BallPositions(poolCtr);
+        PlayerShoot(poolCtr, 1f);
+        WaitShotOver(poolCtr);
+        Assert.True(Moved(rack, BallPositions(poolCtr)));
+
+        // The player shoots again while the rules leave the turn with them.
+        for (int shot = 0; shot < 10 && poolCtr.IsSelfTurn; shot++)
+        {
+            PlayerShoot(poolCtr, 0.6f);
+            WaitShotOver(poolCtr);
+        }
+        Assert.False(poolCtr.IsSelfTurn);
+
+        // The AI thinks, aims, pulls the cue and shoots.
+        float[] beforeAi = BallPositions(poolCtr);
+        Assert.True(RunUntil(() => !poolCtr.IsWaittingState, 30f));
+        Assert.True(RunUntil(() => poolCtr.IsWaittingState || !GameMgr.Instance().IsInPlay() || Round(poolCtr).winner >= 0, 60f));
+        Assert.True(Moved(beforeAi, BallPositions(poolCtr)));
+    }
+
+    [Fact]
+    public void PottingTheCueBallGivesTheAiBallInHand()
+    {
+        PoolCtr poolCtr = StartOfflineMatch();
+        PlayerShoot(poolCtr, 1f);
+        WaitShotOver(poolCtr);
+        // Past the break, on the player's turn.
+        Assert.True(RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn && Round(poolCtr).campstate != 0, 600f));
+
+        // The cue ball is set before a pocket with a clear way in, and the cue aimed at it.
+        PoolBall[] balls = poolCtr.M_PoolTable.balls;
+        PoolBall cueBall = balls[0];
+        float r = PoolRule.BALL_RADIUS;
+        Vector2 start = Vector2.zero;
+        Vector2 dir = Vector2.zero;
+        for (int hole = 0; hole < poolCtr.M_PoolTable.holes.Length; hole++)
+        {
+            Vector3 h = poolCtr.M_PoolRule.getHolePos(hole);
+            Vector2 toHole = new Vector2(h.x, h.y).normalized;
+            Vector2 p = new Vector2(h.x, h.y) - toHole * 300f;
+            bool clear = true;
+            for (int i = 1; i < balls.Length; i++)
+            {
+                if (!balls[i].isAvailable)
+                {
+                    continue;
+                }
+                Vector2 b = new Vector2(balls[i].x, balls[i].y) - p;
+                float along = Mathf.Clamp(Vector2.Dot(b, toHole), 0f, 300f);
+                if ((b - toHole * along).magnitude < r * 2.5f)
+                {
+                    clear = false;
+                }
+            }
+            if (clear)
+            {
+                start = p;
+                dir = toHole;
+                break;
+            }
+        }
+        Assert.NotEqual(Vector2.zero, dir);
+        cueBall.x = start.x;
+        cueBall.y = start.y;
+        UnityEngine.Engine.Step(FRAME);
+        Vector3 ballPos = poolCtr.CueBallCtr.transform.position;
+        poolCtr.cueCtr.transform.position = ballPos - new Vector3(dir.y, 0f, dir.x) * 80f;
+        UnityEngine.Engine.Step(FRAME);
+
+        PlayerShoot(poolCtr, 0.5f);
+        WaitShotOver(poolCtr);
+
+        VSRule.GameRoundState state = Round(poolCtr);
+        Assert.False(poolCtr.IsSelfTurn);
+        Assert.True(state.isFreeBall);
+        Assert.True(poolCtr.IsAIFreeBall());
+        Assert.True(cueBall.isAvailable);
+
+        // The AI places the cue ball and shoots.
+        Assert.True(RunUntil(() => !poolCtr.IsWaittingState, 30f));
+        Assert.False(state.isFreeBall);
+    }
+}
