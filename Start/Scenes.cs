@@ -43,11 +43,21 @@ public static class Scenes
         new GameObject("SoundManager").AddComponent<SoundManager>();
         Tagged<MenuSceneCtr>("MenuSceneCtr");
         PlaySceneCtr playSceneCtr = Tagged<PlaySceneCtr>("PlaySceneCtr");
-        if (playSceneCtr.camera3D.GetComponent<CameraSF>() == null)
+        playSceneCtr.poolCtr.playSceneCtr = playSceneCtr;
+        playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
+        // The animation scene films the play scene's table with the play scene's cameras.
+        AnimationSceneCtr animationSceneCtr = Tagged<AnimationSceneCtr>("AnimationSceneCtr");
+        Object.DestroyImmediate(animationSceneCtr.poolCtr.gameObject);
+        Object.DestroyImmediate(animationSceneCtr.camera2D.gameObject);
+        Object.DestroyImmediate(animationSceneCtr.camera3D.gameObject);
+        animationSceneCtr.poolCtr = playSceneCtr.poolCtr;
+        animationSceneCtr.camera2D = playSceneCtr.camera2D;
+        animationSceneCtr.camera3D = playSceneCtr.camera3D;
+        Animation watch = animationSceneCtr.cameraWatchCtr.playCamera.gameObject.AddComponent<Animation>();
+        foreach (string clip in new string[] { "cam_02", "cam_03", "cam_04" })
         {
-            playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
+            watch.AddClip(new AnimationClip(), clip);
         }
-        Tagged<AnimationSceneCtr>("AnimationSceneCtr");
         new GameObject("SlotCtr").AddComponent<SlotCtr>();
         new GameObject("LoadOverHelper").AddComponent<LoadOverHelper>();
     }

@@ -77,6 +77,10 @@ public class DlgPanelCtr : MonoBehaviour
         // One purchase dialog class serves both shops; id 0 lists coins, 1 gems.
         coinDlgCtr.id = 0;
         gemDlgCtr.id = 1;
+        // These build their item rows once, before their first show.
+        dailyBounsDlgCtr.Init();
+        avatarIconItemDlgCtr.Init();
+        limitedTimeDlgCtr.Init();
 
         SetAllDlgNotVisible();
         Util3D.SetItemVisible(NetWaiting, false);

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using com.zenradex.proto;
 using PeldeRia.VALVIVIO.Framework;
 using SGF;

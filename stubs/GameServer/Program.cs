@@ -16,16 +16,15 @@ namespace GameServer
     /// </summary>
     public static class Result
     {
-        public const int OPERATION_OK = 0;
-        public const int OPERATION_FAILD = 1;
-        public const int OPERATION_REQUEST_INVALID = 2;
-        public const int OPERATION_LACK_CHIP = 3;
-        public const int OPERATION_LACK_GOLD = 4;
-        public const int OPERATION_HAS_EXIST = 5;
-        public const int OPERATION_NOT_OPEN = 6;
-        public const int OPERATION_NOT_SELL = 7;
-        // CCStatus.Status of an error (the client's Var.STATUS_ERROR)
-        public const int STATUS_ERROR = 1;
+        public const int OPERATION_OK = (int)BuyItemResult.OPERATION_OK;
+        public const int OPERATION_FAILD = (int)SpinResult.OPERATION_FAILD;
+        public const int OPERATION_REQUEST_INVALID = (int)BuyItemResult.OPERATION_REQUEST_INVALID;
+        public const int OPERATION_LACK_CHIP = (int)BuyItemResult.OPERATION_LACK_CHIP;
+        public const int OPERATION_LACK_GOLD = (int)BuyItemResult.OPERATION_LACK_GOLD;
+        public const int OPERATION_HAS_EXIST = (int)BuyItemResult.OPERATION_HAS_EXIST;
+        public const int OPERATION_NOT_OPEN = (int)BuyItemResult.OPERATION_NOT_OPEN;
+        public const int OPERATION_NOT_SELL = (int)BuyItemResult.OPERATION_NOT_SELL;
+        public const int STATUS_ERROR = Var.STATUS_ERROR;
     }
 
     public class Program

@@ -743,9 +743,12 @@ namespace UnityEngine
 				{
 					f.SetValue(c, NewChild(c, f.Name).transform);
 				}
-				else if (IsFillableComponent(ft) && !StandsOnPath(c.m_GameObject, ft))
+				else if (IsFillableComponent(ft))
 				{
-					f.SetValue(c, NewChild(c, f.Name).AddComponent(ft));
+					// One already on the path up is the one the scene would have wired (a parent's script).
+					Component up = OnPath(c.m_GameObject, ft);
+					if ((object)up == null) f.SetValue(c, NewChild(c, f.Name).AddComponent(ft));
+					else if ((object)up != c) f.SetValue(c, up);
 				}
 			}
 		}
@@ -761,12 +764,12 @@ namespace UnityEngine
 				&& t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour);
 		}
 
-		static bool StandsOnPath(GameObject go, Type type)
+		static Component OnPath(GameObject go, Type type)
 		{
 			for (Transform t = go.m_Transform; (object)t != null; t = t.m_Parent)
 				foreach (Component c in t.m_GameObject.m_Components)
-					if (type.IsInstanceOfType(c)) return true;
-			return false;
+					if (type.IsInstanceOfType(c)) return c;
+			return null;
 		}
 
 		static GameObject NewChild(Component owner, string name)
