@@ -35,11 +35,16 @@ public static class Scenes
     private static void BuildMenuAndPlay()
     {
         UIMgr2D ui = new GameObject("UIMgr2D").AddComponent<UIMgr2D>();
+        GameObject uiCamera = new GameObject("Camera");
+        uiCamera.transform.parent = ui.transform;
+        uiCamera.AddComponent<Camera>();
+        uiCamera.AddComponent<UICamera>();
         // Saved inactive: PlayPanelCtr.Enter and ShopPanelCtr.ShowIn show them.
         ui.playPanelCtr.gameObject.SetActive(false);
         ui.shopPanelCtr.gameObject.SetActive(false);
         // Components that stand beside a script on its object, found there with GetComponent.
         ui.menuPanelCtr.topGroupCtr.PiggyBtn.gameObject.AddComponent<UIButton>();
+        BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
         new GameObject("SoundManager").AddComponent<SoundManager>();
         Tagged<MenuSceneCtr>("MenuSceneCtr");
         PlaySceneCtr playSceneCtr = Tagged<PlaySceneCtr>("PlaySceneCtr");
@@ -60,6 +65,39 @@ public static class Scenes
         }
         new GameObject("SlotCtr").AddComponent<SlotCtr>();
         new GameObject("LoadOverHelper").AddComponent<LoadOverHelper>();
+    }
+
+    /// <summary>
+    /// The play tutorial's steps, linked in order; from step 2 the top view goes through the
+    /// 3D-to-2D step. Each step is hidden until TutorialGroupCtr shows it.
+    /// </summary>
+    private static void BuildTutorialSteps(TutorialGroupCtr tutorial)
+    {
+        TutorialStep[] steps = new TutorialStep[]
+        {
+            Step<TutorialStep0>(tutorial, 0), Step<TutorialStep1>(tutorial, 1), Step<TutorialStep2>(tutorial, 2),
+            Step<TutorialStep3>(tutorial, 3), Step<TutorialStep4>(tutorial, 4)
+        };
+        for (int i = 0; i < steps.Length; i++)
+        {
+            steps[i].backStep = i > 0 ? steps[i - 1] : null;
+            steps[i].nextStep = i + 1 < steps.Length ? steps[i + 1] : null;
+        }
+        TutorialStep to2D = Step<TutorialStep3DTo2D>(tutorial, 5);
+        to2D.backStep = steps[2];
+        to2D.nextStep = steps[3];
+        ((TutorialStep2)steps[2]).tutoiral2DStart = to2D;
+        tutorial.steps = steps;
+    }
+
+    private static T Step<T>(TutorialGroupCtr tutorial, int stepId) where T : TutorialStep
+    {
+        GameObject go = new GameObject("Step" + stepId);
+        go.transform.parent = tutorial.transform;
+        T step = go.AddComponent<T>();
+        step.stepId = stepId;
+        go.SetActive(false);
+        return step;
     }
 
     private static T Tagged<T>(string tag) where T : Component

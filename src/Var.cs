@@ -57,7 +57,7 @@ public class Var
     public static float FINAL_ROUNDTIME = STANDARD_ROUNDTIME;
 
     // cue: a property (0..10) gives (property + BASE) / MAX of the maximum
-    public const float MAX_STRENGTH = 1000f;
+    public const float MAX_STRENGTH = 4000f;
     public const float CUE_STRENGTH_UNIT_BASE = 10f;
     public const float CUE_STRENTH_UNIT_MAX = 20f;
     public const float MAX_SPIN = 1f;

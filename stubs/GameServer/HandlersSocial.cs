@@ -11,6 +11,7 @@ namespace GameServer
         // the event (daily tasks, hamper) and festival activity ids the client asks for
         public const int EVENT_ID = 10000;
         public const int FESTIVAL_ID = 2;
+        public const int HAMPER_COINS_PER_WIN = 10;
 
         private static bool HandleSocial(Session s, int api, byte[] body)
         {
@@ -587,6 +588,16 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Whether the player holds a cost in activity goods; coins and gems are checked as they are paid.
+        /// </summary>
+        private static bool Has(Player p, int activityId, CCItem cost)
+        {
+            long have;
+            p.Goods(activityId).TryGetValue(Player.GoodsKey(cost.Type, cost.Id), out have);
+            return cost.Type < 1000 || have >= cost.Num;
+        }
+
+        /// <summary>
         /// Takes a cost in activity goods, coins or gems; false (nothing taken) if the player is short.
         /// </summary>
         private static bool Take(Player p, int activityId, CCItem cost, int times)
@@ -647,8 +658,26 @@ namespace GameServer
                     if (pr.m_Rewarded) continue;
                     pr.m_Num = Math.Min(Target(source.Key, id), pr.m_Num + add);
                     pr.m_UpdateTime = Server.Now();
+                    AutoReward(p, source.Key, id, pr);
                 }
             }
+        }
+
+        /// <summary>
+        /// A festival task has no claim: each time it reaches m_TargetNum it gives m_RewardItems (festival
+        /// coins) and starts again, up to m_TopLimit times.
+        /// </summary>
+        private static List<CCItemEx> AutoReward(Player p, int activityId, int id, Progress pr)
+        {
+            List<CCItemEx> given = new List<CCItemEx>();
+            Dictionary<string, string> row = TargetRow(activityId, id);
+            if (activityId == FESTIVAL_ID && row != null && pr.m_Num >= Target(activityId, id) && pr.m_DoneTimes < Table.Int(row, "m_TopLimit", 1))
+            {
+                pr.m_Num = 0;
+                pr.m_DoneTimes++;
+                given.AddRange(Grant(p, activityId, ParseItems(Cell(row, "m_RewardItems"))));
+            }
+            return given;
         }
 
         /// <summary>
@@ -656,7 +685,8 @@ namespace GameServer
         /// </summary>
         private static CCComActivityData BuildEvent(Player p)
         {
-            CCComDailyActivityData.Builder daily = CCComDailyActivityData.CreateBuilder().SetRefreshTimes(p.m_RefreshTimes).SetWinTimes(p.m_WinsToday);
+            CCComDailyActivityData.Builder daily = CCComDailyActivityData.CreateBuilder().SetRefreshTimes(p.m_RefreshTimes)
+                .SetWinTimes(p.m_WinsDay == Server.Now() / 86400000L ? p.m_WinsToday : 0);
             foreach (Dictionary<string, string> row in Table.Get("EventDailyTask").m_Rows)
             {
                 int id = Table.Int(row, "m_Id");
@@ -687,18 +717,20 @@ namespace GameServer
             CCGetActivityResponse.Builder b = CCGetActivityResponse.CreateBuilder().SetResult(0).SetResponseType(responseType);
             long weekStart = WeekEnd() - 7 * 86400000L;
             CCActivityItem.Builder ev = CCActivityItem.CreateBuilder().SetUid(p.m_Id).SetActivityId(EVENT_ID).SetEndTime(WeekEnd())
-                .SetCreateTime(weekStart).SetGoods(p.BuildGoods(EVENT_ID)).SetNextRefreshTime(NextDay()).SetComActivityData(BuildEvent(p));
+                .SetCreateTime(weekStart).SetGoods(p.BuildGoods(EVENT_ID)).SetNextRefreshTime(NextDay()).SetComActivityData(BuildEvent(p)).AddRangeComCostItems(BoxCosts(EVENT_ID));
             b.AddActivityItems(ev);
 
             CCActivityContentData.Builder tasks = CCActivityContentData.CreateBuilder();
             foreach (Dictionary<string, string> row in Table.Get("ActivityContent").m_Rows)
             {
+                if (Table.Int(row, "m_ActivityId") != FESTIVAL_ID) continue;
                 int id = Table.Int(row, "m_Id");
                 tasks.AddContentDataItems(BuildContent(FESTIVAL_ID, id, p.Activity(FESTIVAL_ID, id)));
             }
             CCActivityExchangeData.Builder exchanges = CCActivityExchangeData.CreateBuilder();
             foreach (Dictionary<string, string> row in Table.Get("ActivityExchange").m_Rows)
             {
+                if (Table.Int(row, "m_ActivityId") != FESTIVAL_ID) continue;
                 int id = Table.Int(row, "m_Id");
                 int times;
                 p.m_Exchanges.TryGetValue(id, out times);
@@ -706,7 +738,7 @@ namespace GameServer
             }
             CCActivityItem.Builder festival = CCActivityItem.CreateBuilder().SetUid(p.m_Id).SetActivityId(FESTIVAL_ID).SetEndTime(WeekEnd())
                 .SetCreateTime(weekStart).SetGoods(p.BuildGoods(FESTIVAL_ID)).SetTaskData(tasks).SetExchangeData(exchanges)
-                .SetNextRefreshTime(NextDay()).SetExchangeEndTime(WeekEnd()).AddRangeComCostItems(BoxCosts());
+                .SetNextRefreshTime(NextDay()).SetExchangeEndTime(WeekEnd()).AddRangeComCostItems(BoxCosts(FESTIVAL_ID));
             b.AddActivityItems(festival);
             s.Send(ApiCode.API_GET_ACTIVITY_RESPONSE, b.Build());
         }
@@ -736,6 +768,7 @@ namespace GameServer
                     int add = i < request.ProgressAddsCount ? request.ProgressAddsList[i] : 1;
                     pr.m_Num = Math.Min(Target(activityId, id), pr.m_Num + Math.Max(0, add));
                     pr.m_UpdateTime = Server.Now();
+                    b.AddRangeItems(AutoReward(p, activityId, id, pr));
                 }
                 else if (request.Type == 1)
                 {
@@ -787,12 +820,13 @@ namespace GameServer
             List<CCItem> cost = ParseItems(Cell(row, "m_CostItem"));
             int limit = Table.Int(row, "m_TopLimit", 1);
             int result = row == null ? Result.OPERATION_REQUEST_INVALID : limit > 0 && times >= limit ? Result.OPERATION_HAS_EXIST : Result.OPERATION_OK;
-            if (result == Result.OPERATION_OK && cost.Count > 0 && !Take(p, activityId, cost[0], 1))
+            if (result == Result.OPERATION_OK && !cost.TrueForAll(c => Has(p, activityId, c)))
             {
                 result = Result.OPERATION_LACK_CHIP;
             }
             if (result == Result.OPERATION_OK)
             {
+                cost.ForEach(c => Take(p, activityId, c, 1));
                 p.m_Exchanges[targetId] = ++times;
                 b.AddRangeItems(Grant(p, activityId, ParseItems(Cell(row, "m_ExchangeItems"))));
             }
@@ -802,29 +836,31 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The letter boxes of the festival, from ActivityComCost: box type i costs row i's m_Cost.
+        /// The boxes of an activity, from its ActivityComCost rows: the festival's letter box type i costs
+        /// its row i's m_Cost, the event's row prices the hamper box.
         /// </summary>
-        private static List<CCActivityComCostItem> BoxCosts()
+        private static List<CCActivityComCostItem> BoxCosts(int activityId)
         {
             List<CCActivityComCostItem> costs = new List<CCActivityComCostItem>();
             foreach (Dictionary<string, string> row in Table.Get("ActivityComCost").m_Rows)
             {
                 List<CCItem> cost = ParseItems(Cell(row, "m_Cost"));
-                if (cost.Count == 0) continue;
-                costs.Add(CCActivityComCostItem.CreateBuilder().SetActivityId(FESTIVAL_ID).SetTargetName(Cell(row, "m_TargetName")).SetCostItem(cost[0]).Build());
+                if (cost.Count == 0 || Table.Int(row, "m_ActivityId") != activityId) continue;
+                costs.Add(CCActivityComCostItem.CreateBuilder().SetActivityId(activityId).SetTargetName(Cell(row, "m_TargetName")).SetCostItem(cost[0]).Build());
             }
             return costs;
         }
 
         /// <summary>
-        /// The letters of the festival: the goods that ActivityGoodsPrice sells.
+        /// The letters of the festival: the letters (item type 1003) that its ActivityGoodsPrice rows sell.
         /// </summary>
-        private static List<CCItem> Letters()
+        private static List<CCItem> Letters(int activityId)
         {
             List<CCItem> letters = new List<CCItem>();
             foreach (Dictionary<string, string> row in Table.Get("ActivityGoodsPrice").m_Rows)
             {
-                letters.AddRange(ParseItems(Cell(row, "m_Item")));
+                if (Table.Int(row, "m_ActivityId") != activityId) continue;
+                letters.AddRange(ParseItems(Cell(row, "m_Item")).FindAll(x => x.Type == 1003));
             }
             return letters;
         }
@@ -835,8 +871,8 @@ namespace GameServer
         private static void OpenActivityBox(Session s, int activityId, int boxType)
         {
             Player p = s.m_Player;
-            List<CCActivityComCostItem> costs = BoxCosts();
-            List<CCItem> letters = Letters();
+            List<CCActivityComCostItem> costs = BoxCosts(activityId);
+            List<CCItem> letters = Letters(activityId);
             CCOpenActivityBoxResponse.Builder b = CCOpenActivityBoxResponse.CreateBuilder().SetActivityId(activityId).AddRangeActivityCostItems(costs);
             int result = boxType < 0 || boxType >= costs.Count || letters.Count == 0 ? Result.OPERATION_REQUEST_INVALID
                 : Take(p, activityId, costs[boxType].CostItem, 1) ? Result.OPERATION_OK : Result.OPERATION_LACK_CHIP;
@@ -855,7 +891,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Buys letters: TargetIds the letter ids, ProgressAdds how many; each at its ActivityGoodsPrice
+        /// Buys letters: TargetIds the ActivityGoodsPrice rows, ProgressAdds how many; each at its row's
         /// m_CostItem.
         /// </summary>
         private static void GoodsDeal(Session s, CCHandleActivityContentRequest request)
@@ -868,12 +904,12 @@ namespace GameServer
             {
                 int id = request.TargetIdsList[i];
                 int num = request.ProgressAddsList[i];
-                Dictionary<string, string> price = Table.Get("ActivityGoodsPrice").m_Rows.Find(row =>
-                    ParseItems(Cell(row, "m_Item")).Exists(x => x.Id == id));
+                Dictionary<string, string> price = Table.Get("ActivityGoodsPrice").Find(id);
                 List<CCItem> cost = ParseItems(Cell(price, "m_CostItem"));
-                if (num <= 0 || price == null || cost.Count == 0) result = Result.OPERATION_REQUEST_INVALID;
+                List<CCItem> item = ParseItems(Cell(price, "m_Item"));
+                if (num <= 0 || price == null || cost.Count == 0 || item.Count == 0) result = Result.OPERATION_REQUEST_INVALID;
                 else if (!Take(p, activityId, cost[0], num)) result = cost[0].Type == 1 ? Result.OPERATION_LACK_GOLD : Result.OPERATION_LACK_CHIP;
-                else bought.Add(CCItem.CreateBuilder(ParseItems(Cell(price, "m_Item")).Find(x => x.Id == id)).SetNum(num).Build());
+                else bought.Add(CCItem.CreateBuilder(item[0]).SetNum(item[0].Num * num).Build());
             }
             CCActivityGoodsDealResponse.Builder b = CCActivityGoodsDealResponse.CreateBuilder().SetActivityId(activityId);
             b.AddRangeItems(Grant(p, activityId, bought));
@@ -974,7 +1010,12 @@ namespace GameServer
                 p.m_WinsToday = 0;
             }
             CCDailyWinReward.Builder b = CCDailyWinReward.CreateBuilder().SetActivityId(EVENT_ID);
-            if (isWin) p.m_WinsToday++;
+            if (isWin)
+            {
+                p.m_WinsToday++;
+                // each win brings hamper coins (the event's goods, item type 1000)
+                b.AddRangeItems(Grant(p, EVENT_ID, new List<CCItem> { CCItem.CreateBuilder().SetType(1000).SetId(0).SetNum(HAMPER_COINS_PER_WIN).Build() }));
+            }
             UpdateFestival(p, isWin);
             Count(p, "ACT_VN_PLAY_GAMES", 1);
             if (isWin) Count(p, "ACT_VN_WIN_GAMES", 1);

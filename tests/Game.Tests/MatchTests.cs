@@ -41,7 +41,11 @@ public class MatchTests : IDisposable
     {
         UnityEngine.Engine.Reset();
         new GameObject("GameMgr").AddComponent<GameMgr>();
-        new GameObject("UIMgr2D").AddComponent<UIMgr2D>();
+        UIMgr2D ui = new GameObject("UIMgr2D").AddComponent<UIMgr2D>();
+        GameObject uiCamera = new GameObject("Camera");
+        uiCamera.transform.parent = ui.transform;
+        uiCamera.AddComponent<Camera>();
+        uiCamera.AddComponent<UICamera>();
         new GameObject("SoundManager").AddComponent<SoundManager>();
         GameObject play = new GameObject("PlaySceneCtr");
         play.tag = "PlaySceneCtr";
@@ -52,6 +56,8 @@ public class MatchTests : IDisposable
         }
         UnityEngine.Engine.Step(FRAME);
 
+        // A new player's assets, as set up after registration: the standard cue in use.
+        GameData.Instance().assetData.InitData();
         PoolData pData = GameData.Instance().poolData;
         pData.poolType = PoolType.EIGHTBALL;
         pData.isOpponentAI = true;

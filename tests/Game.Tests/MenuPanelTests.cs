@@ -38,13 +38,31 @@ public class MenuPanelTests : IDisposable
         }
     }
 
+    /// <summary>
+    /// A loopback port that is free, with the next one free too (the server serves its files there).
+    /// </summary>
     private static int FreePort()
     {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
+        while (true)
+        {
+            TcpListener a = new TcpListener(IPAddress.Loopback, 0);
+            a.Start();
+            int port = ((IPEndPoint)a.LocalEndpoint).Port;
+            TcpListener b = new TcpListener(IPAddress.Loopback, port + 1);
+            try
+            {
+                b.Start();
+                b.Stop();
+                return port;
+            }
+            catch (SocketException)
+            {
+            }
+            finally
+            {
+                a.Stop();
+            }
+        }
     }
 
     private static bool RunUntil(Func<bool> done, float maxSeconds)
@@ -78,10 +96,10 @@ public class MenuPanelTests : IDisposable
         Scenes.Register();
         Engine.LoadScene(0);
 
-        NetData netData = GameData.Instance().netData;
-        Assert.True(RunUntil(() => netData.loginState == LoginState.LOGIN_ST_SUCESSED, 60f), "login state " + netData.loginState);
+        // The main page of a freshly built menu scene, logged in.
         Assert.True(RunUntil(() => UIMgr2D.Instance() != null && UIMgr2D.Instance().menuPanelCtr.MainGroupCtr.M_IsVisible
-            && GameMgr.Instance().IsInMenu() && !GameMgr.Instance().IsTutorialing(), 20f), Scenes.Show(null));
+            && GameMgr.Instance().IsInMenu() && !GameMgr.Instance().IsTutorialing()
+            && GameData.Instance().netData.loginState == LoginState.LOGIN_ST_SUCESSED, 60f), Scenes.Show(null));
         MenuPanelCtr menu = UIMgr2D.Instance().menuPanelCtr;
         // Lets the main page's show tween and any push dialog settle first.
         RunUntil(() => false, 2f);

@@ -29,6 +29,7 @@ public class StartTests : IDisposable
 
     public void Dispose()
     {
+        NetMgr.Instance().GetNetSocketMgr().Close();
         Engine.Reset();
         Environment.SetEnvironmentVariable("POOL_DATA_DIR", m_OldDataDir);
         Environment.SetEnvironmentVariable("POOL_SERVER_PORT", m_OldPort);
@@ -104,6 +105,13 @@ public class StartTests : IDisposable
         server.Start();
 
         Engine.Reset();
+        // A fresh session, as in a new process: not connected, not logged in.
+        GameData.Instance().netData = new NetData();
+        // A returning player: the first start plays the tutorial match instead of showing the menu.
+        SettingData settings = new SettingData();
+        settings.isTutorialOver = true;
+        settings.Save(SettingData.prefsKey);
+        PlayerPrefs.Save();
         Scenes.Register();
         Engine.LoadScene(0);
 
