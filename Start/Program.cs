@@ -18,6 +18,8 @@ public static class Program
         input.Start();
         Engine.OnFrame = ApplyInput;
         Engine.Run();
+        // The network threads would keep the process alive after the game quits.
+        Environment.Exit(0);
     }
 
     private static void ReadInput()
@@ -46,7 +48,7 @@ public static class Program
         }
         if (words[0] == "quit")
         {
-            Engine.Stop();
+            Application.Quit();
         }
         else if (words[0] == "wait")
         {

@@ -1,4 +1,5 @@
 // The start: the two scenes the code loads, built from what the code finds in them (tags, FindObjectOfType, singletons).
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 
@@ -44,6 +45,7 @@ public static class Scenes
         ui.shopPanelCtr.gameObject.SetActive(false);
         // Components that stand beside a script on its object, found there with GetComponent.
         ui.menuPanelCtr.topGroupCtr.PiggyBtn.gameObject.AddComponent<UIButton>();
+        BuildModeCards(ui.menuPanelCtr.MainGroupCtr.mainGroupDragCtr);
         BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
         new GameObject("SoundManager").AddComponent<SoundManager>();
         Tagged<MenuSceneCtr>("MenuSceneCtr");
@@ -52,19 +54,38 @@ public static class Scenes
         playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
         // The animation scene films the play scene's table with the play scene's cameras.
         AnimationSceneCtr animationSceneCtr = Tagged<AnimationSceneCtr>("AnimationSceneCtr");
-        Object.DestroyImmediate(animationSceneCtr.poolCtr.gameObject);
-        Object.DestroyImmediate(animationSceneCtr.camera2D.gameObject);
-        Object.DestroyImmediate(animationSceneCtr.camera3D.gameObject);
-        animationSceneCtr.poolCtr = playSceneCtr.poolCtr;
-        animationSceneCtr.camera2D = playSceneCtr.camera2D;
-        animationSceneCtr.camera3D = playSceneCtr.camera3D;
+        Wire(animationSceneCtr, "poolCtr", playSceneCtr.poolCtr);
+        Wire(animationSceneCtr, "camera2D", playSceneCtr.camera2D);
+        Wire(animationSceneCtr, "camera3D", playSceneCtr.camera3D);
         Animation watch = animationSceneCtr.cameraWatchCtr.playCamera.gameObject.AddComponent<Animation>();
         foreach (string clip in new string[] { "cam_02", "cam_03", "cam_04" })
         {
             watch.AddClip(new AnimationClip(), clip);
         }
-        new GameObject("SlotCtr").AddComponent<SlotCtr>();
+        // The slot machine's three wheels and its UI, which UIMgr2D holds too.
+        SlotCtr slotCtr = new GameObject("SlotCtr").AddComponent<SlotCtr>();
+        Wire(slotCtr, "slotUICtr", ui.slot3dUiCtr);
+        Wire(slotCtr, "slotFree", Child<SlotFree3dCtr>(slotCtr, "slotFree"));
+        Wire(slotCtr, "slotPay", Child<SlotPay3dCtr>(slotCtr, "slotPay"));
+        Wire(slotCtr, "slotFestival", Child<SlotFestival3dCtr>(slotCtr, "slotFestival"));
         new GameObject("LoadOverHelper").AddComponent<LoadOverHelper>();
+    }
+
+    /// <summary>
+    /// The main menu's mode cards, named "id_Name" (MainGroupDragCtr removes "3_Push"); a tap on a
+    /// card's button picks its mode.
+    /// </summary>
+    private static void BuildModeCards(MainGroupDragCtr drag)
+    {
+        drag.itemSize = 200;
+        string[] names = { "0_8Ball1V1", "1_8BallTour", "2_9Ball1V1", "5_Offline8Ball", "6_Offline9Ball", "4_MoreGame", "3_Push" };
+        foreach (string name in names)
+        {
+            MainGroupBtn card = Child<MainGroupBtn>(drag.containerTf, name);
+            card.id = name[0] - '0';
+            card.mainGroupDragCtr = drag;
+            EventDelegate.Add(card.btn.onClick, card.OnDone);
+        }
     }
 
     /// <summary>
@@ -98,6 +119,28 @@ public static class Scenes
         step.stepId = stepId;
         go.SetActive(false);
         return step;
+    }
+
+    /// <summary>
+    /// Points a script's inspector field at an object of the scene, as the scene data does, and
+    /// drops the stand-in child the engine made for that field.
+    /// </summary>
+    private static void Wire(Component owner, string field, Component target)
+    {
+        FieldInfo f = owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        Component made = f.GetValue(owner) as Component;
+        if (made != null && made != target && made.transform.parent == owner.transform)
+        {
+            Object.DestroyImmediate(made.gameObject);
+        }
+        f.SetValue(owner, target);
+    }
+
+    private static T Child<T>(Component parent, string name) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go.AddComponent<T>();
     }
 
     private static T Tagged<T>(string tag) where T : Component

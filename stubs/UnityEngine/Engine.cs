@@ -743,12 +743,9 @@ namespace UnityEngine
 				{
 					f.SetValue(c, NewChild(c, f.Name).transform);
 				}
-				else if (IsFillableComponent(ft))
+				else if (IsFillableComponent(ft) && !StandsOnPath(c.m_GameObject, ft))
 				{
-					// One already on the path up is the one the scene would have wired (a parent's script).
-					Component up = OnPath(c.m_GameObject, ft);
-					if ((object)up == null) f.SetValue(c, NewChild(c, f.Name).AddComponent(ft));
-					else if ((object)up != c) f.SetValue(c, up);
+					f.SetValue(c, NewChild(c, f.Name).AddComponent(ft));
 				}
 			}
 		}
@@ -764,12 +761,12 @@ namespace UnityEngine
 				&& t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour);
 		}
 
-		static Component OnPath(GameObject go, Type type)
+		static bool StandsOnPath(GameObject go, Type type)
 		{
 			for (Transform t = go.m_Transform; (object)t != null; t = t.m_Parent)
 				foreach (Component c in t.m_GameObject.m_Components)
-					if (type.IsInstanceOfType(c)) return c;
-			return null;
+					if (type.IsInstanceOfType(c)) return true;
+			return false;
 		}
 
 		static GameObject NewChild(Component owner, string name)

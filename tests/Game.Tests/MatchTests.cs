@@ -50,6 +50,7 @@ public class MatchTests : IDisposable
         GameObject play = new GameObject("PlaySceneCtr");
         play.tag = "PlaySceneCtr";
         PlaySceneCtr playSceneCtr = play.AddComponent<PlaySceneCtr>();
+        playSceneCtr.poolCtr.playSceneCtr = playSceneCtr;
         if (playSceneCtr.camera3D.GetComponent<CameraSF>() == null)
         {
             playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
@@ -175,7 +176,8 @@ public class MatchTests : IDisposable
         for (int hole = 0; hole < poolCtr.M_PoolTable.holes.Length; hole++)
         {
             Vector3 h = poolCtr.M_PoolRule.getHolePos(hole);
-            Vector2 toHole = new Vector2(h.x, h.y).normalized;
+            // Along the pocket's mouth: the diagonal into a corner, straight into a side pocket.
+            Vector2 toHole = new Vector2(Mathf.Clamp(h.x, -1f, 1f), Mathf.Sign(h.y)).normalized;
             Vector2 p = new Vector2(h.x, h.y) - toHole * 300f;
             bool clear = true;
             for (int i = 1; i < balls.Length; i++)

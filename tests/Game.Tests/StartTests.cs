@@ -29,7 +29,7 @@ public class StartTests : IDisposable
 
     public void Dispose()
     {
-        NetMgr.Instance().GetNetSocketMgr().Close();
+        EndSession();
         Engine.Reset();
         Environment.SetEnvironmentVariable("POOL_DATA_DIR", m_OldDataDir);
         Environment.SetEnvironmentVariable("POOL_SERVER_PORT", m_OldPort);
@@ -37,6 +37,19 @@ public class StartTests : IDisposable
         {
             Directory.Delete(m_DataDir, true);
         }
+    }
+
+    /// <summary>
+    /// As a new process starts: not connected, not logged in, resources not yet checked.
+    /// </summary>
+    private static void EndSession()
+    {
+        if (NetMgr.Instance().GetNetSocketMgr() != null)
+        {
+            NetMgr.Instance().GetNetSocketMgr().Close();
+        }
+        ResourcesCtr.Instance.Release();
+        GameData.Instance().netData = new NetData();
     }
 
     /// <summary>
@@ -83,16 +96,17 @@ public class StartTests : IDisposable
         return done();
     }
 
-    private static bool ShowsLabel(string text)
+    /// <summary>
+    /// The menu's top bar shows the text in the label that field picks.
+    /// </summary>
+    private static bool TopBarShows(Func<TopGroupCtr, UILabel> field, string text)
     {
-        foreach (UILabel label in UnityEngine.Object.FindObjectsOfType<UILabel>())
+        if (UIMgr2D.Instance() == null)
         {
-            if (label.text == text)
-            {
-                return true;
-            }
+            return false;
         }
-        return false;
+        UILabel label = field(UIMgr2D.Instance().menuPanelCtr.topGroupCtr);
+        return label.gameObject.activeInHierarchy && label.text == text;
     }
 
     [Fact]
@@ -105,8 +119,7 @@ public class StartTests : IDisposable
         server.Start();
 
         Engine.Reset();
-        // A fresh session, as in a new process: not connected, not logged in.
-        GameData.Instance().netData = new NetData();
+        EndSession();
         // A returning player: the first start plays the tutorial match instead of showing the menu.
         SettingData settings = new SettingData();
         settings.isTutorialOver = true;
@@ -120,6 +133,6 @@ public class StartTests : IDisposable
         PlayerData player = GameData.Instance().playerData;
         Assert.StartsWith("Guest", player.name);
         Assert.Equal(GameServer.Player.START_COIN, player.coin);
-        Assert.True(RunUntil(() => ShowsLabel(player.name) && ShowsLabel(player.coin.ToString()), 10f), Scenes.Show(null));
+        Assert.True(RunUntil(() => TopBarShows(t => t.name_UILabel, player.name) && TopBarShows(t => t.coin_UILabel, player.coin.ToString()), 10f), Scenes.Show(null));
     }
 }
