@@ -46,6 +46,7 @@ public static class Scenes
         // Components that stand beside a script on its object, found there with GetComponent.
         ui.menuPanelCtr.topGroupCtr.PiggyBtn.gameObject.AddComponent<UIButton>();
         BuildModeCards(ui.menuPanelCtr.MainGroupCtr.mainGroupDragCtr);
+        BuildOfflineCards(ui.menuPanelCtr.offlineModesCtr);
         BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
         new GameObject("SoundManager").AddComponent<SoundManager>();
         Tagged<MenuSceneCtr>("MenuSceneCtr");
@@ -86,6 +87,18 @@ public static class Scenes
             card.mainGroupDragCtr = drag;
             EventDelegate.Add(card.btn.onClick, card.OnDone);
         }
+    }
+
+    /// <summary>
+    /// The offline mode panel's two cards: against the computer, and against a friend on this device.
+    /// </summary>
+    private static void BuildOfflineCards(OfflineModesCtr offline)
+    {
+        OffLineModeCardBtn vsAI = Child<OffLineModeCardBtn>(offline, "vsAI");
+        OffLineModeCardBtn vsFriend = Child<OffLineModeCardBtn>(offline, "vsFriend");
+        vsAI.vsAI = true;
+        vsFriend.vsAI = false;
+        offline.btns = new OffLineModeCardBtn[] { vsAI, vsFriend };
     }
 
     /// <summary>

@@ -47,6 +47,10 @@ public class StartTests : IDisposable
         if (NetMgr.Instance().GetNetSocketMgr() != null)
         {
             NetMgr.Instance().GetNetSocketMgr().Close();
+            // Messages of the closed session still waiting would be handled first in the next one.
+            while (NetMgr.Instance().GetNetSocketMgr().OnMessage() != null)
+            {
+            }
         }
         ResourcesCtr.Instance.Release();
         GameData.Instance().netData = new NetData();
