@@ -1222,6 +1222,11 @@ public class NetMgr : BaseNetMgr
             callback(response.Other);
         }
 
+        // The preloader's login comes before the menu scene is loaded; the menu logs in again.
+        if (UIMgr2D.Instance() == null)
+        {
+            return;
+        }
         FriendMgr.Instance.OnLoginSuccess();
         if (GlobalEvent.onLoginSuccess != null)
         {
