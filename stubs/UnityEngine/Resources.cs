@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: Resources, TextAsset, AssetBundle, WWW, PlayerPrefs, Ping (UnityEngine 4.x API).
 // Assets come from the folder Resources/ beside the program: text assets as files (.txt, .bytes, .json ...),
-// a prefab as <path>.prefab, a text file naming the root object's component types one a line.
+// a prefab as <path>.prefab, a text file naming the root object's component types one a line (or "child/Type" for a child's).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,7 +97,8 @@ namespace UnityEngine
 			return null;
 		}
 
-		// Reads a prefab file: the root object's component types, one a line ('#' starts a comment).
+		// Reads a prefab file: the root object's component types, one a line, or "child/Type" for a child's, or
+		// "field: Type ..." for an array field's children ('#' starts a comment).
 		internal static GameObject LoadPrefab(string file, string name)
 		{
 			return MakeAsset(name, File.ReadAllLines(file));
@@ -113,9 +114,18 @@ namespace UnityEngine
 				{
 					string n = line.Trim();
 					if (n.Length == 0 || n.StartsWith("#")) continue;
-					Type t = Engine.FindType(n);
-					if (t == null) Debug.LogError("Prefab " + name + ": no type named " + n);
-					else go.AddComponent(t);
+					int colon = n.IndexOf(':');
+					if (colon > 0)
+					{
+						FillArray(go, n.Substring(0, colon).Trim(), n.Substring(colon + 1).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+						continue;
+					}
+					// "child/Type": a component on a child object (one its script's inspector field made)
+					int slash = n.LastIndexOf('/');
+					Transform at = slash < 0 ? go.transform : go.transform.Find(n.Substring(0, slash));
+					Type t = Engine.FindType(n.Substring(slash + 1));
+					if (t == null || at == null) Debug.LogError("Prefab " + name + ": no type or child for " + n);
+					else at.gameObject.AddComponent(t);
 				}
 				return go;
 			}
@@ -123,6 +133,28 @@ namespace UnityEngine
 			{
 				Engine.s_AssetMode--;
 			}
+		}
+
+		// "field: Type Type ...": an array field of a root component, one new child a type, carrying that type.
+		static void FillArray(GameObject root, string field, string[] types)
+		{
+			foreach (Component c in root.GetComponents(typeof(Component)))
+			{
+				System.Reflection.FieldInfo f = c.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+				if (f == null || !f.FieldType.IsArray) continue;
+				Type element = f.FieldType.GetElementType();
+				Array items = Array.CreateInstance(element, types.Length);
+				for (int i = 0; i < types.Length; i++)
+				{
+					GameObject child = new GameObject(field + i);
+					child.transform.parent = root.transform;
+					Component made = child.AddComponent(Engine.FindType(types[i]));
+					items.SetValue(element == typeof(GameObject) ? (object)child : made, i);
+				}
+				f.SetValue(c, items);
+				return;
+			}
+			Debug.LogError("Prefab " + root.name + ": no array field named " + field);
 		}
 
 		// A missing art asset (texture, sprite, audio clip, material, font, or an atlas/font of the UI library) comes back blank.

@@ -81,11 +81,8 @@ public class GameSession : IDisposable
     {
         if (NetMgr.Instance().GetNetSocketMgr() != null)
         {
-            NetMgr.Instance().GetNetSocketMgr().Close();
-            // Messages of the closed session still waiting would be handled first in the next one.
-            while (NetMgr.Instance().GetNetSocketMgr().OnMessage() != null)
-            {
-            }
+            // Closes and drops the messages still waiting either way, which the next session would meet first.
+            NetMgr.Instance().GetNetSocketMgr().Dispose();
         }
         ResourcesCtr.Instance.Release();
         GameData.Instance().netData = new NetData();

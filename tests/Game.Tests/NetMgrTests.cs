@@ -140,7 +140,7 @@ public class NetMgrTests
         finally
         {
             listener.Stop();
-            NetMgr.Instance().GetNetSocketMgr().Close();
+            NetMgr.Instance().GetNetSocketMgr().Dispose();
             Environment.SetEnvironmentVariable("POOL_SERVER_HOST", oldHost);
             Environment.SetEnvironmentVariable("POOL_SERVER_PORT", oldPort);
         }
