@@ -45,14 +45,75 @@ public static class Scenes
         ui.shopPanelCtr.gameObject.SetActive(false);
         // Components that stand beside a script on its object, found there with GetComponent.
         ui.menuPanelCtr.topGroupCtr.PiggyBtn.gameObject.AddComponent<UIButton>();
+        ui.slot3dUiCtr.spinner.gameObject.AddComponent<UISprite>();
+        ui.slot3dUiCtr.spinner.handSprite.gameObject.AddComponent<TweenPosition>();
+        // The bars' buttons that the scene wires to their handlers: settings and the festival.
+        EventDelegate.Add(ui.menuPanelCtr.bottomGroupCtr.settingBtn.AddComponent<UIButton>().onClick, ui.dlgPanelCtr.ShowSettingDlg);
+        UIFestivalBtn festivalBtn = ui.menuPanelCtr.topGroupCtr.festivalBtn;
+        EventDelegate.Add(festivalBtn.gameObject.AddComponent<UIButton>().onClick, festivalBtn.OpenFestival);
+        // The shop's cue rows lie inside the cue list's scroll view and move with it.
+        CueGroupCtr cueGroup = ui.shopPanelCtr.shopGroupCtr.cueGroupCtr;
+        cueGroup.itemNodeTf.parent = cueGroup.uiScrollView.transform;
+        ui.MailDlgCtr.inboxBtn.gameObject.AddComponent<UISprite>();
+        ui.MailDlgCtr.giftBoxBtn.gameObject.AddComponent<UISprite>();
         BuildModeCards(ui.menuPanelCtr.MainGroupCtr.mainGroupDragCtr);
+        // The mode pages' card carousels, one card a slot.
+        ui.menuPanelCtr.eightBall1V1ModesCtr.vsGroupDragCtr.itemSize = 200;
+        ui.menuPanelCtr.eightBallTourModdsCtr.vsGroupDragCtr.itemSize = 200;
+        ui.menuPanelCtr.nineBall1v1ModesCtr.vsGroupDragCtr.itemSize = 200;
+        // The match page: each side's entry fee coin with its label, and the opponent search list's rows.
+        VSMatchGroupCtr vsMatch = ui.menuPanelCtr.vsMatchGroupCtr;
+        vsMatch.entryFee_UISprites = new UISprite[] { Child<UISprite>(vsMatch.vsContent.transform, "entryFee0"), Child<UISprite>(vsMatch.vsContent.transform, "entryFee1") };
+        vsMatch.entryFee_UILabels = new UILabel[] { Child<UILabel>(vsMatch.entryFee_UISprites[0], "label"), Child<UILabel>(vsMatch.entryFee_UISprites[1], "label") };
+        vsMatch.mChildren = Rows(vsMatch.oppo_SearchIocn_Node.transform, 3);
+        vsMatch.piggySprite.gameObject.AddComponent<TweenScale>();
+        // The tournament's prepare page, a slot for each of the eight players, and its room page, the
+        // bracket's seven rooms (0-3 first round, 4-5 semifinals, 6 the final).
+        TourPrepareGroupCtr tourPrepare = ui.menuPanelCtr.tourPrepareGroupCtr;
+        tourPrepare.piggySprite.gameObject.AddComponent<TweenScale>();
+        tourPrepare.PlayerObjs_UIsprites = new UISprite[8];
+        tourPrepare.player_UISprites = new UISprite[8];
+        for (int i = 0; i < 8; i++)
+        {
+            tourPrepare.PlayerObjs_UIsprites[i] = Child<UISprite>(tourPrepare, "player" + i);
+            tourPrepare.player_UISprites[i] = Child<UISprite>(tourPrepare.PlayerObjs_UIsprites[i], "icon");
+        }
+        TourVsMatchGroupCtr tourVsMatch = ui.menuPanelCtr.tourVsMatchGroupCtr;
+        tourVsMatch.tourRoomCtrs = new TourRoomCtr[7];
+        for (int i = 0; i < 7; i++)
+        {
+            TourRoomCtr room = Child<TourRoomCtr>(tourVsMatch, "room" + i);
+            room.id = i;
+            Wire(room.tourRoomEnvCtr, "tourRoomCtr", room);
+            tourVsMatch.tourRoomCtrs[i] = room;
+        }
         BuildOfflineCards(ui.menuPanelCtr.offlineModesCtr);
+        BuildTableItems(ui.shopPanelCtr.shopGroupCtr.tableGroupCtr);
         BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
+        // The play page's five help tips (Var.HELP_* ids), shown one at a time until all are seen.
+        HelpInfoGroupCtr help = ui.playPanelCtr.helpInfoGroupCtr;
+        help.items = new HelpItemCtr[5];
+        for (int i = 0; i < help.items.Length; i++)
+        {
+            help.items[i] = Child<HelpItemCtr>(help, "item" + i);
+            help.items[i].id = i;
+        }
         new GameObject("SoundManager").AddComponent<SoundManager>();
         Tagged<MenuSceneCtr>("MenuSceneCtr");
         PlaySceneCtr playSceneCtr = Tagged<PlaySceneCtr>("PlaySceneCtr");
         playSceneCtr.poolCtr.playSceneCtr = playSceneCtr;
         playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
+        // The break-off area drawn on the table (its mesh flashes while the cue ball may be placed).
+        new GameObject("area").AddComponent<MeshRenderer>().transform.parent = playSceneCtr.poolCtr.breakOffArea.transform;
+        // The reward boxes that open on screen: the three cue boxes (Box ids) and the festival's letter box.
+        BoxAnimationCtr boxAnimation = playSceneCtr.boxAnimationCtr;
+        boxAnimation.boxes = new GameObject[4];
+        boxAnimation.renders = new Renderer[4];
+        for (int i = 0; i < boxAnimation.boxes.Length; i++)
+        {
+            boxAnimation.renders[i] = Child<MeshRenderer>(boxAnimation, "box" + i);
+            boxAnimation.boxes[i] = boxAnimation.renders[i].gameObject;
+        }
         // The animation scene films the play scene's table with the play scene's cameras.
         AnimationSceneCtr animationSceneCtr = Tagged<AnimationSceneCtr>("AnimationSceneCtr");
         Wire(animationSceneCtr, "poolCtr", playSceneCtr.poolCtr);
@@ -69,6 +130,54 @@ public static class Scenes
         Wire(slotCtr, "slotFree", Child<SlotFree3dCtr>(slotCtr, "slotFree"));
         Wire(slotCtr, "slotPay", Child<SlotPay3dCtr>(slotCtr, "slotPay"));
         Wire(slotCtr, "slotFestival", Child<SlotFestival3dCtr>(slotCtr, "slotFestival"));
+        // Each wheel's slow-down: the share of its last turns covered, decelerating evenly to the stop.
+        foreach (string wheel in new string[] { "slotFree", "slotPay", "slotFestival" })
+        {
+            slotCtr.transform.Find(wheel).GetComponent<Slot3dCtr>().animCurve = new AnimationCurve(new Keyframe(0f, 0f, 2f, 2f), new Keyframe(1f, 1f, 0f, 0f));
+        }
+        // The event page: the content Page shows, and the daily task view's slots, one a task.
+        new GameObject("Content").transform.parent = ui.eventView.transform;
+        DailyTaskView dailyTasks = ui.eventView.contentView.dailyTaskView;
+        dailyTasks.taskParents = new Transform[3];
+        for (int i = 0; i < dailyTasks.taskParents.Length; i++)
+        {
+            dailyTasks.taskParents[i] = new GameObject("Task" + i).transform;
+            dailyTasks.taskParents[i].parent = dailyTasks.transform;
+        }
+        // The reward dialog's first reward slot (cloned for more rewards) and its five reward places.
+        UniverseDlgCtr rewardDlg = ui.dlgPanelCtr.UniverseDlgCtr;
+        rewardDlg.itemObjs.Add(Child<PackRewardItem>(rewardDlg, "rewardItem0"));
+        rewardDlg.reward5Poses = new System.Collections.Generic.List<Vector3> { new Vector3(0, 0, 0), new Vector3(-200, 0, 0),
+            new Vector3(200, 0, 0), new Vector3(-400, 0, 0), new Vector3(400, 0, 0) };
+        ui.MailDlgCtr.InboxMgr.MailContentMgr.attachGrid.maxPerLine = 5;
+        // The friend lists and the chat log lie inside their scroll views, which clip them, and scroll up and down.
+        InScrollView(ui.FriendDlgCtr.itemGrid, ui.FriendDlgCtr.scrollView);
+        InScrollView(ui.FriendDlgCtr.chatCtr.grid, ui.FriendDlgCtr.chatCtr.scrollView);
+        InScrollView(ui.dlgPanelCtr.AddFriendDlgCtr.itemGrid, ui.dlgPanelCtr.AddFriendDlgCtr.scrollView);
+        // The result dialog's button text.
+        new GameObject("label").AddComponent<UILabel>().transform.parent = ui.dlgPanelCtr.operationResponseDlgCtr.okBtn.transform;
+        // The rank page's three prizes of the week.
+        RankTopGroupCtr rankTop = ui.infPanelCtr.rankGroupCtr.rankTopGroupCtr;
+        rankTop.prizes_UISprite = new UISprite[3];
+        rankTop.prizes_UILabel = new UILabel[3];
+        for (int i = 0; i < 3; i++)
+        {
+            rankTop.prizes_UISprite[i] = Child<UISprite>(rankTop, "prize" + i);
+            rankTop.prizes_UILabel[i] = Child<UILabel>(rankTop.prizes_UISprite[i], "num");
+        }
+        // The hamper's nine cards.
+        FestivalUIHamperCtrl hamper = ui.FestivalUiHamperCtrl;
+        hamper.cards = new FestivalHamperCard[9];
+        for (int i = 0; i < hamper.cards.Length; i++)
+        {
+            hamper.cards[i] = Child<FestivalHamperCard>(hamper.cardParent, "card" + i);
+        }
+        // Its cost label sits on a button of the cost group, which the page hides and shows.
+        Transform costGroup = new GameObject("costGroup").transform;
+        costGroup.parent = hamper.transform;
+        Transform costBtn = new GameObject("costBtn").transform;
+        costBtn.parent = costGroup;
+        hamper.costLabel.transform.parent = costBtn;
         new GameObject("LoadOverHelper").AddComponent<LoadOverHelper>();
     }
 
@@ -99,6 +208,20 @@ public static class Scenes
         vsAI.vsAI = true;
         vsFriend.vsAI = false;
         offline.btns = new OffLineModeCardBtn[] { vsAI, vsFriend };
+    }
+
+    /// <summary>
+    /// The shop's table cloth pages, one for each table of the data table, items[i] showing table i.
+    /// </summary>
+    private static void BuildTableItems(TableGroupCtr tables)
+    {
+        tables.items = new TableItem[4];
+        for (int i = 0; i < tables.items.Length; i++)
+        {
+            tables.items[i] = Child<TableItem>(tables.tableScrollCtr.containerTf, "Table" + i);
+            tables.items[i].id = i;
+        }
+        tables.tableScrollCtr.tableGroupCtr = tables;
     }
 
     /// <summary>
@@ -149,11 +272,28 @@ public static class Scenes
         f.SetValue(owner, target);
     }
 
+    private static void InScrollView(UIBetterGrid grid, UIScrollView scrollView)
+    {
+        grid.transform.parent = scrollView.transform;
+        scrollView.movement = UIScrollView.Movement.Vertical;
+    }
+
     private static T Child<T>(Component parent, string name) where T : Component
     {
         GameObject go = new GameObject(name);
         go.transform.parent = parent.transform;
         return go.AddComponent<T>();
+    }
+
+    private static Transform[] Rows(Transform parent, int count)
+    {
+        Transform[] rows = new Transform[count];
+        for (int i = 0; i < count; i++)
+        {
+            rows[i] = new GameObject("row" + i).transform;
+            rows[i].parent = parent;
+        }
+        return rows;
     }
 
     private static T Tagged<T>(string tag) where T : Component

@@ -4,5 +4,6 @@
 public enum EnumSoundType
 {
     DLG_OPEN = SoundManager.pop_up_ID,
-    SFX_PURCHASE = SoundManager.success_ID,
+    // success_ID has no clip in SoundManager.Init; a purchase plays the coin sound.
+    SFX_PURCHASE = SoundManager.collect_coin_ID,
 }

@@ -96,6 +96,20 @@ public class FestivalModule : BusinessModule
 			_model.Update(item);
 			ExchangeEndTime = item.ExchangeEndTime;
 
+			// The top bar's festival button is there while the festival or its prizes run.
+			if (UIMgr2D.Instance())
+			{
+				UIFestivalBtn btn = UIMgr2D.Instance().menuPanelCtr.topGroupCtr.festivalBtn;
+				if (CheckFestivalStatus(false) >= 0)
+				{
+					btn.Show(true);
+				}
+				else
+				{
+					btn.Hide();
+				}
+			}
+
 			if (View)
 			{
 				View.ReceiveData();

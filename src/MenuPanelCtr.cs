@@ -154,11 +154,15 @@ public class MenuPanelCtr : MonoBehaviour
 
     public void ShowVsMatchPanel()
     {
+        // The search for an opponent starts once the page is in.
+        vsMatchGroupCtr.Delegate_OnShowOver = vsMatchGroupCtr.StartMatching;
         vsMatchGroupCtr.ShowIn(1f);
     }
 
     public void ShowTourPerparePanel()
     {
+        tourPrepareGroupCtr.StartTourPrepare();
+        tourPrepareGroupCtr.Delegate_OnShowOver = tourPrepareGroupCtr.StartMatching;
         tourPrepareGroupCtr.ShowIn(1f);
     }
 

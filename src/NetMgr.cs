@@ -950,9 +950,13 @@ public class NetMgr : BaseNetMgr
                 UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_ComposeCue(CCComposeCueResponse.ParseFrom(msg.content));
                 break;
             case ApiCode.API_SPIN_RESPONSE:
-                if (SlotCtr.Instance != null)
                 {
-                    SlotCtr.Instance.ResponseSpin(CCSpinResponse.ParseFrom(msg.content));
+                    CCSpinResponse response = CCSpinResponse.ParseFrom(msg.content);
+                    UpdatePlayer(response.Result, response.HasPlayer, response.Player);
+                    if (SlotCtr.Instance != null)
+                    {
+                        SlotCtr.Instance.ResponseSpin(response);
+                    }
                 }
                 break;
             case ApiCode.API_RANK_RESPONSE:
@@ -1279,6 +1283,7 @@ public class NetMgr : BaseNetMgr
 
     private void OnBuyItemResponse(CCBuyItemResponse response)
     {
+        UpdatePlayer(response.Result, response.HasPlayer, response.Player);
         UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_BuyItem(response, false);
         // 200 is a promotion pack bought from the promotion panel.
         if (response.Type == 200)

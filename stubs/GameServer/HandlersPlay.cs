@@ -240,6 +240,12 @@ namespace GameServer
             long fee = Table.Int(mode, "m_EntryFee", 100 * (1 + contestType % 100));
             int reward = Table.Int(mode, "m_Reward", (int)fee * (contestType >= 200 ? 8 : 2));
             int rewardExp = Table.Int(mode, "m_RewardExp", 100);
+            if (fee < 0)
+            {
+                // an all-in table (fee -1): the player's coins are the stake, the winner takes twice that
+                fee = s.m_Player.m_Coin;
+                reward = (int)Math.Min(fee * 2, int.MaxValue);
+            }
 
             if (p.m_Match != null)
             {

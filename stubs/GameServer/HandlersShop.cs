@@ -200,7 +200,7 @@ namespace GameServer
                     b.AddItems(CCItem.CreateBuilder().SetType(priceType).SetId(0).SetNum(-price * num));
                 }
             }
-            s.Send(ApiCode.API_BUY_ITEM_RESPONSE, b.SetResult(result).Build());
+            s.Send(ApiCode.API_BUY_ITEM_RESPONSE, b.SetResult(result).SetPlayer(p.Build()).Build());
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ namespace GameServer
             p.m_SpinBet = 100;
             p.m_SpinCollected = false;
             Count(p, "ACT_VN_SPIN", 1);
-            s.Send(ApiCode.API_SPIN_RESPONSE, b.SetResult(Result.OPERATION_OK).SetId(id).SetItem(p.m_SpinItem).Build());
+            s.Send(ApiCode.API_SPIN_RESPONSE, b.SetResult(Result.OPERATION_OK).SetId(id).SetItem(p.m_SpinItem).SetPlayer(p.Build()).Build());
         }
 
         /// <summary>

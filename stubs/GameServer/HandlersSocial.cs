@@ -518,13 +518,16 @@ namespace GameServer
             Player p = s.m_Player;
             Progress a = Achievement(p, request.Item.Id);
             a.m_Num = Math.Max(a.m_Num, request.Item.Num);
-            int level = Math.Max(1, Math.Min(3, request.Item.State));
+            // The client's state is 3 * level + stage (0 locked, 1 to collect, 2 collected); it asks for the state after
+            // collecting, and its count runs on over the levels (but the win streak, id 6).
+            int level = Math.Max(1, Math.Min(3, (request.Item.State - 1) / 3 + 1));
             Dictionary<string, string> row = Table.Get("Achievement").Find(request.Item.Id);
-            int target = Table.Int(row, "m_TargetNum" + level, 0);
+            int target = 0;
+            for (int l = request.Item.Id == 6 ? level : 1; l <= level; l++) target += Table.Int(row, "m_TargetNum" + l, 0);
             int rewardType = Table.Int(row, "m_RewardType" + level, 0);
             int rewardNum = Table.Int(row, "m_RewardNum" + level, 100 * level);
             int result = Result.OPERATION_OK;
-            if (a.m_State >= request.Item.State && a.m_Rewarded) result = Result.OPERATION_HAS_EXIST;
+            if (a.m_State >= request.Item.State) result = Result.OPERATION_HAS_EXIST;
             else if (a.m_Num < target) result = Result.OPERATION_NOT_OPEN;
             if (result == Result.OPERATION_OK)
             {
@@ -978,7 +981,9 @@ namespace GameServer
                     if (result == Result.OPERATION_OK)
                     {
                         CCHamperItem opened = CCHamperItem.CreateBuilder(p.m_Hamper[index]).SetBet(1).Build();
-                        p.m_Hamper[index] = opened;
+                        // The cells opened come first, in the order opened: the client shows item step - 1 as the one just opened.
+                        p.m_Hamper[index] = p.m_Hamper[p.m_HamperStep];
+                        p.m_Hamper[p.m_HamperStep] = opened;
                         p.m_HamperStep++;
                         p.AddItem(opened.Item.Type, opened.Item.Id, opened.Item.Num);
                         b.SetItem(opened);

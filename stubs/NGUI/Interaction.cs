@@ -244,6 +244,8 @@ public class UIButtonColor : UIWidgetContainer
 /// <summary>
 /// A button: on the OnClick message it runs its onClick list, unless it is disabled.
 /// </summary>
+// A tap reaches a button through its collider, which every button of the scene and prefab data carries.
+[RequireComponent(typeof(BoxCollider))]
 public class UIButton : UIButtonColor
 {
     public static UIButton current;

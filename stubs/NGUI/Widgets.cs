@@ -100,7 +100,22 @@ public class UIWidget : UIRect
     protected int mHeight = 100;
     protected int mDepth = 0;
 
-    public UIDrawCall drawCall { get; set; }
+    UIDrawCall mDrawCall;
+
+    // As in NGUI, a widget that is drawn (enabled, on an active object) is in a draw call, with its material.
+    public UIDrawCall drawCall
+    {
+        get
+        {
+            if (mDrawCall == null && enabled && gameObject.activeInHierarchy)
+            {
+                mDrawCall = new GameObject("_UIDrawCall").AddComponent<UIDrawCall>();
+                mDrawCall.dynamicMaterial = new Material((Shader)null);
+            }
+            return mDrawCall;
+        }
+        set { mDrawCall = value; }
+    }
 
     public Color color
     {

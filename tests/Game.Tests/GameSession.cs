@@ -86,6 +86,7 @@ public class GameSession : IDisposable
         }
         ResourcesCtr.Instance.Release();
         GameData.Instance().netData = new NetData();
+        GameState.Instance().Reset();
     }
 
     /// <summary>

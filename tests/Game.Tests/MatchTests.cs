@@ -221,4 +221,48 @@ public class MatchTests : IDisposable
         Assert.True(RunUntil(() => !poolCtr.IsWaittingState, 30f));
         Assert.False(state.isFreeBall);
     }
+
+    /// <summary>
+    /// The match as the menu starts it (the offline eight-ball card, then the card against the
+    /// computer): the help tip shown at the player's turn is taken down when the AI's turn starts.
+    /// </summary>
+    [Fact]
+    public void FromTheMenuTheHelpTipHidesOnTheAisTurn()
+    {
+        using (GameSession session = new GameSession())
+        {
+            session.StartInMenu();
+            GameObject bonus = GameObject.Find("UIMgr2D/dlgPanelCtr/dailyBounsDlgCtr");
+            if (bonus != null && bonus.activeInHierarchy)
+            {
+                bonus.SendMessage("OnClose");
+            }
+            GameObject.Find("5_Offline8Ball").GetComponent<MainGroupBtn>().btn.SendMessage("OnClick");
+            Assert.True(GameSession.RunUntil(() => GameObject.Find("vsAI") != null && GameObject.Find("vsAI").activeInHierarchy, 5f), Scenes.Show(null));
+            GameObject.Find("vsAI").SendMessage("OnClick");
+            Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay() && GameMgr.Instance().M_PlaySceneCtr.poolCtr.IsWaittingState, 20f));
+            PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+            GameObject help = UIMgr2D.Instance().playPanelCtr.helpInfoGroupCtr.gameObject;
+
+            // The player shoots whenever the cue is theirs, until a tip is up at the start of their turn.
+            Func<bool> selfTurn = () => poolCtr.IsWaittingState && poolCtr.IsSelfTurn && poolCtr.CueVisible;
+            for (int shot = 0; shot < 20 && !help.activeSelf; shot++)
+            {
+                Assert.True(GameSession.RunUntil(selfTurn, 120f));
+                if (!help.activeSelf)
+                {
+                    PlayerShoot(poolCtr, 1f);
+                }
+            }
+            Assert.True(help.activeSelf);
+
+            while (poolCtr.IsSelfTurn && GameMgr.Instance().IsInPlay())
+            {
+                Assert.True(GameSession.RunUntil(selfTurn, 120f));
+                PlayerShoot(poolCtr, 1f);
+                GameSession.RunUntil(() => poolCtr.IsWaittingState, 60f);
+            }
+            Assert.False(help.activeSelf);
+        }
+    }
 }

@@ -11,8 +11,8 @@ namespace com.zenradex.proto {
   public sealed class CCBuyItemResponse : pb::GeneratedMessageLite<CCBuyItemResponse, CCBuyItemResponse.Builder> {
     private CCBuyItemResponse() { }
     private static readonly CCBuyItemResponse defaultInstance = new CCBuyItemResponse().MakeReadOnly();
-    private static readonly string[] _cCBuyItemResponseFieldNames = new string[] { "id", "items", "num", "product_id", "result", "type" };
-    private static readonly uint[] _cCBuyItemResponseFieldTags = new uint[] { 24, 50, 32, 42, 8, 16 };
+    private static readonly string[] _cCBuyItemResponseFieldNames = new string[] { "id", "items", "num", "player", "product_id", "result", "type" };
+    private static readonly uint[] _cCBuyItemResponseFieldTags = new uint[] { 24, 50, 32, 58, 42, 8, 16 };
     public static CCBuyItemResponse DefaultInstance {
       get { return defaultInstance; }
     }
@@ -87,10 +87,23 @@ namespace com.zenradex.proto {
       return items_[index];
     }
     
+    public const int PlayerFieldNumber = 7;
+    private bool hasPlayer;
+    private global::com.zenradex.proto.CCPlayer player_;
+    public bool HasPlayer {
+      get { return hasPlayer; }
+    }
+    public global::com.zenradex.proto.CCPlayer Player {
+      get { return player_ ?? global::com.zenradex.proto.CCPlayer.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         foreach (global::com.zenradex.proto.CCItem element in ItemsList) {
           if (!element.IsInitialized) return false;
+        }
+        if (HasPlayer) {
+          if (!Player.IsInitialized) return false;
         }
         return true;
       }
@@ -100,10 +113,10 @@ namespace com.zenradex.proto {
       int size = SerializedSize;
       string[] field_names = _cCBuyItemResponseFieldNames;
       if (hasResult) {
-        output.WriteInt32(1, field_names[4], Result);
+        output.WriteInt32(1, field_names[5], Result);
       }
       if (hasType) {
-        output.WriteInt32(2, field_names[5], Type);
+        output.WriteInt32(2, field_names[6], Type);
       }
       if (hasId) {
         output.WriteInt32(3, field_names[0], Id);
@@ -112,10 +125,13 @@ namespace com.zenradex.proto {
         output.WriteInt32(4, field_names[2], Num);
       }
       if (hasProductId) {
-        output.WriteString(5, field_names[3], ProductId);
+        output.WriteString(5, field_names[4], ProductId);
       }
       if (items_.Count > 0) {
         output.WriteMessageArray(6, field_names[1], items_);
+      }
+      if (hasPlayer) {
+        output.WriteMessage(7, field_names[3], Player);
       }
     }
     
@@ -151,6 +167,9 @@ namespace com.zenradex.proto {
       foreach (global::com.zenradex.proto.CCItem element in ItemsList) {
         size += pb::CodedOutputStream.ComputeMessageSize(6, element);
       }
+      if (hasPlayer) {
+        size += pb::CodedOutputStream.ComputeMessageSize(7, Player);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -165,6 +184,7 @@ namespace com.zenradex.proto {
       if (hasProductId) hash ^= productId_.GetHashCode();
       foreach(global::com.zenradex.proto.CCItem i in items_)
         hash ^= i.GetHashCode();
+      if (hasPlayer) hash ^= player_.GetHashCode();
       return hash;
     }
     
@@ -179,6 +199,7 @@ namespace com.zenradex.proto {
       if(items_.Count != other.items_.Count) return false;
       for(int ix=0; ix < items_.Count; ix++)
         if(!items_[ix].Equals(other.items_[ix])) return false;
+      if (hasPlayer != other.hasPlayer || (hasPlayer && !player_.Equals(other.player_))) return false;
       return true;
     }
     
@@ -189,6 +210,7 @@ namespace com.zenradex.proto {
       PrintField("num", hasNum, num_, writer);
       PrintField("product_id", hasProductId, productId_, writer);
       PrintField("items", items_, writer);
+      PrintField("player", hasPlayer, player_, writer);
     }
     #endregion
     
@@ -325,6 +347,9 @@ namespace com.zenradex.proto {
         if (other.items_.Count != 0) {
           result.items_.Add(other.items_);
         }
+        if (other.HasPlayer) {
+          MergePlayer(other.Player);
+        }
         return this;
       }
       
@@ -379,6 +404,15 @@ namespace com.zenradex.proto {
             }
             case 50: {
               input.ReadMessageArray(tag, field_name, result.items_, global::com.zenradex.proto.CCItem.DefaultInstance, extensionRegistry);
+              break;
+            }
+            case 58: {
+              global::com.zenradex.proto.CCPlayer.Builder subBuilder = global::com.zenradex.proto.CCPlayer.CreateBuilder();
+              if (result.hasPlayer) {
+                subBuilder.MergeFrom(Player);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Player = subBuilder.BuildPartial();
               break;
             }
           }
@@ -530,6 +564,46 @@ namespace com.zenradex.proto {
       public Builder ClearItems() {
         PrepareBuilder();
         result.items_.Clear();
+        return this;
+      }
+      
+      public bool HasPlayer {
+        get { return result.hasPlayer; }
+      }
+      public global::com.zenradex.proto.CCPlayer Player {
+        get { return result.Player; }
+        set { SetPlayer(value); }
+      }
+      public Builder SetPlayer(global::com.zenradex.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = value;
+        return this;
+      }
+      public Builder SetPlayer(global::com.zenradex.proto.CCPlayer.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePlayer(global::com.zenradex.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPlayer &&
+            result.player_ != global::com.zenradex.proto.CCPlayer.DefaultInstance) {
+            result.player_ = global::com.zenradex.proto.CCPlayer.CreateBuilder(result.player_).MergeFrom(value).BuildPartial();
+        } else {
+          result.player_ = value;
+        }
+        result.hasPlayer = true;
+        return this;
+      }
+      public Builder ClearPlayer() {
+        PrepareBuilder();
+        result.hasPlayer = false;
+        result.player_ = null;
         return this;
       }
     }

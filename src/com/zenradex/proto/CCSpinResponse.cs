@@ -11,8 +11,8 @@ namespace com.zenradex.proto {
   public sealed class CCSpinResponse : pb::GeneratedMessageLite<CCSpinResponse, CCSpinResponse.Builder> {
     private CCSpinResponse() { }
     private static readonly CCSpinResponse defaultInstance = new CCSpinResponse().MakeReadOnly();
-    private static readonly string[] _cCSpinResponseFieldNames = new string[] { "id", "item", "result", "type" };
-    private static readonly uint[] _cCSpinResponseFieldTags = new uint[] { 24, 34, 8, 16 };
+    private static readonly string[] _cCSpinResponseFieldNames = new string[] { "id", "item", "player", "result", "type" };
+    private static readonly uint[] _cCSpinResponseFieldTags = new uint[] { 24, 34, 42, 8, 16 };
     public static CCSpinResponse DefaultInstance {
       get { return defaultInstance; }
     }
@@ -65,10 +65,23 @@ namespace com.zenradex.proto {
       get { return item_ ?? global::com.zenradex.proto.CCItem.DefaultInstance; }
     }
     
+    public const int PlayerFieldNumber = 5;
+    private bool hasPlayer;
+    private global::com.zenradex.proto.CCPlayer player_;
+    public bool HasPlayer {
+      get { return hasPlayer; }
+    }
+    public global::com.zenradex.proto.CCPlayer Player {
+      get { return player_ ?? global::com.zenradex.proto.CCPlayer.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
         if (HasItem) {
           if (!Item.IsInitialized) return false;
+        }
+        if (HasPlayer) {
+          if (!Player.IsInitialized) return false;
         }
         return true;
       }
@@ -78,16 +91,19 @@ namespace com.zenradex.proto {
       int size = SerializedSize;
       string[] field_names = _cCSpinResponseFieldNames;
       if (hasResult) {
-        output.WriteInt32(1, field_names[2], Result);
+        output.WriteInt32(1, field_names[3], Result);
       }
       if (hasType) {
-        output.WriteInt32(2, field_names[3], Type);
+        output.WriteInt32(2, field_names[4], Type);
       }
       if (hasId) {
         output.WriteInt32(3, field_names[0], Id);
       }
       if (hasItem) {
         output.WriteMessage(4, field_names[1], Item);
+      }
+      if (hasPlayer) {
+        output.WriteMessage(5, field_names[2], Player);
       }
     }
     
@@ -117,6 +133,9 @@ namespace com.zenradex.proto {
       if (hasItem) {
         size += pb::CodedOutputStream.ComputeMessageSize(4, Item);
       }
+      if (hasPlayer) {
+        size += pb::CodedOutputStream.ComputeMessageSize(5, Player);
+      }
       memoizedSerializedSize = size;
       return size;
     }
@@ -128,6 +147,7 @@ namespace com.zenradex.proto {
       if (hasType) hash ^= type_.GetHashCode();
       if (hasId) hash ^= id_.GetHashCode();
       if (hasItem) hash ^= item_.GetHashCode();
+      if (hasPlayer) hash ^= player_.GetHashCode();
       return hash;
     }
     
@@ -138,6 +158,7 @@ namespace com.zenradex.proto {
       if (hasType != other.hasType || (hasType && !type_.Equals(other.type_))) return false;
       if (hasId != other.hasId || (hasId && !id_.Equals(other.id_))) return false;
       if (hasItem != other.hasItem || (hasItem && !item_.Equals(other.item_))) return false;
+      if (hasPlayer != other.hasPlayer || (hasPlayer && !player_.Equals(other.player_))) return false;
       return true;
     }
     
@@ -146,6 +167,7 @@ namespace com.zenradex.proto {
       PrintField("type", hasType, type_, writer);
       PrintField("id", hasId, id_, writer);
       PrintField("item", hasItem, item_, writer);
+      PrintField("player", hasPlayer, player_, writer);
     }
     #endregion
     
@@ -275,6 +297,9 @@ namespace com.zenradex.proto {
         if (other.HasItem) {
           MergeItem(other.Item);
         }
+        if (other.HasPlayer) {
+          MergePlayer(other.Player);
+        }
         return this;
       }
       
@@ -326,6 +351,15 @@ namespace com.zenradex.proto {
               }
               input.ReadMessage(subBuilder, extensionRegistry);
               Item = subBuilder.BuildPartial();
+              break;
+            }
+            case 42: {
+              global::com.zenradex.proto.CCPlayer.Builder subBuilder = global::com.zenradex.proto.CCPlayer.CreateBuilder();
+              if (result.hasPlayer) {
+                subBuilder.MergeFrom(Player);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Player = subBuilder.BuildPartial();
               break;
             }
           }
@@ -432,6 +466,46 @@ namespace com.zenradex.proto {
         PrepareBuilder();
         result.hasItem = false;
         result.item_ = null;
+        return this;
+      }
+      
+      public bool HasPlayer {
+        get { return result.hasPlayer; }
+      }
+      public global::com.zenradex.proto.CCPlayer Player {
+        get { return result.Player; }
+        set { SetPlayer(value); }
+      }
+      public Builder SetPlayer(global::com.zenradex.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = value;
+        return this;
+      }
+      public Builder SetPlayer(global::com.zenradex.proto.CCPlayer.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasPlayer = true;
+        result.player_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergePlayer(global::com.zenradex.proto.CCPlayer value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasPlayer &&
+            result.player_ != global::com.zenradex.proto.CCPlayer.DefaultInstance) {
+            result.player_ = global::com.zenradex.proto.CCPlayer.CreateBuilder(result.player_).MergeFrom(value).BuildPartial();
+        } else {
+          result.player_ = value;
+        }
+        result.hasPlayer = true;
+        return this;
+      }
+      public Builder ClearPlayer() {
+        PrepareBuilder();
+        result.hasPlayer = false;
+        result.player_ = null;
         return this;
       }
     }
