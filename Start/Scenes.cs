@@ -78,6 +78,19 @@ public static class Scenes
             tourPrepare.PlayerObjs_UIsprites[i] = Child<UISprite>(tourPrepare, "player" + i);
             tourPrepare.player_UISprites[i] = Child<UISprite>(tourPrepare.PlayerObjs_UIsprites[i], "icon");
         }
+        // The friend match page, set up as the match page.
+        VsFriendMatchGroupCtr vsFriend = ui.menuPanelCtr.VsFriendMatchGroupCtr;
+        vsFriend.piggySprite.gameObject.AddComponent<TweenScale>();
+        vsFriend.entryFeeSprites = new UISprite[] { Child<UISprite>(vsFriend.vsContent.transform, "entryFee0"), Child<UISprite>(vsFriend.vsContent.transform, "entryFee1") };
+        vsFriend.mChildren = Rows(vsFriend.oppoAvatarCtr.transform.parent, 3);
+        // The friend challenge dialogs, the one a friend's challenge opens and the one its answer opens;
+        // hidden until then.
+        ChallengeByFriendDlgCtr challengeBy = Child<ChallengeByFriendDlgCtr>(ui.dlgPanelCtr, "challengeByFriendDlgCtr");
+        challengeBy.avatarNode.gameObject.AddComponent<UIWidget>();
+        challengeBy.gameObject.SetActive(false);
+        ChallengeFollowUpDlgCtr followUp = Child<ChallengeFollowUpDlgCtr>(ui.dlgPanelCtr, "challengeFollowUpDlgCtr");
+        followUp.avatarNode.gameObject.AddComponent<UIWidget>();
+        followUp.gameObject.SetActive(false);
         TourVsMatchGroupCtr tourVsMatch = ui.menuPanelCtr.tourVsMatchGroupCtr;
         tourVsMatch.tourRoomCtrs = new TourRoomCtr[7];
         for (int i = 0; i < 7; i++)

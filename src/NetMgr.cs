@@ -1048,7 +1048,7 @@ public class NetMgr : BaseNetMgr
             case ApiCode.API_FRIEND_MATCH_REQUEST:
                 {
                     // A friend's challenge, passed on by the server under the request's code.
-                    ChallengeByFriendDlgCtr dlg = UnityEngine.Object.FindObjectOfType(typeof(ChallengeByFriendDlgCtr)) as ChallengeByFriendDlgCtr;
+                    ChallengeByFriendDlgCtr dlg = FindDlg<ChallengeByFriendDlgCtr>();
                     if (dlg != null)
                     {
                         dlg.OnReceiveChallenge(CCFriendMatchRequest.ParseFrom(msg.content));
@@ -1320,9 +1320,18 @@ public class NetMgr : BaseNetMgr
         NData.otherPlayerData.Update(response.Player, false);
     }
 
+    /// <summary>
+    /// A dialog of the scene, found whether it is showing or hidden.
+    /// </summary>
+    private static T FindDlg<T>() where T : UnityEngine.Object
+    {
+        UnityEngine.Object[] all = UnityEngine.Resources.FindObjectsOfTypeAll(typeof(T));
+        return all.Length > 0 ? (T)all[0] : null;
+    }
+
     private void OnFriendMatchResponse(CCFriendMatchResponse response)
     {
-        ChallengeFollowUpDlgCtr dlg = UnityEngine.Object.FindObjectOfType(typeof(ChallengeFollowUpDlgCtr)) as ChallengeFollowUpDlgCtr;
+        ChallengeFollowUpDlgCtr dlg = FindDlg<ChallengeFollowUpDlgCtr>();
         if (dlg != null)
         {
             dlg.OnReceiveChallengeResponse(response);

@@ -310,12 +310,12 @@ namespace UnityEngine
 				if (!s_Objects[i].m_Destroyed) yield return s_Objects[i];
 		}
 
-		internal static Object[] FindObjects(Type type, bool firstOnly)
+		internal static Object[] FindObjects(Type type, bool firstOnly, bool includeInactive = false)
 		{
 			List<Object> r = new List<Object>();
 			foreach (GameObject go in SceneObjects())
 			{
-				if (!go.activeInHierarchy) continue;
+				if (!includeInactive && !go.activeInHierarchy) continue;
 				if (type.IsInstanceOfType(go)) r.Add(go);
 				else foreach (Component c in go.m_Components)
 					if (type.IsInstanceOfType(c) && !c.m_Destroyed) r.Add(c);

@@ -46,6 +46,8 @@ namespace UnityEngine
 			return o;
 		}
 
+		// The loaded objects of a type, inactive ones too.
+		public static Object[] FindObjectsOfTypeAll(Type type) { return Engine.FindObjects(type, false, true); }
 		public static Object[] LoadAll(string path) { return new Object[0]; }
 		public static Object[] LoadAll(string path, Type systemTypeInstance) { return new Object[0]; }
 		public static void UnloadAsset(Object assetToUnload) { }

@@ -14,7 +14,6 @@ public class OnlineMatchTests : IDisposable
 
     private readonly GameSession m_Session = new GameSession();
 
-    public OnlineMatchTests() { System.IO.StreamWriter w = new System.IO.StreamWriter("/tmp/jobsA_log.txt"); w.AutoFlush = true; Console.SetOut(w); } // DBG
     public void Dispose()
     {
         m_Session.Dispose();
@@ -90,13 +89,18 @@ public class OnlineMatchTests : IDisposable
         Assert.Equal(coin - server.m_Match.m_EntryFee, server.m_Coin);
 
         PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
-        // The computer side plays first when the server says so; then the turn comes to the player.
-        Assert.True(GameSession.RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn, 120f), Scenes.Show(null));
-        int shootId = server.m_Match.m_SelfShootId;
-        PlayerShoot(poolCtr, 1f);
-        Assert.True(GameSession.RunUntil(() => server.m_Match.m_SelfShootId > shootId, 10f));
-        // The shot over, the turn comes back from the server to one side or the other.
-        Assert.True(GameSession.RunUntil(() => poolCtr.IsWaittingState, 60f), Scenes.Show(null));
+        GameServer.Match match = server.m_Match;
+        System.Collections.Generic.List<com.zenradex.proto.CCBall> rack = match.m_Balls;
+        // The break: the player's when the server says so, else the computer side's, which the client plays.
+        Assert.True(GameSession.RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn == match.m_IsFirst
+            && (!match.m_IsFirst || poolCtr.CanPullCue()), 30f), Scenes.Show(null));
+        if (match.m_IsFirst)
+        {
+            PlayerShoot(poolCtr, 1f);
+            Assert.True(GameSession.RunUntil(() => match.m_Played, 10f));
+        }
+        // The shot over, the table goes to the server, which passes the turn; the next round waits for its shot.
+        Assert.True(GameSession.RunUntil(() => !ReferenceEquals(rack, match.m_Balls) && poolCtr.IsWaittingState, 60f), Scenes.Show(null));
     }
 
     [Fact]
@@ -115,5 +119,67 @@ public class OnlineMatchTests : IDisposable
         Assert.True(pData.isTour);
         Assert.Equal(0, pData.tourTurn);
         Assert.Equal(server.m_Match.m_Ai.m_Id, pData.opponentData.id);
+    }
+
+    [Fact]
+    public void ChallengedComputerFriendAcceptsAndTheGameStarts()
+    {
+        StartInMenu();
+        // A computer player the server already holds as this player's friend; the friend list is fetched again.
+        string friendId;
+        lock (GameServer.Server.g_Lock)
+        {
+            GameServer.Player self = GameServer.Server.Find(GameData.Instance().playerData.id);
+            GameServer.Player ai = GameServer.Server.NewAi(1);
+            self.m_Friends[ai.m_Id] = GameServer.Server.Now();
+            ai.m_Friends[self.m_Id] = GameServer.Server.Now();
+            friendId = ai.m_Id;
+        }
+        NetMgr.Instance().GetFriendsRequest((int)FriendType.GameFriend, null);
+        FriendDlgCtr friendDlg = UIMgr2D.Instance().FriendDlgCtr;
+        Assert.True(GameSession.RunUntil(() => friendDlg.GetFriendDataById(friendId) != null, 5f));
+
+        // The friend's row in the friend dialog, its challenge button, then the first mode.
+        UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.friendBtn.SendMessage("OnClick");
+        GameSession.RunUntil(() => false, 1f);
+        FriendItem row = null;
+        foreach (FriendItem item in friendDlg.itemGrid.GetComponentsInChildren<FriendItem>())
+        {
+            if (item.Data != null && item.Data.UserId == friendId) row = item;
+        }
+        Assert.True(row != null, Scenes.Show(null));
+        row.OnChallenge();
+        ChallengeFriendDlgCtr challengeDlg = UIMgr2D.Instance().dlgPanelCtr.ChallengeFriendDlgCtr;
+        Assert.True(GameSession.RunUntil(() => challengeDlg.M_IsVisible, 5f));
+        challengeDlg.GetComponentInChildren<SimpleModeCard>().SendMessage("OnClick");
+
+        // The friend's answer: accepted; the player's play button starts the game against the friend.
+        ChallengeFollowUpDlgCtr followUp = null;
+        Assert.True(GameSession.RunUntil(() => (followUp = UnityEngine.Object.FindObjectOfType<ChallengeFollowUpDlgCtr>()) != null && followUp.M_IsVisible, 10f), Scenes.Show(null));
+        followUp.OnYes();
+        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
+        Assert.Equal(friendId, GameData.Instance().poolData.opponentData.id);
+        Assert.Equal(1, GameData.Instance().poolData.contestType);
+    }
+
+    [Fact]
+    public void GameCutOffIsResumedAtTheNextStart()
+    {
+        StartInMenu();
+        TapModeCard("0_8Ball1V1", UIMgr2D.Instance().menuPanelCtr.eightBall1V1ModesCtr);
+        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
+        GameServer.Player server = ServerPlayer();
+        GameServer.Match match = server.m_Match;
+        Assert.NotNull(match);
+
+        // The game is killed mid-match and started again: the login reply offers the game the server
+        // still holds, and the client goes back into it against the same opponent.
+        m_Session.Start(true);
+        Assert.True(GameSession.RunUntil(() => GameMgr.Instance() != null && GameMgr.Instance().IsInPlay(), 60f), Scenes.Show(null));
+        Assert.Same(match, server.m_Match);
+        PoolData pData = GameData.Instance().poolData;
+        Assert.True(pData.isNetVs);
+        Assert.Equal(match.m_Ai.m_Id, pData.opponentData.id);
+        Assert.Equal(match.m_Balls.Count, pData.balls.Count);
     }
 }
