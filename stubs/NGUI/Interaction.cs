@@ -28,16 +28,6 @@ public class EventDelegate
         get { return mCallback != null; }
     }
 
-    public void Set(Callback call)
-    {
-        mCallback = call;
-    }
-
-    public void Clear()
-    {
-        mCallback = null;
-    }
-
     public bool Execute()
     {
         if (mCallback == null) return false;
@@ -96,22 +86,6 @@ public class EventDelegate
         return false;
     }
 
-    public static EventDelegate Set(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null) return null;
-        EventDelegate del = new EventDelegate(callback);
-        list.Clear();
-        list.Add(del);
-        return del;
-    }
-
-    public static void Set(List<EventDelegate> list, EventDelegate del)
-    {
-        if (list == null) return;
-        list.Clear();
-        list.Add(del);
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
     {
         return Add(list, callback, false);
@@ -138,11 +112,6 @@ public class EventDelegate
         return ed;
     }
 
-    public static void Add(List<EventDelegate> list, EventDelegate ev)
-    {
-        Add(list, ev, ev.oneShot);
-    }
-
     public static void Add(List<EventDelegate> list, EventDelegate ev, bool oneShot)
     {
         if (list == null || ev == null) return;
@@ -163,21 +132,6 @@ public class EventDelegate
         {
             EventDelegate del = list[i];
             if (del != null && del.Equals(callback))
-            {
-                list.RemoveAt(i);
-                return true;
-            }
-        }
-        return false;
-    }
-
-    public static bool Remove(List<EventDelegate> list, EventDelegate ev)
-    {
-        if (list == null) return false;
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            EventDelegate del = list[i];
-            if (del != null && del.Equals(ev))
             {
                 list.RemoveAt(i);
                 return true;
@@ -209,16 +163,8 @@ public class UIButtonColor : UIWidgetContainer
 
     public Color hover = new Color(225f / 255f, 200f / 255f, 150f / 255f, 1f);
     public Color pressed = new Color(183f / 255f, 163f / 255f, 123f / 255f, 1f);
-    public Color disabledColor = Color.grey;
-    public float duration = 0.2f;
 
     protected State mState = State.Normal;
-
-    public State state
-    {
-        get { return mState; }
-        set { SetState(value, false); }
-    }
 
     public virtual bool isEnabled
     {
@@ -229,10 +175,6 @@ public class UIButtonColor : UIWidgetContainer
     public virtual void SetState(State state, bool instant)
     {
         mState = state;
-    }
-
-    public void UpdateColor(bool instant)
-    {
     }
 
     protected virtual void OnPress(bool isPressed)
@@ -250,7 +192,6 @@ public class UIButton : UIButtonColor
 {
     public static UIButton current;
 
-    public bool dragHighlight = false;
     public string hoverSprite;
     public string pressedSprite;
     public string disabledSprite;
@@ -338,8 +279,6 @@ public class UIEventListener : MonoBehaviour
     public delegate void ObjectDelegate(GameObject go, GameObject obj);
     public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 
-    public object parameter;
-
     public VoidDelegate onSubmit;
     public VoidDelegate onClick;
     public VoidDelegate onDoubleClick;
@@ -394,16 +333,6 @@ public class UIToggle : UIWidgetContainer
             if (!mStarted) startsActive = value;
             else if (group == 0 || value || optionCanBeNone) Set(value);
         }
-    }
-
-    public static UIToggle GetActiveToggle(int group)
-    {
-        for (int i = 0; i < list.size; ++i)
-        {
-            UIToggle toggle = list[i];
-            if (toggle != null && toggle.group == group && toggle.mIsActive) return toggle;
-        }
-        return null;
     }
 
     void OnEnable()
@@ -470,11 +399,8 @@ public class UIToggle : UIWidgetContainer
 /// </summary>
 public class UIProgressBar : UIWidgetContainer
 {
-    public delegate void OnDragFinished();
-
     public static UIProgressBar current;
 
-    public OnDragFinished onDragFinished;
     public int numberOfSteps = 0;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -664,7 +590,6 @@ public class UICamera : MonoBehaviour
     public static Camera currentCamera;
     public static RaycastHit lastHit;
     public static Vector2 lastTouchPosition = Vector2.zero;
-    public static GameObject hoveredObject;
 
     public static bool IsPressed(GameObject go)
     {
@@ -682,15 +607,4 @@ public class UICamera : MonoBehaviour
 /// </summary>
 public class UIDragScrollView : MonoBehaviour
 {
-    UIScrollView mScroll;
-
-    public UIScrollView scrollView
-    {
-        get
-        {
-            if (mScroll == null) mScroll = NGUITools.FindInParents<UIScrollView>(gameObject);
-            return mScroll;
-        }
-        set { mScroll = value; }
-    }
 }

@@ -13,7 +13,6 @@ public class UIGrid : UIWidgetContainer
     public enum Arrangement
     {
         Horizontal,
-        Vertical,
         CellSnap,
     }
 
@@ -33,17 +32,8 @@ public class UIGrid : UIWidgetContainer
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool hideInactive = true;
-    public bool keepWithinPanel = false;
     public OnReposition onReposition;
     public Comparison<Transform> onCustomSort;
-
-    public bool repositionNow
-    {
-        set
-        {
-            if (value) enabled = true;
-        }
-    }
 
     public static int SortByName(Transform a, Transform b)
     {
@@ -90,11 +80,6 @@ public class UIGrid : UIWidgetContainer
     {
         List<Transform> list = GetChildList();
         return (index < list.Count) ? list[index] : null;
-    }
-
-    public int GetIndex(Transform trans)
-    {
-        return GetChildList().IndexOf(trans);
     }
 
     public void AddChild(Transform trans)
@@ -230,8 +215,6 @@ public class UIScrollView : MonoBehaviour
 
     public enum DragEffect
     {
-        None,
-        Momentum,
         MomentumAndSpring,
     }
 
@@ -240,7 +223,6 @@ public class UIScrollView : MonoBehaviour
     /// </summary>
     public enum ShowCondition
     {
-        Always,
         OnlyIfNeeded,
         WhenDragging,
         Never,
@@ -252,13 +234,10 @@ public class UIScrollView : MonoBehaviour
     public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public bool restrictWithinPanel = true;
     public bool disableDragIfFits = false;
-    public float momentumAmount = 35f;
     public ShowCondition showScrollBars = ShowCondition.OnlyIfNeeded;
     public Vector2 customMovement = new Vector2(1f, 0f);
     public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
-    public OnDragNotification onDragStarted;
     public OnDragNotification onDragFinished;
-    public OnDragNotification onStoppedMoving;
 
     protected Transform mTrans;
     protected UIPanel mPanel;
@@ -270,7 +249,6 @@ public class UIScrollView : MonoBehaviour
     protected bool mShouldMove = false;
     protected bool mIgnoreCallbacks = false;
     protected int mDragID = -10;
-    protected bool mDragStarted = false;
 
     public UIProgressBar horizontalScrollBar { get; set; }
 
@@ -290,11 +268,6 @@ public class UIScrollView : MonoBehaviour
             }
             return mPanel;
         }
-    }
-
-    public bool isDragging
-    {
-        get { return mPressed && mDragStarted; }
     }
 
     public virtual Bounds bounds
@@ -358,30 +331,10 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
-    public Vector3 currentMomentum
-    {
-        get { return mMomentum; }
-        set
-        {
-            mMomentum = value;
-            mShouldMove = true;
-        }
-    }
-
     protected virtual void Awake()
     {
         mTrans = transform;
         mPanel = panel;
-    }
-
-    public void InvalidateBounds()
-    {
-        mCalculatedBounds = false;
-    }
-
-    public bool RestrictWithinBounds(bool instant)
-    {
-        return RestrictWithinBounds(instant, true, true);
     }
 
     /// <summary>
@@ -625,22 +578,6 @@ public class UIWrapContent : MonoBehaviour
         ResetChildPositions();
     }
 
-    public void SortAlphabetically()
-    {
-        if (!CacheScrollView()) return;
-
-        mChildren.Clear();
-        for (int i = 0; i < mTrans.childCount; ++i)
-        {
-            Transform t = mTrans.GetChild(i);
-            if (hideInactive && !t.gameObject.activeInHierarchy) continue;
-            mChildren.Add(t);
-        }
-
-        mChildren.Sort(UIGrid.SortByName);
-        ResetChildPositions();
-    }
-
     protected bool CacheScrollView()
     {
         mTrans = transform;
@@ -739,42 +676,6 @@ public class UICenterOnChild : MonoBehaviour
 
     UIScrollView mScrollView;
     GameObject mCenteredObject;
-
-    public GameObject centeredObject
-    {
-        get { return mCenteredObject; }
-    }
-
-    /// <summary>
-    /// Centres on the child nearest the middle of the clip region.
-    /// </summary>
-    public void Recenter()
-    {
-        if (!FindScrollView()) return;
-        Vector3[] corners = mScrollView.panel.worldCorners;
-        Vector3 panelCenter = (corners[2] + corners[0]) * 0.5f;
-
-        float min = float.MaxValue;
-        Transform closest = null;
-        Transform trans = transform;
-        for (int i = 0, imax = trans.childCount; i < imax; ++i)
-        {
-            Transform t = trans.GetChild(i);
-            if (!t.gameObject.activeInHierarchy) continue;
-            float sqrDist = Vector3.SqrMagnitude(t.position - panelCenter);
-            if (sqrDist < min)
-            {
-                min = sqrDist;
-                closest = t;
-            }
-        }
-        if (closest != null) CenterOn(closest, panelCenter, false);
-    }
-
-    public void CenterOn(Transform target)
-    {
-        CenterOn(target, false);
-    }
 
     /// <summary>
     /// Not in stock NGUI: with instant true the view moves at once instead of springing.

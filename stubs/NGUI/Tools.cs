@@ -55,23 +55,6 @@ public class BetterList<T> : IEnumerable<T>
         buffer[size++] = item;
     }
 
-    public void Insert(int index, T item)
-    {
-        if (buffer == null || size == buffer.Length) AllocateMore();
-        if (index > -1 && index < size)
-        {
-            Array.Copy(buffer, index, buffer, index + 1, size - index);
-            buffer[index] = item;
-            ++size;
-        }
-        else Add(item);
-    }
-
-    public bool Contains(T item)
-    {
-        return IndexOf(item) != -1;
-    }
-
     public int IndexOf(T item)
     {
         if (buffer == null) return -1;
@@ -93,14 +76,6 @@ public class BetterList<T> : IEnumerable<T>
         --size;
         Array.Copy(buffer, index + 1, buffer, index, size - index);
         buffer[size] = default(T);
-    }
-
-    public T Pop()
-    {
-        if (buffer == null || size == 0) return default(T);
-        T val = buffer[--size];
-        buffer[size] = default(T);
-        return val;
     }
 
     public T[] ToArray()
@@ -134,39 +109,14 @@ public class BetterList<T> : IEnumerable<T>
 /// </summary>
 public static class NGUITools
 {
-    public static float soundVolume = 1f;
-
     public static Vector2 screenSize
     {
         get { return new Vector2(Screen.width, Screen.height); }
     }
 
-    /// <summary>
-    /// No sound is played here; returns null as NGUI does when it cannot play.
-    /// </summary>
-    public static AudioSource PlaySound(AudioClip clip)
-    {
-        return null;
-    }
-
-    public static AudioSource PlaySound(AudioClip clip, float volume)
-    {
-        return null;
-    }
-
-    public static AudioSource PlaySound(AudioClip clip, float volume, float pitch)
-    {
-        return null;
-    }
-
     public static bool GetActive(GameObject go)
     {
         return go && go.activeInHierarchy;
-    }
-
-    public static bool GetActive(Behaviour mb)
-    {
-        return mb && mb.enabled && mb.gameObject.activeInHierarchy;
     }
 
     public static void SetActive(GameObject go, bool state)
@@ -177,11 +127,6 @@ public static class NGUITools
     public static void SetActive(GameObject go, bool state, bool compatibilityMode)
     {
         SetActive(go, state);
-    }
-
-    public static void SetActiveSelf(GameObject go, bool state)
-    {
-        if (go) go.SetActive(state);
     }
 
     /// <summary>
@@ -201,13 +146,6 @@ public static class NGUITools
         go.layer = layer;
         Transform t = go.transform;
         for (int i = 0, imax = t.childCount; i < imax; ++i) SetLayer(t.GetChild(i).gameObject, layer);
-    }
-
-    public static GameObject GetRoot(GameObject go)
-    {
-        Transform t = go.transform;
-        while (t.parent != null) t = t.parent;
-        return t.gameObject;
     }
 
     public static T FindInParents<T>(GameObject go) where T : Component
@@ -231,16 +169,6 @@ public static class NGUITools
     {
         GameObject go = new GameObject();
         Attach(parent, go);
-        return go;
-    }
-
-    /// <summary>
-    /// Instantiates the prefab under the parent with a reset local transform.
-    /// </summary>
-    public static GameObject AddChild(GameObject parent, GameObject prefab)
-    {
-        GameObject go = UnityEngine.Object.Instantiate(prefab) as GameObject;
-        if (go != null) Attach(parent, go);
         return go;
     }
 
@@ -314,11 +242,6 @@ public static class NGUIMath
         return from;
     }
 
-    public static Vector2 SpringLerp(Vector2 from, Vector2 to, float strength, float deltaTime)
-    {
-        return Vector2.Lerp(from, to, SpringLerp(strength, deltaTime));
-    }
-
     public static Vector3 SpringLerp(Vector3 from, Vector3 to, float strength, float deltaTime)
     {
         return Vector3.Lerp(from, to, SpringLerp(strength, deltaTime));
@@ -336,14 +259,6 @@ public static class NGUIMath
         Vector3 vTotal = velocity * ((totalDampening - 1f) / Mathf.Log(dampeningFactor));
         velocity = velocity * totalDampening;
         return vTotal * 0.06f;
-    }
-
-    public static Vector2 SpringDampen(ref Vector2 velocity, float strength, float deltaTime)
-    {
-        Vector3 v = velocity;
-        Vector3 result = SpringDampen(ref v, strength, deltaTime);
-        velocity = v;
-        return result;
     }
 
     /// <summary>
@@ -385,16 +300,6 @@ public static class NGUIMath
         if (minRect.y < minArea.y) offset.y += minArea.y - minRect.y;
         if (maxRect.y > maxArea.y) offset.y -= maxRect.y - maxArea.y;
         return offset;
-    }
-
-    public static Bounds CalculateRelativeWidgetBounds(Transform trans)
-    {
-        return CalculateRelativeWidgetBounds(trans, trans, false);
-    }
-
-    public static Bounds CalculateRelativeWidgetBounds(Transform trans, bool considerInactive)
-    {
-        return CalculateRelativeWidgetBounds(trans, trans, considerInactive);
     }
 
     public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)
@@ -453,7 +358,6 @@ public static class NGUIText
 {
     public static int fontSize = 16;
     public static float fontScale = 1f;
-    public static float pixelDensity = 1f;
     public static int rectWidth = 1000000;
     public static int rectHeight = 1000000;
     public static float spacingX = 0f;

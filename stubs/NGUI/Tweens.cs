@@ -15,8 +15,6 @@ public abstract class UITweener : MonoBehaviour
         EaseIn,
         EaseOut,
         EaseInOut,
-        BounceIn,
-        BounceOut,
     }
 
     public enum Style
@@ -53,12 +51,6 @@ public abstract class UITweener : MonoBehaviour
             }
             return mAmountPerDelta;
         }
-    }
-
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set { mFactor = Mathf.Clamp01(value); }
     }
 
     protected virtual void Start()
@@ -161,11 +153,6 @@ public abstract class UITweener : MonoBehaviour
         Play(true);
     }
 
-    public void PlayReverse()
-    {
-        Play(false);
-    }
-
     public void Play(bool forward)
     {
         mAmountPerDelta = Mathf.Abs(amountPerDelta);
@@ -179,13 +166,6 @@ public abstract class UITweener : MonoBehaviour
         mStarted = false;
         mFactor = (amountPerDelta < 0f) ? 1f : 0f;
         Sample(mFactor, false);
-    }
-
-    public void Toggle()
-    {
-        if (mFactor > 0f) mAmountPerDelta = -amountPerDelta;
-        else mAmountPerDelta = Mathf.Abs(amountPerDelta);
-        enabled = true;
     }
 
     protected abstract void OnUpdate(float factor, bool isFinished);

@@ -11,11 +11,8 @@ public abstract class UIRect : MonoBehaviour
     [Serializable]
     public class AnchorPoint
     {
-        public Transform target;
         public float relative = 0f;
         public int absolute = 0;
-        [NonSerialized]
-        public UIRect rect;
 
         public AnchorPoint()
         {
@@ -25,17 +22,9 @@ public abstract class UIRect : MonoBehaviour
         {
             this.relative = relative;
         }
-
-        public void Set(float relative, float absolute)
-        {
-            this.relative = relative;
-            this.absolute = Mathf.FloorToInt(absolute + 0.5f);
-        }
     }
 
-    public AnchorPoint leftAnchor = new AnchorPoint();
     public AnchorPoint rightAnchor = new AnchorPoint(1f);
-    public AnchorPoint bottomAnchor = new AnchorPoint();
     public AnchorPoint topAnchor = new AnchorPoint(1f);
 
     public GameObject cachedGameObject
@@ -58,16 +47,7 @@ public abstract class UIRect : MonoBehaviour
 
     public abstract float alpha { get; set; }
 
-    public bool isAnchored
-    {
-        get { return leftAnchor.target || rightAnchor.target || bottomAnchor.target || topAnchor.target; }
-    }
-
     public virtual void ResetAnchors()
-    {
-    }
-
-    public void UpdateAnchors()
     {
     }
 
@@ -89,7 +69,6 @@ public class UIWidget : UIRect
         Left,
         Center,
         Right,
-        BottomLeft,
         Bottom,
         BottomRight,
     }
@@ -168,11 +147,6 @@ public class UIWidget : UIRect
         get { return enabled && gameObject.activeInHierarchy && mColor.a > 0.001f; }
     }
 
-    public UIPanel panel
-    {
-        get { return NGUITools.FindInParents<UIPanel>(gameObject); }
-    }
-
     public virtual Texture mainTexture
     {
         get { return null; }
@@ -221,10 +195,6 @@ public class UIWidget : UIRect
     public virtual void MakePixelPerfect()
     {
     }
-
-    public virtual void MarkAsChanged()
-    {
-    }
 }
 
 /// <summary>
@@ -238,22 +208,10 @@ public abstract class UIBasicSprite : UIWidget
         Sliced,
         Tiled,
         Filled,
-        Advanced,
-    }
-
-    public enum FillDirection
-    {
-        Horizontal,
-        Vertical,
-        Radial90,
-        Radial180,
-        Radial360,
     }
 
     protected Type mType = Type.Simple;
-    protected FillDirection mFillDirection = FillDirection.Radial360;
     protected float mFillAmount = 1f;
-    protected bool mInvert = false;
 
     public virtual Type type
     {
@@ -261,22 +219,10 @@ public abstract class UIBasicSprite : UIWidget
         set { mType = value; }
     }
 
-    public FillDirection fillDirection
-    {
-        get { return mFillDirection; }
-        set { mFillDirection = value; }
-    }
-
     public float fillAmount
     {
         get { return mFillAmount; }
         set { mFillAmount = Mathf.Clamp01(value); }
-    }
-
-    public bool invert
-    {
-        get { return mInvert; }
-        set { mInvert = value; }
     }
 }
 
@@ -298,11 +244,6 @@ public class UISprite : UIBasicSprite
     {
         get { return mSpriteName; }
         set { mSpriteName = value; }
-    }
-
-    public bool isValid
-    {
-        get { return GetAtlasSprite() != null; }
     }
 
     public override Material material
@@ -342,8 +283,6 @@ public class UITexture : UIBasicSprite
 {
     Texture mTexture;
     Material mMat;
-    Shader mShader;
-    Rect mRect = new Rect(0f, 0f, 1f, 1f);
 
     public override Texture mainTexture
     {
@@ -355,18 +294,6 @@ public class UITexture : UIBasicSprite
     {
         get { return mMat; }
         set { mMat = value; }
-    }
-
-    public Shader shader
-    {
-        get { return mShader; }
-        set { mShader = value; }
-    }
-
-    public Rect uvRect
-    {
-        get { return mRect; }
-        set { mRect = value; }
     }
 
     public override void MakePixelPerfect()
@@ -386,14 +313,11 @@ public class UILabel : UIWidget
     public enum Overflow
     {
         ShrinkContent,
-        ClampContent,
-        ResizeHeight,
         ResizeFreely,
     }
 
     string mText = "";
     UIFont mFont;
-    Font mTrueTypeFont;
     int mFontSize = 16;
     Overflow mOverflow = Overflow.ShrinkContent;
 
@@ -407,24 +331,6 @@ public class UILabel : UIWidget
     {
         get { return mFont; }
         set { mFont = value; }
-    }
-
-    public Font trueTypeFont
-    {
-        get { return mTrueTypeFont; }
-        set { mTrueTypeFont = value; }
-    }
-
-    public int fontSize
-    {
-        get { return mFontSize; }
-        set { mFontSize = value; }
-    }
-
-    public Overflow overflowMethod
-    {
-        get { return mOverflow; }
-        set { mOverflow = value; }
     }
 
     /// <summary>
@@ -467,30 +373,13 @@ public class UILabel : UIWidget
 public class UISpriteData
 {
     public string name = "Sprite";
-    public int x = 0;
-    public int y = 0;
     public int width = 0;
     public int height = 0;
-
-    public int borderLeft = 0;
-    public int borderRight = 0;
-    public int borderTop = 0;
-    public int borderBottom = 0;
 
     public int paddingLeft = 0;
     public int paddingRight = 0;
     public int paddingTop = 0;
     public int paddingBottom = 0;
-
-    public bool hasBorder
-    {
-        get { return (borderLeft | borderRight | borderTop | borderBottom) != 0; }
-    }
-
-    public bool hasPadding
-    {
-        get { return (paddingLeft | paddingRight | paddingTop | paddingBottom) != 0; }
-    }
 }
 
 /// <summary>
@@ -500,12 +389,6 @@ public class UIAtlas : MonoBehaviour
 {
     public List<UISpriteData> spriteList = new List<UISpriteData>();
     public Material spriteMaterial;
-    public float pixelSize = 1f;
-
-    public Texture texture
-    {
-        get { return spriteMaterial != null ? spriteMaterial.mainTexture : null; }
-    }
 
     public UISpriteData GetSprite(string name)
     {
@@ -517,17 +400,6 @@ public class UIAtlas : MonoBehaviour
         }
         return null;
     }
-
-    public BetterList<string> GetListOfSprites()
-    {
-        BetterList<string> list = new BetterList<string>();
-        for (int i = 0, imax = spriteList.Count; i < imax; ++i)
-        {
-            UISpriteData s = spriteList[i];
-            if (s != null && !string.IsNullOrEmpty(s.name)) list.Add(s.name);
-        }
-        return list;
-    }
 }
 
 /// <summary>
@@ -535,7 +407,6 @@ public class UIAtlas : MonoBehaviour
 /// </summary>
 public class UIFont : MonoBehaviour
 {
-    public int defaultSize = 16;
 }
 
 /// <summary>
@@ -546,9 +417,7 @@ public class UIDrawCall : MonoBehaviour
     public enum Clipping
     {
         None = 0,
-        TextureMask = 1,
         SoftClip = 3,
-        ConstrainButDontClip = 4,
     }
 
     Material mDynamicMat;
@@ -575,11 +444,8 @@ public class UIPanel : UIRect
     public delegate void OnClippingMoved(UIPanel panel);
 
     public OnClippingMoved onClipMove;
-    public int sortingOrder = 0;
-    public int startingRenderQueue = 3000;
 
     float mAlpha = 1f;
-    int mDepth = 0;
     UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
     Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
     Vector2 mClipSoftness = new Vector2(4f, 4f);
@@ -589,12 +455,6 @@ public class UIPanel : UIRect
     {
         get { return mAlpha; }
         set { mAlpha = Mathf.Clamp01(value); }
-    }
-
-    public int depth
-    {
-        get { return mDepth; }
-        set { mDepth = value; }
     }
 
     public UIDrawCall.Clipping clipping
@@ -689,10 +549,6 @@ public class UIPanel : UIRect
     {
     }
 
-    public void Refresh()
-    {
-    }
-
     /// <summary>
     /// How far content spanning min..max must move to lie within the clip region.
     /// </summary>
@@ -720,5 +576,4 @@ public class UIPanel : UIRect
 /// </summary>
 public class UIRoot : MonoBehaviour
 {
-    public int manualHeight = 720;
 }

@@ -35,29 +35,5 @@ namespace Google.ProtocolBuffers
             output.CheckNoSpaceLeft();
             return data;
         }
-
-        public ByteString ToByteString()
-        {
-            return ByteString.CopyFrom(ToByteArray());
-        }
-
-        public void WriteTo(Stream output)
-        {
-            gp.CodedOutputStream coded = new gp.CodedOutputStream(output, true);
-            WriteTo(new CodedOutputStream(coded));
-            coded.Flush();
-        }
-
-        /// <summary>
-        /// Writes the size as a varint first, so that MergeDelimitedFrom can read several messages
-        /// from one stream.
-        /// </summary>
-        public void WriteDelimitedTo(Stream output)
-        {
-            gp.CodedOutputStream coded = new gp.CodedOutputStream(output, true);
-            coded.WriteLength(SerializedSize);
-            WriteTo(new CodedOutputStream(coded));
-            coded.Flush();
-        }
     }
 }

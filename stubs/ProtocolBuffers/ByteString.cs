@@ -5,16 +5,6 @@ namespace Google.ProtocolBuffers
     {
         private readonly byte[] m_Bytes;
 
-        private ByteString(byte[] bytes)
-        {
-            m_Bytes = bytes;
-        }
-
-        public static ByteString CopyFrom(byte[] bytes)
-        {
-            return new ByteString((byte[])bytes.Clone());
-        }
-
         public byte[] ToByteArray()
         {
             return (byte[])m_Bytes.Clone();

@@ -3,8 +3,6 @@ namespace Google.ProtocolBuffers
 {
     public interface IBuilderLite
     {
-        bool IsInitialized { get; }
-
         IBuilderLite WeakMergeFrom(ICodedInputStream input, ExtensionRegistry extensionRegistry);
 
         IMessageLite WeakBuildPartial();

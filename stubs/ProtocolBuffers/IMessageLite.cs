@@ -11,8 +11,6 @@ namespace Google.ProtocolBuffers
     {
         int SerializedSize { get; }
 
-        bool IsInitialized { get; }
-
         void WriteTo(ICodedOutputStream output);
 
         void PrintTo(TextWriter writer);

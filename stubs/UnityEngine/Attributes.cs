@@ -8,11 +8,6 @@ namespace UnityEngine
 	{
 	}
 
-	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
-	public sealed class HideInInspector : Attribute
-	{
-	}
-
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{
@@ -21,8 +16,6 @@ namespace UnityEngine
 		public Type m_Type2;
 
 		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-		public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-		public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -31,17 +24,10 @@ namespace UnityEngine
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class DisallowMultipleComponent : Attribute
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class AddComponentMenu : Attribute
 	{
 		public AddComponentMenu(string menuName) { componentMenu = menuName; }
-		public AddComponentMenu(string menuName, int order) { componentMenu = menuName; componentOrder = order; }
 		public string componentMenu { get; private set; }
-		public int componentOrder { get; private set; }
 	}
 
 	[AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
@@ -54,44 +40,11 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)]
 	public abstract class PropertyAttribute : Attribute
 	{
-		public int order { get; set; }
 	}
 
 	public class HeaderAttribute : PropertyAttribute
 	{
 		public readonly string header;
 		public HeaderAttribute(string header) { this.header = header; }
-	}
-
-	public sealed class RangeAttribute : PropertyAttribute
-	{
-		public readonly float min;
-		public readonly float max;
-		public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
-	}
-
-	public class TooltipAttribute : PropertyAttribute
-	{
-		public readonly string tooltip;
-		public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
-	}
-
-	public class SpaceAttribute : PropertyAttribute
-	{
-		public readonly float height;
-		public SpaceAttribute() { height = 8f; }
-		public SpaceAttribute(float height) { this.height = height; }
-	}
-
-	public sealed class MultilineAttribute : PropertyAttribute
-	{
-		public MultilineAttribute() { }
-		public MultilineAttribute(int lines) { }
-	}
-
-	public sealed class TextAreaAttribute : PropertyAttribute
-	{
-		public TextAreaAttribute() { }
-		public TextAreaAttribute(int minLines, int maxLines) { }
 	}
 }

@@ -24,51 +24,24 @@ namespace UnityEngine
 		public GameObject gameObject { get { return m_GameObject; } }
 		public Transform transform { get { return (object)m_GameObject != null ? m_GameObject.m_Transform : null; } }
 
-		public string tag
-		{
-			get { return m_GameObject.tag; }
-			set { m_GameObject.tag = value; }
-		}
 		public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-		public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
-		public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
-		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
-		public Component GetComponentInChildren(Type t) { return m_GameObject.GetComponentInChildren(t); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
-		public Component[] GetComponentsInChildren(Type t) { return m_GameObject.GetComponentsInChildren(t); }
-		public Component[] GetComponentsInChildren(Type t, bool includeInactive) { return m_GameObject.GetComponentsInChildren(t, includeInactive); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-		public Component GetComponentInParent(Type t) { return m_GameObject.GetComponentInParent(t); }
 		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
-		public T[] GetComponentsInParent<T>() { return m_GameObject.GetComponentsInParent<T>(); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return m_GameObject.GetComponentsInParent<T>(includeInactive); }
 
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
-		public void SendMessageUpwards(string methodName) { m_GameObject.SendMessageUpwards(methodName); }
-		public void SendMessageUpwards(string methodName, object value) { m_GameObject.SendMessageUpwards(methodName, value); }
-		public void SendMessageUpwards(string methodName, SendMessageOptions options) { m_GameObject.SendMessageUpwards(methodName, options); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessageUpwards(methodName, value, options); }
-		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object parameter) { m_GameObject.BroadcastMessage(methodName, parameter); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, options); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
 
 		// Typed shortcuts of Unity 4.x
 		public Rigidbody rigidbody { get { return m_GameObject.rigidbody; } }
 		public Collider collider { get { return m_GameObject.collider; } }
 		public Renderer renderer { get { return m_GameObject.renderer; } }
 		public Animation animation { get { return m_GameObject.animation; } }
-		public Camera camera { get { return m_GameObject.camera; } }
-		public AudioSource audio { get { return m_GameObject.audio; } }
 		public ParticleSystem particleSystem { get { return m_GameObject.particleSystem; } }
-		public Light light { get { return m_GameObject.light; } }
 	}
 
 	public class Behaviour : Component

@@ -81,8 +81,6 @@ namespace UnityEngine
 			LoadNow(s, false);
 		}
 
-		internal static int SceneCount { get { return s_Scenes.Count; } }
-
 		internal static AsyncOperation QueueLoad(object level, bool additive)
 		{
 			AsyncOperation op = new AsyncOperation();
@@ -273,11 +271,6 @@ namespace UnityEngine
 			foreach (InvokeEntry e in s_Invokes)
 				if ((object)e.target == mb && (method == null || e.method == method)) e.cancelled = true;
 			s_Invokes.RemoveAll(e => e.cancelled);
-		}
-
-		internal static bool IsInvoking(MonoBehaviour mb, string method)
-		{
-			return s_Invokes.Any(e => !e.cancelled && (object)e.target == mb && (method == null || e.method == method));
 		}
 
 		static void RunInvokes()

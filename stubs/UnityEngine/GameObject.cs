@@ -7,7 +7,6 @@ namespace UnityEngine
 	public enum SendMessageOptions
 	{
 		RequireReceiver = 0,
-		DontRequireReceiver = 1
 	}
 
 	public sealed class GameObject : Object
@@ -29,22 +28,16 @@ namespace UnityEngine
 			m_Components.Add(m_Transform);
 			Engine.AddGameObject(this);
 		}
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (Type t in components) AddComponent(t);
-		}
 
 		public Transform transform { get { return m_Transform; } }
 		public GameObject gameObject { get { return this; } }
 		public int layer { get; set; }
-		public bool isStatic { get; set; }
 
 		public string tag
 		{
 			get { return m_Tag; }
 			set { m_Tag = string.IsNullOrEmpty(value) ? "Untagged" : value; }
 		}
-		public bool CompareTag(string tag) { return m_Tag == tag; }
 
 		public bool activeSelf { get { return m_ActiveSelf; } }
 		public bool activeInHierarchy
@@ -84,12 +77,6 @@ namespace UnityEngine
 
 		public Component AddComponent(Type componentType) { return Engine.AddComponent(this, componentType); }
 		public T AddComponent<T>() where T : Component { return (T)Engine.AddComponent(this, typeof(T)); }
-		public Component AddComponent(string className)
-		{
-			Type t = Engine.FindType(className);
-			if (t == null) { Debug.LogError("AddComponent: script '" + className + "' not found"); return null; }
-			return AddComponent(t);
-		}
 
 		public Component GetComponent(Type type)
 		{
@@ -98,12 +85,6 @@ namespace UnityEngine
 			return null;
 		}
 		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in m_Components)
-				if (c.GetType().Name == type && !c.m_Destroyed) return c;
-			return null;
-		}
 
 		public Component[] GetComponents(Type type)
 		{
@@ -127,7 +108,6 @@ namespace UnityEngine
 			Collect(this, type, true, includeInactive, r);
 			return r.ToArray();
 		}
-		public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Cast<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 
@@ -142,16 +122,6 @@ namespace UnityEngine
 			return null;
 		}
 		public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
-
-		public Component[] GetComponentsInParent(Type type, bool includeInactive)
-		{
-			List<Component> r = new List<Component>();
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-				if (includeInactive || t.m_GameObject.activeInHierarchy) Collect(t.m_GameObject, type, false, true, r);
-			return r.ToArray();
-		}
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return Cast<T>(GetComponentsInParent(typeof(T), includeInactive)); }
-		public T[] GetComponentsInParent<T>() { return GetComponentsInParent<T>(false); }
 
 		static void Collect(GameObject go, Type type, bool children, bool includeInactive, List<Component> result)
 		{
@@ -175,52 +145,17 @@ namespace UnityEngine
 		public Collider collider { get { return GetComponent<Collider>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
-		public Light light { get { return GetComponent<Light>(); } }
 
 		// Messages
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
 			bool found = Engine.SendToObject(this, methodName, value);
 			if (!found && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-
-		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-		public void SendMessageUpwards(string methodName, SendMessageOptions options) { SendMessageUpwards(methodName, null, options); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
-		{
-			bool found = false;
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-				found |= Engine.SendToObject(t.m_GameObject, methodName, value);
-			if (!found && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-		{
-			bool found = Broadcast(this, methodName, parameter);
-			if (!found && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-		}
-
-		static bool Broadcast(GameObject go, string methodName, object parameter)
-		{
-			if (!go.activeInHierarchy) return false;
-			bool found = Engine.SendToObject(go, methodName, parameter);
-			foreach (Transform t in go.m_Transform.m_Children.ToArray())
-				found |= Broadcast(t.m_GameObject, methodName, parameter);
-			return found;
 		}
 
 		// Lookup
@@ -234,32 +169,5 @@ namespace UnityEngine
 				if (go.m_Tag == tag && go.activeInHierarchy) return go;
 			return null;
 		}
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> r = new List<GameObject>();
-			foreach (GameObject go in Engine.SceneObjects())
-				if (go.m_Tag == tag && go.activeInHierarchy) r.Add(go);
-			return r.ToArray();
-		}
-
-		public static GameObject CreatePrimitive(PrimitiveType type)
-		{
-			GameObject go = new GameObject(type.ToString());
-			go.AddComponent<MeshFilter>();
-			go.AddComponent<MeshRenderer>();
-			if (type == PrimitiveType.Sphere) go.AddComponent<SphereCollider>();
-			else go.AddComponent<BoxCollider>();
-			return go;
-		}
-	}
-
-	public enum PrimitiveType
-	{
-		Sphere = 0,
-		Capsule = 1,
-		Cylinder = 2,
-		Cube = 3,
-		Plane = 4,
-		Quad = 5
 	}
 }

@@ -20,16 +20,11 @@ namespace UnityEngine
 	{
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction
-	{
-	}
-
 	public class AsyncOperation : YieldInstruction
 	{
 		internal bool m_IsDone;
 		public bool isDone { get { return m_IsDone; } }
 		public float progress { get { return m_IsDone ? 1f : 0f; } }
-		public int priority { get; set; }
 		public bool allowSceneActivation { get; set; }
 		public AsyncOperation() { allowSceneActivation = true; }
 	}
@@ -103,10 +98,6 @@ namespace UnityEngine
 	{
 		internal bool m_Started;
 
-		public bool useGUILayout { get; set; }
-
-		public static void print(object message) { Debug.Log(message); }
-
 		// Coroutines
 
 		public Coroutine StartCoroutine(IEnumerator routine)
@@ -122,7 +113,6 @@ namespace UnityEngine
 			co.Step(false);
 			return co;
 		}
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
@@ -144,24 +134,12 @@ namespace UnityEngine
 			foreach (Coroutine co in Engine.s_Coroutines)
 				if ((object)co.m_Owner == this && co.m_MethodName == methodName) co.m_Done = true;
 		}
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine co in Engine.s_Coroutines)
-				if ((object)co.m_Owner == this && co.m_Routine == routine) co.m_Done = true;
-		}
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null && (object)routine.m_Owner == this) routine.m_Done = true;
-		}
 		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
 
 		// Invoke
 
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
 	}
 }

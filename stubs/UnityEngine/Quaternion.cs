@@ -172,23 +172,6 @@ namespace UnityEngine
 			}
 			return Normalize(new Quaternion(a.x * k0 + b.x * k1, a.y * k0 + b.y * k1, a.z * k0 + b.z * k1, a.w * k0 + b.w * k1));
 		}
-		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
-		{
-			t = Mathf.Clamp01(t);
-			if (Dot(a, b) < 0f) b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-			return Normalize(new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t));
-		}
-		public static float Angle(Quaternion a, Quaternion b)
-		{
-			float d = Math.Min(Math.Abs(Dot(a, b)), 1f);
-			return (float)Math.Acos(d) * 2f * Mathf.Rad2Deg;
-		}
-		public static Quaternion RotateTowards(Quaternion from, Quaternion to, float maxDegreesDelta)
-		{
-			float angle = Angle(from, to);
-			if (angle == 0f) return to;
-			return SlerpUnclamped(from, to, Math.Min(1f, maxDegreesDelta / angle));
-		}
 
 		public override bool Equals(object other) { return other is Quaternion && this == (Quaternion)other; }
 		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2 ^ w.GetHashCode() >> 1; }
@@ -232,12 +215,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static Matrix4x4 identity
-		{
-			get { Matrix4x4 m = new Matrix4x4(); m.m00 = m.m11 = m.m22 = m.m33 = 1f; return m; }
-		}
-		public static Matrix4x4 zero { get { return new Matrix4x4(); } }
-
 		public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
 		{
 			Matrix4x4 r = new Matrix4x4();
@@ -250,40 +227,13 @@ namespace UnityEngine
 				}
 			return r;
 		}
-		public static Vector4 operator *(Matrix4x4 lhs, Vector4 v)
-		{
-			return new Vector4(
-				lhs.m00 * v.x + lhs.m01 * v.y + lhs.m02 * v.z + lhs.m03 * v.w,
-				lhs.m10 * v.x + lhs.m11 * v.y + lhs.m12 * v.z + lhs.m13 * v.w,
-				lhs.m20 * v.x + lhs.m21 * v.y + lhs.m22 * v.z + lhs.m23 * v.w,
-				lhs.m30 * v.x + lhs.m31 * v.y + lhs.m32 * v.z + lhs.m33 * v.w);
-		}
 
-		public Vector4 GetColumn(int i) { return new Vector4(this[0, i], this[1, i], this[2, i], this[3, i]); }
-		public Vector4 GetRow(int i) { return new Vector4(this[i, 0], this[i, 1], this[i, 2], this[i, 3]); }
-		public void SetColumn(int i, Vector4 v) { this[0, i] = v.x; this[1, i] = v.y; this[2, i] = v.z; this[3, i] = v.w; }
-		public void SetRow(int i, Vector4 v) { this[i, 0] = v.x; this[i, 1] = v.y; this[i, 2] = v.z; this[i, 3] = v.w; }
-
-		public Vector3 MultiplyPoint(Vector3 v)
-		{
-			Vector3 r = MultiplyPoint3x4(v);
-			float w = m30 * v.x + m31 * v.y + m32 * v.z + m33;
-			if (w != 0f && w != 1f) r /= w;
-			return r;
-		}
 		public Vector3 MultiplyPoint3x4(Vector3 v)
 		{
 			return new Vector3(
 				m00 * v.x + m01 * v.y + m02 * v.z + m03,
 				m10 * v.x + m11 * v.y + m12 * v.z + m13,
 				m20 * v.x + m21 * v.y + m22 * v.z + m23);
-		}
-		public Vector3 MultiplyVector(Vector3 v)
-		{
-			return new Vector3(
-				m00 * v.x + m01 * v.y + m02 * v.z,
-				m10 * v.x + m11 * v.y + m12 * v.z,
-				m20 * v.x + m21 * v.y + m22 * v.z);
 		}
 
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
@@ -296,13 +246,8 @@ namespace UnityEngine
 			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z; m.m33 = 1f;
 			return m;
 		}
-		public static Matrix4x4 Scale(Vector3 v) { return TRS(Vector3.zero, Quaternion.identity, v); }
 
 		public Matrix4x4 inverse { get { return Inverse(this); } }
-		public Matrix4x4 transpose
-		{
-			get { Matrix4x4 r = new Matrix4x4(); for (int i = 0; i < 4; i++) for (int j = 0; j < 4; j++) r[i, j] = this[j, i]; return r; }
-		}
 
 		public static Matrix4x4 Inverse(Matrix4x4 m)
 		{

@@ -20,7 +20,6 @@ namespace UnityEngine
 		internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
 
 		public string text { get { return Encoding.UTF8.GetString(m_Bytes).TrimStart('\uFEFF'); } }
-		public byte[] bytes { get { return m_Bytes; } }
 		public override string ToString() { return text; }
 	}
 
@@ -31,7 +30,6 @@ namespace UnityEngine
 		static readonly string[] s_AudioExt = { ".wav", ".ogg", ".mp3" };
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
 		public static Object Load(string path, Type systemTypeInstance)
 		{
@@ -48,9 +46,6 @@ namespace UnityEngine
 
 		// The loaded objects of a type, inactive ones too.
 		public static Object[] FindObjectsOfTypeAll(Type type) { return Engine.FindObjects(type, false, true); }
-		public static Object[] LoadAll(string path) { return new Object[0]; }
-		public static Object[] LoadAll(string path, Type systemTypeInstance) { return new Object[0]; }
-		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets()
 		{
 			AsyncOperation op = new AsyncOperation();
@@ -212,7 +207,6 @@ namespace UnityEngine
 			ab.name = Path.GetFileName(path);
 			return ab;
 		}
-		public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return FromBytes(binary); }
 
 		public Object mainAsset { get { return m_Entries.Count > 0 ? Load(m_Entries[0].Key) : null; } }
 
@@ -241,8 +235,6 @@ namespace UnityEngine
 			if (o) m_Loaded[key] = o;
 			return o;
 		}
-		public T Load<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
-		public Object[] LoadAll() { return m_Entries.Select(e => Load(e.Key)).Where(o => o).ToArray(); }
 
 		public void Unload(bool unloadAllLoadedObjects)
 		{
@@ -305,15 +297,11 @@ namespace UnityEngine
 		}
 
 		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
 
-		public string url { get { return m_Url; } }
 		public bool isDone { get { return m_IsDone; } }
-		public float progress { get { return m_IsDone ? 1f : 0f; } }
 		public string error { get { return m_IsDone ? m_Error : null; } }
 		public byte[] bytes { get { return m_IsDone && m_Bytes != null ? m_Bytes : new byte[0]; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF'); } }
-		public int bytesDownloaded { get { return bytes.Length; } }
 		public Texture2D texture
 		{
 			get
@@ -330,12 +318,8 @@ namespace UnityEngine
 				return m_AssetBundle;
 			}
 		}
-		public AudioClip audioClip { get { return new AudioClip(); } }
 
 		public void Dispose() { }
-
-		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
-		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
 	}
 
 	// Kept in persistentDataPath/playerprefs.json; written on every change.
@@ -373,34 +357,14 @@ namespace UnityEngine
 			Save();
 		}
 
-		public static void SetInt(string key, int value) { Set(key, "i" + value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static void SetFloat(string key, float value) { Set(key, "f" + value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
 		public static void SetString(string key, string value) { Set(key, "s" + value); }
 
-		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int defaultValue)
-		{
-			string v = Get(key);
-			int r;
-			return v != null && v[0] == 'i' && int.TryParse(v.Substring(1), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out r) ? r : defaultValue;
-		}
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue)
-		{
-			string v = Get(key);
-			float r;
-			return v != null && v[0] == 'f' && float.TryParse(v.Substring(1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out r) ? r : defaultValue;
-		}
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue)
 		{
 			string v = Get(key);
 			return v != null && v[0] == 's' ? v.Substring(1) : defaultValue;
 		}
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 
 		public static void Save()
 		{
@@ -418,7 +382,5 @@ namespace UnityEngine
 
 		public bool isDone { get { return true; } }
 		public int time { get { return 1; } }
-		public string ip { get { return m_Ip; } }
-		public void DestroyPing() { }
 	}
 }
