@@ -35,21 +35,6 @@ public class EventDelegate
         return true;
     }
 
-    public override bool Equals(object obj)
-    {
-        if (obj == null) return !isValid;
-        Callback call = obj as Callback;
-        if (call != null) return call.Equals(mCallback);
-        EventDelegate del = obj as EventDelegate;
-        if (del != null) return Equals(mCallback, del.mCallback);
-        return false;
-    }
-
-    public override int GetHashCode()
-    {
-        return mCallback != null ? mCallback.GetHashCode() : 0;
-    }
-
     /// <summary>
     /// Runs every delegate of the list; one-shot ones are removed after running. The list may be
     /// changed by the callbacks themselves.
@@ -77,13 +62,7 @@ public class EventDelegate
 
     public static bool IsValid(List<EventDelegate> list)
     {
-        if (list == null) return false;
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            EventDelegate del = list[i];
-            if (del != null && del.isValid) return true;
-        }
-        return false;
+        return list != null && list.Exists(d => d != null && d.isValid);
     }
 
     public static EventDelegate Add(List<EventDelegate> list, Callback callback)
@@ -91,22 +70,13 @@ public class EventDelegate
         return Add(list, callback, false);
     }
 
-    /// <summary>
-    /// Adds the callback unless the list already holds it.
-    /// </summary>
+    // A callback already in the list is not added twice.
     public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot)
     {
-        if (list == null)
-        {
-            Debug.LogWarning("Attempting to add a callback to a list that's null");
-            return null;
-        }
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            EventDelegate del = list[i];
-            if (del != null && del.Equals(callback)) return del;
-        }
-        EventDelegate ed = new EventDelegate(callback);
+        if (list == null) return null;
+        EventDelegate ed = list.Find(d => d != null && d.mCallback == callback);
+        if (ed != null) return ed;
+        ed = new EventDelegate(callback);
         ed.oneShot = oneShot;
         list.Add(ed);
         return ed;
@@ -114,30 +84,12 @@ public class EventDelegate
 
     public static void Add(List<EventDelegate> list, EventDelegate ev, bool oneShot)
     {
-        if (list == null || ev == null) return;
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            EventDelegate del = list[i];
-            if (del != null && del.Equals(ev)) return;
-        }
-        EventDelegate copy = new EventDelegate(ev.mCallback);
-        copy.oneShot = oneShot;
-        list.Add(copy);
+        if (ev != null) Add(list, ev.mCallback, oneShot);
     }
 
     public static bool Remove(List<EventDelegate> list, Callback callback)
     {
-        if (list == null) return false;
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            EventDelegate del = list[i];
-            if (del != null && del.Equals(callback))
-            {
-                list.RemoveAt(i);
-                return true;
-            }
-        }
-        return false;
+        return list != null && list.RemoveAll(d => d != null && d.mCallback == callback) > 0;
     }
 }
 

@@ -4,34 +4,15 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Lays its children out in cells, row by row (or column by column), from the top-left.
+/// Lays its active children out in cells, maxPerLine to a line (0: all on one line), from the top-left.
 /// </summary>
 public class UIGrid : UIWidgetContainer
 {
     public delegate void OnReposition();
 
-    public enum Arrangement
-    {
-        Horizontal,
-        CellSnap,
-    }
-
-    public enum Sorting
-    {
-        None,
-        Alphabetic,
-        Horizontal,
-        Vertical,
-        Custom,
-    }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
-    public Sorting sorting = Sorting.None;
-    public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
     public int maxPerLine = 0;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool hideInactive = true;
     public OnReposition onReposition;
     public Comparison<Transform> onCustomSort;
 
@@ -50,65 +31,35 @@ public class UIGrid : UIWidgetContainer
         return b.localPosition.y.CompareTo(a.localPosition.y);
     }
 
-    /// <summary>
-    /// The children that take a cell, sorted. There is no inspector data here, so a custom
-    /// comparison set from code is used when no sorting was chosen.
-    /// </summary>
-    public List<Transform> GetChildList()
+    // The children that take a cell: the active ones, in onCustomSort's order when it is set.
+    List<Transform> ChildList()
     {
-        Transform myTrans = transform;
         List<Transform> list = new List<Transform>();
-
-        for (int i = 0; i < myTrans.childCount; ++i)
-        {
-            Transform t = myTrans.GetChild(i);
-            if (!hideInactive || (t && t.gameObject.activeSelf)) list.Add(t);
-        }
-
-        if (arrangement != Arrangement.CellSnap)
-        {
-            if (sorting == Sorting.Alphabetic) list.Sort(SortByName);
-            else if (sorting == Sorting.Horizontal) list.Sort(SortHorizontal);
-            else if (sorting == Sorting.Vertical) list.Sort(SortVertical);
-            else if (onCustomSort != null && (sorting == Sorting.Custom || sorting == Sorting.None)) list.Sort(onCustomSort);
-            else if (sorting == Sorting.Custom) Sort(list);
-        }
+        for (int i = 0; i < transform.childCount; ++i)
+            if (transform.GetChild(i).gameObject.activeSelf) list.Add(transform.GetChild(i));
+        if (onCustomSort != null) list.Sort(onCustomSort);
         return list;
     }
 
     public Transform GetChild(int index)
     {
-        List<Transform> list = GetChildList();
-        return (index < list.Count) ? list[index] : null;
+        List<Transform> list = ChildList();
+        return index < list.Count ? list[index] : null;
     }
 
     public void AddChild(Transform trans)
     {
-        AddChild(trans, true);
-    }
-
-    public void AddChild(Transform trans, bool sort)
-    {
-        if (trans != null)
-        {
-            trans.parent = transform;
-            ResetPosition(GetChildList());
-        }
+        if (trans == null) return;
+        trans.parent = transform;
+        Place(ChildList());
     }
 
     public bool RemoveChild(Transform t)
     {
-        List<Transform> list = GetChildList();
-        if (list.Remove(t))
-        {
-            ResetPosition(list);
-            return true;
-        }
-        return false;
-    }
-
-    protected virtual void Sort(List<Transform> list)
-    {
+        List<Transform> list = ChildList();
+        if (!list.Remove(t)) return false;
+        Place(list);
+        return true;
     }
 
     protected virtual void Start()
@@ -125,76 +76,16 @@ public class UIGrid : UIWidgetContainer
 
     public virtual void Reposition()
     {
-        ResetPosition(GetChildList());
+        Place(ChildList());
         if (onReposition != null) onReposition();
     }
 
-    /// <summary>
-    /// Puts each child in its cell: cellWidth apart along a line, cellHeight apart downward
-    /// between lines, maxPerLine to a line (0: one line); then shifts all for the pivot.
-    /// </summary>
-    protected virtual void ResetPosition(List<Transform> list)
+    // The n-th child goes to cell (n % maxPerLine, n / maxPerLine): cellWidth to the right a cell, cellHeight down a line.
+    void Place(List<Transform> list)
     {
-        int x = 0;
-        int y = 0;
-        int maxX = 0;
-        int maxY = 0;
-
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            Transform t = list[i];
-            Vector3 pos = t.localPosition;
-            float depth = pos.z;
-
-            if (arrangement == Arrangement.CellSnap)
-            {
-                if (cellWidth > 0) pos.x = Mathf.Round(pos.x / cellWidth) * cellWidth;
-                if (cellHeight > 0) pos.y = Mathf.Round(pos.y / cellHeight) * cellHeight;
-            }
-            else
-            {
-                pos = (arrangement == Arrangement.Horizontal) ?
-                    new Vector3(cellWidth * x, -cellHeight * y, depth) :
-                    new Vector3(cellWidth * y, -cellHeight * x, depth);
-            }
-            t.localPosition = pos;
-
-            maxX = Mathf.Max(maxX, x);
-            maxY = Mathf.Max(maxY, y);
-
-            if (++x >= maxPerLine && maxPerLine > 0)
-            {
-                x = 0;
-                ++y;
-            }
-        }
-
-        if (pivot != UIWidget.Pivot.TopLeft)
-        {
-            Vector2 po = NGUIMath.GetPivotOffset(pivot);
-            float fx;
-            float fy;
-
-            if (arrangement == Arrangement.Horizontal)
-            {
-                fx = Mathf.Lerp(0f, maxX * cellWidth, po.x);
-                fy = Mathf.Lerp(-maxY * cellHeight, 0f, po.y);
-            }
-            else
-            {
-                fx = Mathf.Lerp(0f, maxY * cellWidth, po.x);
-                fy = Mathf.Lerp(-maxX * cellHeight, 0f, po.y);
-            }
-
-            for (int i = 0; i < list.Count; ++i)
-            {
-                Transform t = list[i];
-                Vector3 pos = t.localPosition;
-                pos.x -= fx;
-                pos.y -= fy;
-                t.localPosition = pos;
-            }
-        }
+        int perLine = maxPerLine > 0 ? maxPerLine : int.MaxValue;
+        for (int n = 0; n < list.Count; ++n)
+            list[n].localPosition = new Vector3(cellWidth * (n % perLine), -cellHeight * (n / perLine), list[n].localPosition.z);
     }
 }
 

@@ -5,9 +5,9 @@ namespace UnityEngine
 {
 	public struct Mathf
 	{
-		public const float PI = 3.14159274f;
-		public const float Deg2Rad = 0.0174532924f;
-		public const float Rad2Deg = 57.29578f;
+		public const float PI = (float)Math.PI;
+		public const float Deg2Rad = PI / 180f;
+		public const float Rad2Deg = 180f / PI;
 
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Cos(float f) { return (float)Math.Cos(f); }
@@ -38,18 +38,12 @@ namespace UnityEngine
 		public static int Clamp(int value, int min, int max) { return value < min ? min : (value > max ? max : value); }
 		public static float Clamp01(float value) { return value < 0f ? 0f : (value > 1f ? 1f : value); }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-		public static float LerpAngle(float a, float b, float t)
-		{
-			float num = Repeat(b - a, 360f);
-			if (num > 180f) num -= 360f;
-			return a + num * Clamp01(t);
-		}
+		public static float LerpAngle(float a, float b, float t) { return a + DeltaAngle(a, b) * Clamp01(t); }
 		public static float Repeat(float t, float length) { return t - Floor(t / length) * length; }
 		public static float DeltaAngle(float current, float target)
 		{
-			float num = Repeat(target - current, 360f);
-			if (num > 180f) num -= 360f;
-			return num;
+			float d = Repeat(target - current, 360f);
+			return d > 180f ? d - 360f : d;
 		}
 	}
 
@@ -89,7 +83,7 @@ namespace UnityEngine
 		public static bool operator !=(Color lhs, Color rhs) { return !(lhs == rhs); }
 
 		public override bool Equals(object other) { return other is Color && this == (Color)other; }
-		public override int GetHashCode() { return r.GetHashCode() ^ g.GetHashCode() << 2 ^ b.GetHashCode() >> 2 ^ a.GetHashCode() >> 1; }
+		public override int GetHashCode() { return HashCode.Combine(r, g, b, a); }
 		public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
 	}
 
@@ -120,7 +114,7 @@ namespace UnityEngine
 		public static bool operator ==(Rect lhs, Rect rhs) { return lhs.x == rhs.x && lhs.y == rhs.y && lhs.width == rhs.width && lhs.height == rhs.height; }
 		public static bool operator !=(Rect lhs, Rect rhs) { return !(lhs == rhs); }
 		public override bool Equals(object other) { return other is Rect && this == (Rect)other; }
-		public override int GetHashCode() { return x.GetHashCode() ^ width.GetHashCode() << 2 ^ y.GetHashCode() >> 2 ^ height.GetHashCode() >> 1; }
+		public override int GetHashCode() { return HashCode.Combine(x, y, width, height); }
 		public override string ToString() { return string.Format("(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height); }
 	}
 
@@ -154,7 +148,7 @@ namespace UnityEngine
 		public static bool operator ==(Bounds lhs, Bounds rhs) { return lhs.center == rhs.center && lhs.extents == rhs.extents; }
 		public static bool operator !=(Bounds lhs, Bounds rhs) { return !(lhs == rhs); }
 		public override bool Equals(object other) { return other is Bounds && this == (Bounds)other; }
-		public override int GetHashCode() { return center.GetHashCode() ^ extents.GetHashCode() << 2; }
+		public override int GetHashCode() { return HashCode.Combine(m_Center, m_Extents); }
 		public override string ToString() { return string.Format("Center: {0}, Extents: {1}", m_Center, m_Extents); }
 	}
 

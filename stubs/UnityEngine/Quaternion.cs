@@ -31,17 +31,12 @@ namespace UnityEngine
 				lhs.w * rhs.w - lhs.x * rhs.x - lhs.y * rhs.y - lhs.z * rhs.z);
 		}
 
+		// The point turned as q p q^-1, the point taken as a quaternion with w = 0.
 		public static Vector3 operator *(Quaternion rotation, Vector3 point)
 		{
-			float num = rotation.x * 2f, num2 = rotation.y * 2f, num3 = rotation.z * 2f;
-			float num4 = rotation.x * num, num5 = rotation.y * num2, num6 = rotation.z * num3;
-			float num7 = rotation.x * num2, num8 = rotation.x * num3, num9 = rotation.y * num3;
-			float num10 = rotation.w * num, num11 = rotation.w * num2, num12 = rotation.w * num3;
-			Vector3 result;
-			result.x = (1f - (num5 + num6)) * point.x + (num7 - num12) * point.y + (num8 + num11) * point.z;
-			result.y = (num7 + num12) * point.x + (1f - (num4 + num6)) * point.y + (num9 - num10) * point.z;
-			result.z = (num8 - num11) * point.x + (num9 + num10) * point.y + (1f - (num4 + num5)) * point.z;
-			return result;
+			if (Dot(rotation, rotation) <= 0f) return point;
+			Quaternion p = rotation * new Quaternion(point.x, point.y, point.z, 0f) * Inverse(rotation);
+			return new Vector3(p.x, p.y, p.z);
 		}
 
 		public static bool operator ==(Quaternion lhs, Quaternion rhs) { return Dot(lhs, rhs) > 0.999999f; }
@@ -174,7 +169,7 @@ namespace UnityEngine
 		}
 
 		public override bool Equals(object other) { return other is Quaternion && this == (Quaternion)other; }
-		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2 ^ w.GetHashCode() >> 1; }
+		public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
 	}
 
@@ -183,49 +178,16 @@ namespace UnityEngine
 		public float m00, m01, m02, m03;
 		public float m10, m11, m12, m13;
 		public float m20, m21, m22, m23;
-		public float m30, m31, m32, m33;
 
-		public float this[int row, int column]
+		internal void SetColumn(int i, Vector3 v)
 		{
-			get { return this[row + column * 4]; }
-			set { this[row + column * 4] = value; }
-		}
-
-		public float this[int index]
-		{
-			get
+			switch (i)
 			{
-				switch (index)
-				{
-					case 0: return m00; case 1: return m10; case 2: return m20; case 3: return m30;
-					case 4: return m01; case 5: return m11; case 6: return m21; case 7: return m31;
-					case 8: return m02; case 9: return m12; case 10: return m22; case 11: return m32;
-					case 12: return m03; case 13: return m13; case 14: return m23; default: return m33;
-				}
+				case 0: m00 = v.x; m10 = v.y; m20 = v.z; break;
+				case 1: m01 = v.x; m11 = v.y; m21 = v.z; break;
+				case 2: m02 = v.x; m12 = v.y; m22 = v.z; break;
+				default: m03 = v.x; m13 = v.y; m23 = v.z; break;
 			}
-			set
-			{
-				switch (index)
-				{
-					case 0: m00 = value; break; case 1: m10 = value; break; case 2: m20 = value; break; case 3: m30 = value; break;
-					case 4: m01 = value; break; case 5: m11 = value; break; case 6: m21 = value; break; case 7: m31 = value; break;
-					case 8: m02 = value; break; case 9: m12 = value; break; case 10: m22 = value; break; case 11: m32 = value; break;
-					case 12: m03 = value; break; case 13: m13 = value; break; case 14: m23 = value; break; default: m33 = value; break;
-				}
-			}
-		}
-
-		public static Matrix4x4 operator *(Matrix4x4 lhs, Matrix4x4 rhs)
-		{
-			Matrix4x4 r = new Matrix4x4();
-			for (int i = 0; i < 4; i++)
-				for (int j = 0; j < 4; j++)
-				{
-					float s = 0f;
-					for (int k = 0; k < 4; k++) s += lhs[i, k] * rhs[k, j];
-					r[i, j] = s;
-				}
-			return r;
 		}
 
 		public Vector3 MultiplyPoint3x4(Vector3 v)
@@ -234,52 +196,6 @@ namespace UnityEngine
 				m00 * v.x + m01 * v.y + m02 * v.z + m03,
 				m10 * v.x + m11 * v.y + m12 * v.z + m13,
 				m20 * v.x + m21 * v.y + m22 * v.z + m23);
-		}
-
-		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
-		{
-			Matrix4x4 m = new Matrix4x4();
-			Vector3 cx = q * new Vector3(s.x, 0f, 0f), cy = q * new Vector3(0f, s.y, 0f), cz = q * new Vector3(0f, 0f, s.z);
-			m.m00 = cx.x; m.m10 = cx.y; m.m20 = cx.z;
-			m.m01 = cy.x; m.m11 = cy.y; m.m21 = cy.z;
-			m.m02 = cz.x; m.m12 = cz.y; m.m22 = cz.z;
-			m.m03 = pos.x; m.m13 = pos.y; m.m23 = pos.z; m.m33 = 1f;
-			return m;
-		}
-
-		public Matrix4x4 inverse { get { return Inverse(this); } }
-
-		public static Matrix4x4 Inverse(Matrix4x4 m)
-		{
-			float[] a = new float[16], inv = new float[16];
-			for (int i = 0; i < 16; i++) a[i] = m[i];
-			inv[0] = a[5] * a[10] * a[15] - a[5] * a[11] * a[14] - a[9] * a[6] * a[15] + a[9] * a[7] * a[14] + a[13] * a[6] * a[11] - a[13] * a[7] * a[10];
-			inv[4] = -a[4] * a[10] * a[15] + a[4] * a[11] * a[14] + a[8] * a[6] * a[15] - a[8] * a[7] * a[14] - a[12] * a[6] * a[11] + a[12] * a[7] * a[10];
-			inv[8] = a[4] * a[9] * a[15] - a[4] * a[11] * a[13] - a[8] * a[5] * a[15] + a[8] * a[7] * a[13] + a[12] * a[5] * a[11] - a[12] * a[7] * a[9];
-			inv[12] = -a[4] * a[9] * a[14] + a[4] * a[10] * a[13] + a[8] * a[5] * a[14] - a[8] * a[6] * a[13] - a[12] * a[5] * a[10] + a[12] * a[6] * a[9];
-			inv[1] = -a[1] * a[10] * a[15] + a[1] * a[11] * a[14] + a[9] * a[2] * a[15] - a[9] * a[3] * a[14] - a[13] * a[2] * a[11] + a[13] * a[3] * a[10];
-			inv[5] = a[0] * a[10] * a[15] - a[0] * a[11] * a[14] - a[8] * a[2] * a[15] + a[8] * a[3] * a[14] + a[12] * a[2] * a[11] - a[12] * a[3] * a[10];
-			inv[9] = -a[0] * a[9] * a[15] + a[0] * a[11] * a[13] + a[8] * a[1] * a[15] - a[8] * a[3] * a[13] - a[12] * a[1] * a[11] + a[12] * a[3] * a[9];
-			inv[13] = a[0] * a[9] * a[14] - a[0] * a[10] * a[13] - a[8] * a[1] * a[14] + a[8] * a[2] * a[13] + a[12] * a[1] * a[10] - a[12] * a[2] * a[9];
-			inv[2] = a[1] * a[6] * a[15] - a[1] * a[7] * a[14] - a[5] * a[2] * a[15] + a[5] * a[3] * a[14] + a[13] * a[2] * a[7] - a[13] * a[3] * a[6];
-			inv[6] = -a[0] * a[6] * a[15] + a[0] * a[7] * a[14] + a[4] * a[2] * a[15] - a[4] * a[3] * a[14] - a[12] * a[2] * a[7] + a[12] * a[3] * a[6];
-			inv[10] = a[0] * a[5] * a[15] - a[0] * a[7] * a[13] - a[4] * a[1] * a[15] + a[4] * a[3] * a[13] + a[12] * a[1] * a[7] - a[12] * a[3] * a[5];
-			inv[14] = -a[0] * a[5] * a[14] + a[0] * a[6] * a[13] + a[4] * a[1] * a[14] - a[4] * a[2] * a[13] - a[12] * a[1] * a[6] + a[12] * a[2] * a[5];
-			inv[3] = -a[1] * a[6] * a[11] + a[1] * a[7] * a[10] + a[5] * a[2] * a[11] - a[5] * a[3] * a[10] - a[9] * a[2] * a[7] + a[9] * a[3] * a[6];
-			inv[7] = a[0] * a[6] * a[11] - a[0] * a[7] * a[10] - a[4] * a[2] * a[11] + a[4] * a[3] * a[10] + a[8] * a[2] * a[7] - a[8] * a[3] * a[6];
-			inv[11] = -a[0] * a[5] * a[11] + a[0] * a[7] * a[9] + a[4] * a[1] * a[11] - a[4] * a[3] * a[9] - a[8] * a[1] * a[7] + a[8] * a[3] * a[5];
-			inv[15] = a[0] * a[5] * a[10] - a[0] * a[6] * a[9] - a[4] * a[1] * a[10] + a[4] * a[2] * a[9] + a[8] * a[1] * a[6] - a[8] * a[2] * a[5];
-			float det = a[0] * inv[0] + a[1] * inv[4] + a[2] * inv[8] + a[3] * inv[12];
-			Matrix4x4 r = new Matrix4x4();
-			if (det == 0f) return r;
-			for (int i = 0; i < 16; i++) r[i] = inv[i] / det;
-			return r;
-		}
-
-		public override string ToString()
-		{
-			return string.Format("{0:F5}\t{1:F5}\t{2:F5}\t{3:F5}\n{4:F5}\t{5:F5}\t{6:F5}\t{7:F5}\n{8:F5}\t{9:F5}\t{10:F5}\t{11:F5}\n{12:F5}\t{13:F5}\t{14:F5}\t{15:F5}\n",
-				m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33);
 		}
 	}
 }

@@ -59,15 +59,20 @@ namespace UnityEngine
 			set { rotation = Quaternion.LookRotation(value); }
 		}
 
-		public Matrix4x4 localToWorldMatrix
+		// The map of InverseTransformPoint as a matrix: where the origin and the three axes land.
+		public Matrix4x4 worldToLocalMatrix
 		{
 			get
 			{
-				Matrix4x4 m = Matrix4x4.TRS(m_LocalPosition, m_LocalRotation, m_LocalScale);
-				return (object)m_Parent != null ? m_Parent.localToWorldMatrix * m : m;
+				Vector3 o = InverseTransformPoint(Vector3.zero);
+				Matrix4x4 m = new Matrix4x4();
+				m.SetColumn(0, InverseTransformPoint(Vector3.right) - o);
+				m.SetColumn(1, InverseTransformPoint(Vector3.up) - o);
+				m.SetColumn(2, InverseTransformPoint(Vector3.forward) - o);
+				m.SetColumn(3, o);
+				return m;
 			}
 		}
-		public Matrix4x4 worldToLocalMatrix { get { return localToWorldMatrix.inverse; } }
 
 		public Vector3 TransformPoint(Vector3 position)
 		{

@@ -61,13 +61,13 @@ namespace UnityEngine
 		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
 		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
 		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
-		public static bool operator ==(Vector2 lhs, Vector2 rhs) { return (lhs - rhs).sqrMagnitude < 9.99999944E-11f; }
+		public static bool operator ==(Vector2 lhs, Vector2 rhs) { return Distance(lhs, rhs) < 1E-05f; }
 		public static bool operator !=(Vector2 lhs, Vector2 rhs) { return !(lhs == rhs); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
 
 		public override bool Equals(object other) { return other is Vector2 && x.Equals(((Vector2)other).x) && y.Equals(((Vector2)other).y); }
-		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2; }
+		public override int GetHashCode() { return HashCode.Combine(x, y); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1})", x, y); }
 		public string ToString(string format) { return string.Format("({0}, {1})", x.ToString(format), y.ToString(format)); }
 	}
@@ -129,9 +129,9 @@ namespace UnityEngine
 		}
 		public static Vector3 Project(Vector3 vector, Vector3 onNormal)
 		{
-			float num = Dot(onNormal, onNormal);
-			if (num < float.Epsilon) return zero;
-			return onNormal * Dot(vector, onNormal) / num;
+			float sq = Dot(onNormal, onNormal);
+			if (sq < float.Epsilon) return zero;
+			return onNormal * Dot(vector, onNormal) / sq;
 		}
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
 		public static Vector3 Min(Vector3 a, Vector3 b) { return new Vector3(Math.Min(a.x, b.x), Math.Min(a.y, b.y), Math.Min(a.z, b.z)); }
@@ -143,11 +143,11 @@ namespace UnityEngine
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-		public static bool operator ==(Vector3 lhs, Vector3 rhs) { return (lhs - rhs).sqrMagnitude < 9.99999944E-11f; }
+		public static bool operator ==(Vector3 lhs, Vector3 rhs) { return Distance(lhs, rhs) < kEpsilon; }
 		public static bool operator !=(Vector3 lhs, Vector3 rhs) { return !(lhs == rhs); }
 
 		public override bool Equals(object other) { return other is Vector3 && x.Equals(((Vector3)other).x) && y.Equals(((Vector3)other).y) && z.Equals(((Vector3)other).z); }
-		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2; }
+		public override int GetHashCode() { return HashCode.Combine(x, y, z); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
 	}
 
@@ -163,11 +163,11 @@ namespace UnityEngine
 		public float sqrMagnitude { get { return x * x + y * y + z * z + w * w; } }
 
 		public static Vector4 operator -(Vector4 a, Vector4 b) { return new Vector4(a.x - b.x, a.y - b.y, a.z - b.z, a.w - b.w); }
-		public static bool operator ==(Vector4 lhs, Vector4 rhs) { return (lhs - rhs).sqrMagnitude < 9.99999944E-11f; }
+		public static bool operator ==(Vector4 lhs, Vector4 rhs) { return Math.Sqrt((lhs - rhs).sqrMagnitude) < 1E-05; }
 		public static bool operator !=(Vector4 lhs, Vector4 rhs) { return !(lhs == rhs); }
 
 		public override bool Equals(object other) { return other is Vector4 && this == (Vector4)other; }
-		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2 ^ w.GetHashCode() >> 1; }
+		public override int GetHashCode() { return HashCode.Combine(x, y, z, w); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w); }
 	}
 }
