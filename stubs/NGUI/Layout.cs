@@ -311,28 +311,20 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
+    // contentMin and contentMax: how far the content reaches past the view on either side. The bar's value is the
+    // share of that hidden part lying before the view (from the bottom when inverted); its size, the share in view.
     protected void UpdateScrollbars(UIProgressBar slider, float contentMin, float contentMax, float contentSize, float viewSize, bool inverted)
     {
         if (slider == null) return;
         mIgnoreCallbacks = true;
-        float contentPadding;
-
-        if (viewSize < contentSize)
-        {
-            contentMin = Mathf.Clamp01(contentMin / contentSize);
-            contentMax = Mathf.Clamp01(contentMax / contentSize);
-        }
-        else
-        {
-            contentMin = Mathf.Clamp01(-contentMin / contentSize);
-            contentMax = Mathf.Clamp01(-contentMax / contentSize);
-        }
-        contentPadding = contentMin + contentMax;
-        slider.value = inverted ? ((contentPadding > 0.001f) ? 1f - contentMin / contentPadding : 0f) :
-            ((contentPadding > 0.001f) ? contentMin / contentPadding : 1f);
+        float sign = viewSize < contentSize ? 1f : -1f;
+        float before = Mathf.Clamp01(sign * contentMin / contentSize);
+        float hidden = before + Mathf.Clamp01(sign * contentMax / contentSize);
+        float f = hidden > 0.001f ? before / hidden : 1f;
+        slider.value = inverted ? 1f - f : f;
 
         UIScrollBar sb = slider as UIScrollBar;
-        if (sb != null) sb.barSize = 1f - contentPadding;
+        if (sb != null) sb.barSize = 1f - hidden;
         mIgnoreCallbacks = false;
     }
 

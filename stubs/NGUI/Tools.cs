@@ -223,23 +223,16 @@ public static class NGUITools
 /// </summary>
 public static class NGUIMath
 {
+    // A spring closes strength / 1000 of the gap each millisecond (a second at most): the share of the gap closed.
     public static float SpringLerp(float strength, float deltaTime)
     {
-        if (deltaTime > 1f) deltaTime = 1f;
-        int ms = Mathf.RoundToInt(deltaTime * 1000f);
-        deltaTime = 0.001f * strength;
-        float cumulative = 0f;
-        for (int i = 0; i < ms; ++i) cumulative = Mathf.Lerp(cumulative, 1f, deltaTime);
-        return cumulative;
+        int ms = Mathf.RoundToInt(Mathf.Min(deltaTime, 1f) * 1000f);
+        return 1f - (float)Math.Pow(1f - Mathf.Clamp01(0.001f * strength), ms);
     }
 
     public static float SpringLerp(float from, float to, float strength, float deltaTime)
     {
-        if (deltaTime > 1f) deltaTime = 1f;
-        int ms = Mathf.RoundToInt(deltaTime * 1000f);
-        deltaTime = 0.001f * strength;
-        for (int i = 0; i < ms; ++i) from = Mathf.Lerp(from, to, deltaTime);
-        return from;
+        return from + (to - from) * SpringLerp(strength, deltaTime);
     }
 
     public static Vector3 SpringLerp(Vector3 from, Vector3 to, float strength, float deltaTime)
