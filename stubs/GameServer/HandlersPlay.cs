@@ -21,11 +21,22 @@ namespace GameServer
         public bool m_IsFirst;
         public bool m_Played;
         public long m_LastActive = Server.Now();
+        // when the turn in play began; a turn lasts ROUND_TIME seconds
+        public long m_TurnStart = Server.Now();
+        public const int ROUND_TIME = 30;
         public int m_Camp;
         public int m_SelfShootId;
         public int m_OppoShootId;
         public List<CCBall> m_Balls = new List<CCBall>();
         public Tour m_Tour;
+
+        /// <summary>
+        /// Milliseconds left of the turn in play.
+        /// </summary>
+        public long LeftTime()
+        {
+            return Math.Max(0, ROUND_TIME * 1000L - (Server.Now() - m_TurnStart));
+        }
 
         public int PoolType
         {
@@ -52,6 +63,9 @@ namespace GameServer
 
     public static partial class Handlers
     {
+        // the margin that the login's server config tells the client to take off a resumed turn's left time (ms)
+        public const int SERVER_ROUND_TIME_ADD = 5000;
+
         public static void Handle(Session s, int api, byte[] body)
         {
             Console.WriteLine("<- " + api + " (" + body.Length + " bytes)" + (s.m_Player != null ? " from " + s.m_Player.m_Id : ""));
@@ -64,6 +78,10 @@ namespace GameServer
             if (s.m_Player != null && s.m_Player.m_Match != null)
             {
                 s.m_Player.m_Match.m_LastActive = Server.Now();
+            }
+            foreach (Player x in Server.g_Players.Values)
+            {
+                x.TurnWeek();
             }
             try
             {
@@ -122,8 +140,9 @@ namespace GameServer
                         CCLeaveRoomRequest request = CCLeaveRoomRequest.ParseFrom(body);
                         if (p.m_Match != null)
                         {
-                            // Leaving a game loses it.
+                            // Leaving a game loses it, and a tournament game the tournament.
                             Settle(p, p.m_Match, false);
+                            if (p.m_Match.m_Tour != null) p.m_Tour = null;
                             p.m_Match = null;
                         }
                         s.Send(ApiCode.API_LEAVE_ROOM_RESPONSE, CCLeaveRoomResponse.CreateBuilder().SetStatus(Ok()).SetType(2).SetPlayer(p.Build()).Build());
@@ -176,7 +195,7 @@ namespace GameServer
             }
             if (p.m_Session != null && p.m_Session != s)
             {
-                p.m_Session.m_Open = false;
+                p.m_Session.Kick();
             }
             p.m_Session = s;
             s.m_Player = p;
@@ -191,7 +210,7 @@ namespace GameServer
                 // (a tournament round is not resumed: its bracket has moved on)
                 Match m = p.m_Match;
                 playState.SetState(0).SetRoomType(m.m_ContestType).SetIsTour(false)
-                    .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, 0, false)));
+                    .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, 0, false, m.LeftTime() + SERVER_ROUND_TIME_ADD)));
             }
             CCLoginResponseOther.Builder other = CCLoginResponseOther.CreateBuilder()
                 .SetCheckFileResult(0).SetCheckRsFileResult(0).SetUpgradeTipState(0).SetCurPlayGameState(playState)
@@ -201,7 +220,7 @@ namespace GameServer
                 .SetVersionState(0).SetTokenState(0).SetToken(p.m_Token)
                 .SetServerVersion(request.HasClientVersion ? request.ClientVersion : "1.0")
                 .SetOther(other).SetServerConfigData(CCServerConfigData.CreateBuilder().SetFreeSpinSpecialOfferInterval(10)
-                    .SetServerRoundTimeAdd(5000).SetMinRoundTime(15).SetMaxRoundTime(40))
+                    .SetServerRoundTimeAdd(SERVER_ROUND_TIME_ADD).SetMinRoundTime(15).SetMaxRoundTime(40))
                 .SetType(request.Type).Build();
             s.Send(ApiCode.API_LOGIN_RESPONSE, response);
 
@@ -407,7 +426,8 @@ namespace GameServer
             // whose turn next: the shooter's if the round goes on, else the other side's
             bool selfShot = !data.IsAI;
             bool selfNext = exchange ? !selfShot : selfShot;
-            CCSyncData sync = BuildSync(m, selfNext ? 0 : 1, data.Foul == 1);
+            m.m_TurnStart = Server.Now();
+            CCSyncData sync = BuildSync(m, selfNext ? 0 : 1, data.Foul == 1, Match.ROUND_TIME);
             if (exchange)
             {
                 s.Send(ApiCode.API_EXCHANGE_TURN_RESPONSE, CCExchangeTurnResponse.CreateBuilder().SetStatus(Ok()).SetIsTurn(selfNext).SetSyncData(sync).Build());
@@ -418,9 +438,9 @@ namespace GameServer
             }
         }
 
-        private static CCSyncData BuildSync(Match m, int turn, bool foul)
+        private static CCSyncData BuildSync(Match m, int turn, bool foul, float roundLeftTime)
         {
-            return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(30).SetTurn(turn).SetCamp(m.m_Camp)
+            return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(roundLeftTime).SetTurn(turn).SetCamp(m.m_Camp)
                 .AddRangeBallPos(m.m_Balls).SetFoul(foul ? 1 : -1).SetSelfShootId(m.m_SelfShootId).SetOppoShootId(m.m_OppoShootId)
                 .SetSelfTargetPocketId(-1).SetOppoTargetPocketId(-1).SetOppoNetState(0).SetGameState(1).SetIsAi(true)
                 .SetEntryFee(m.m_EntryFee).SetSelfCueId(0).SetOppoCueId(m.m_Ai.m_CueId).Build();
@@ -437,7 +457,7 @@ namespace GameServer
             }
             else
             {
-                b.SetStatus(Ok()).SetSyncData(BuildSync(m, 0, false));
+                b.SetStatus(Ok()).SetSyncData(BuildSync(m, 0, false, m.LeftTime() / 1000f));
             }
             s.Send(ApiCode.API_SYNC_RESPONSE, b.Build());
         }
@@ -529,6 +549,7 @@ namespace GameServer
                 p.m_Streak[t] = 0;
             }
             p.m_Exp += isWin ? m.m_RewardExp : m.m_RewardExp / 4;
+            p.m_WeekPlayed = true;
             if (!isWin || !pay)
             {
                 return 0;

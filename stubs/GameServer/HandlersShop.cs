@@ -78,7 +78,7 @@ namespace GameServer
                 case ApiCode.API_SPIN_GET_BONUS_REQUEST: SpinBonus(s, CCSpinRequest.ParseFrom(body).Type); return true;
                 case ApiCode.API_GET_REWARD_REQUEST: item = CCItem.ParseFrom(body); GetReward(s, item.Type, item.Id); return true;
                 case ApiCode.API_RANK_REQUEST: SendRank(s); return true;
-                case ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST: WeekRankReward(s); return true;
+                case ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST: WeekRankReward(s, CCItem.ParseFrom(body).Type); return true;
                 case ApiCode.API_GET_ROOM_MGR_STATE_REQUEST: SendRoomStates(s); return true;
                 case ApiCode.API_PROMOTION_REQUEST:
                     // Offers are sold through the store only, which is never confirmed here: no offer is listed.
@@ -100,7 +100,7 @@ namespace GameServer
                             {
                                 // linking the first time brings coins
                                 p.m_FacebookRewarded = true;
-                                p.m_Coin += 2000;
+                                p.m_Coin += 25;
                                 reward = true;
                             }
                         }
@@ -288,7 +288,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// One cue level costs 1000 coins a level, or the row's upgrade cost when the table gives one.
+        /// One cue level costs the row's upgrade cost for the level, in cue pieces.
         /// </summary>
         private static void UpgradeCue(Session s, int cueId)
         {
@@ -299,10 +299,11 @@ namespace GameServer
             {
                 Dictionary<string, string> row = Table.Get("Cue").Find(cueId);
                 int maxLv = Table.Int(row, "m_MaxLv", 5);
-                if (cue.m_Lv < maxLv)
+                int cost = row == null ? -1 : new CueData() { UpgradeCostItems = PeldeRia.GameItem.CostItem.ConvertItems(row["m_UpgradeCosts"]) }.GetUpgradeCost(cue.m_Lv);
+                if (cue.m_Lv < maxLv && cost >= 0)
                 {
-                    result = p.Pay(0, 1000L * cue.m_Lv);
-                    if (result == Result.OPERATION_OK) cue.m_Lv++;
+                    result = p.m_FragCoin >= cost ? Result.OPERATION_OK : Result.OPERATION_FAILD;
+                    if (result == Result.OPERATION_OK) { p.m_FragCoin -= cost; cue.m_Lv++; }
                 }
             }
             s.Send(ApiCode.API_UPGRADE_CUE_RESPONSE, CCUpgradeCueResponse.CreateBuilder().SetResult(result).SetPlayer(p.Build()).Build());
@@ -380,10 +381,11 @@ namespace GameServer
             int type = request.Type == 0 ? 1 : request.Type;
             CCSpinResponse.Builder b = CCSpinResponse.CreateBuilder().SetType(type);
             int result = Result.OPERATION_OK;
-            // a free spin uses a free turn, a paid one the paid slot's price of 20 gems, a festival one a festival turn
+            // a free spin uses the day's free slot or a free turn, a paid one the paid slot's price of 20 gems, a festival one a festival turn
             if (type == 1)
             {
-                if (p.m_FreeSpinTimes > 0) { p.m_FreeSpinTimes--; p.m_PlayFreeSpinTimes++; }
+                if (p.m_FreeSlot) { p.m_FreeSlot = false; p.m_PlayFreeSpinTimes++; }
+                else if (p.m_FreeSpinTimes > 0) { p.m_FreeSpinTimes--; p.m_PlayFreeSpinTimes++; }
                 else result = Result.OPERATION_FAILD;
             }
             else if (type == 2)
@@ -481,7 +483,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Type 3 free coins (every 4 hours), 2 the ad bonus (never: ads do not play here), 0 the daily bonus
+        /// Type 3 free coins (the SystemRewards row 1, every hour), 2 the ad bonus (never: ads do not play here), 0 the daily bonus
         /// of day id (once a day, days in a row), others (festival spin energy) one festival spin a day.
         /// </summary>
         private static void GetReward(Session s, int type, int id)
@@ -496,10 +498,10 @@ namespace GameServer
                     if (p.m_FreeCoinsEndTime > now) result = Result.OPERATION_NOT_OPEN;
                     else
                     {
-                        int coins = 200 + 50 * Math.Min(p.Lv, 20);
-                        p.m_Coin += coins;
-                        p.m_FreeCoinsEndTime = now + 4 * 3600 * 1000L;
-                        item = CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins).Build();
+                        Dictionary<string, string> reward = Table.Get("SystemRewards").Find(1);
+                        item = CCItem.CreateBuilder().SetType(Table.Int(reward, "m_Type")).SetId(0).SetNum(Table.Int(reward, "m_Num")).Build();
+                        p.AddItem(item.Type, item.Id, item.Num);
+                        p.m_FreeCoinsEndTime = now + 3600 * 1000L;
                     }
                     break;
                 case 2:
@@ -561,8 +563,8 @@ namespace GameServer
             p.m_DailyBonusDay = next;
             p.m_DailyBonusStates[next] = BOUNS_NOT_GET;
             p.m_LastDailyBonusDay = today;
-            // a new date also brings the day's free spin, and the day's tasks and events start again
-            p.m_FreeSpinTimes = Math.Max(p.m_FreeSpinTimes, 1);
+            // a new date also brings the day's free slot, and the day's tasks and events start again
+            p.m_FreeSlot = true;
             p.m_Activities.Clear();
             p.m_RefreshTimes = 0;
         }
@@ -586,7 +588,8 @@ namespace GameServer
 
         private static List<Player> Ranked(Player p, List<Player> all, bool lastWeek, int scope)
         {
-            List<Player> list = all.FindAll(x => scope == 0 || (scope == 1 ? x.m_Region == p.m_Region : x.m_LeagueLv == p.m_LeagueLv));
+            // last week's lists leave out who didn't play then
+            List<Player> list = all.FindAll(x => (scope == 0 || (scope == 1 ? x.m_Region == p.m_Region : x.m_LeagueLv == p.m_LeagueLv)) && (!lastWeek || x.m_LastWeeklyWinnings >= 0));
             list.Sort((a, b) => (lastWeek ? b.m_LastWeeklyWinnings : b.m_WeeklyWinnings).CompareTo(lastWeek ? a.m_LastWeeklyWinnings : a.m_WeeklyWinnings));
             return list;
         }
@@ -594,7 +597,8 @@ namespace GameServer
         private static CCWeekScoreRank BuildRank(Player p, List<Player> all, bool lastWeek)
         {
             CCWeekScoreRank.Builder b = CCWeekScoreRank.CreateBuilder();
-            foreach (Player x in Ranked(p, all, lastWeek, 0).GetRange(0, Math.Min(50, all.Count))) b.AddWorldItems(x.BuildScore(lastWeek));
+            List<Player> world = Ranked(p, all, lastWeek, 0);
+            foreach (Player x in world.GetRange(0, Math.Min(50, world.Count))) b.AddWorldItems(x.BuildScore(lastWeek));
             foreach (Player x in Ranked(p, all, lastWeek, 1)) b.AddRegionItems(x.BuildScore(lastWeek));
             foreach (Player x in Ranked(p, all, lastWeek, 2)) b.AddLeaguelvItems(x.BuildScore(lastWeek));
             return b.Build();
@@ -616,24 +620,26 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Last week's prize, once: coins by the world rank of last week's winnings.
+        /// Last week's prize, once: the top three of a rank list (type 0 world, 1 region, 2 league) get the
+        /// WeekRankReward row of their rank, the row the client's result dialog shows.
         /// </summary>
-        private static void WeekRankReward(Session s)
+        private static void WeekRankReward(Session s, int type)
         {
             Player p = s.m_Player;
             CCGetWeekRankRewardResponse.Builder b = CCGetWeekRankRewardResponse.CreateBuilder();
-            int rank = Ranked(p, new List<Player>(Server.g_Players.Values), true, 0).IndexOf(p) + 1;
-            if (p.m_PrizedState != 0 || p.m_LastWeeklyWinnings <= 0)
+            int rank = Ranked(p, new List<Player>(Server.g_Players.Values), true, type).IndexOf(p);
+            Dictionary<string, string> row = rank >= 0 && rank < 3 ? Table.Get("WeekRankReward").Find(WeekRankRewardData.GetId(p.m_LeagueLv, type) + rank) : null;
+            if (p.m_PrizedState != 0 || row == null)
             {
                 b.SetResult(p.m_PrizedState != 0 ? Result.OPERATION_HAS_EXIST : Result.OPERATION_NOT_OPEN)
                     .SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(0));
             }
             else
             {
-                int coins = rank <= 3 ? 20000 / rank : rank <= 50 ? 2000 : 500;
-                p.m_Coin += coins;
+                CCItem prize = CCItem.CreateBuilder().SetType(Table.Int(row, "m_RewardType")).SetId(0).SetNum(Table.Int(row, "m_Reward")).Build();
+                p.AddItem(prize.Type, prize.Id, prize.Num);
                 p.m_PrizedState = 1;
-                b.SetResult(Result.OPERATION_OK).SetItem(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins));
+                b.SetResult(Result.OPERATION_OK).SetItem(prize);
             }
             s.Send(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, b.SetPlayer(p.Build()).Build());
         }

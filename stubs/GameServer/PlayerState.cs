@@ -172,6 +172,7 @@ namespace GameServer
         public List<int> m_IconIds = new List<int>();
         public List<int> m_IconFrameIds = new List<int>();
         public int m_FreeSpinTimes;
+        public bool m_FreeSlot;
         public int m_FestivalSpinTimes;
         public int m_Medal;
         // the last spin's win, which a booster (bet, in percent) may raise until it is collected
@@ -192,8 +193,11 @@ namespace GameServer
         public int[] m_BallsPot = new int[2];
         public long m_TotalWinCoin;
 
+        // the week (Server.WeekId) the winnings are of, whether a game was played in it; -1 last week: no game
+        public int m_WeekId = Server.WeekId();
+        public bool m_WeekPlayed;
         public long m_WeeklyWinnings;
-        public long m_LastWeeklyWinnings;
+        public long m_LastWeeklyWinnings = -1;
         public int m_PrizedState;
         public long m_FreeCoinsEndTime;
         // the day (0-6) of the daily bonus opened last, and the date (days since 1970) it was opened
@@ -255,6 +259,22 @@ namespace GameServer
             AddItem(14, 0, 1);
             m_IconFrameIds.Add(0);
             m_FreeCoinsEndTime = Server.Now();
+        }
+
+        /// <summary>
+        /// A new week moves the week's winnings to last week and opens last week's prize.
+        /// </summary>
+        public void TurnWeek()
+        {
+            if (m_WeekId == Server.WeekId())
+            {
+                return;
+            }
+            m_LastWeeklyWinnings = m_WeekPlayed && m_WeekId == Server.WeekId() - 1 ? m_WeeklyWinnings : -1;
+            m_WeeklyWinnings = 0;
+            m_WeekPlayed = false;
+            m_PrizedState = 0;
+            m_WeekId = Server.WeekId();
         }
 
         public bool Online
@@ -465,7 +485,7 @@ namespace GameServer
                 .SetDailyBounsDay(m_DailyBonusDay).AddRangeDailyBounsStates(m_DailyBonusStates)
                 .SetLinkFacebookState(m_FacebookId.Length > 0).SetLinkFacebookRewarded(m_FacebookRewarded)
                 .SetLimitedTimeRestartTime(m_LimitedTimeRestartTime).SetLimitedTimeRestartValid(m_LimitedTimeRestartTime <= Server.Now())
-                .SetIp("127.0.0.1").SetWatchVideoTimes(m_WatchVideoTimes).SetSpinBet(m_SpinBet)
+                .SetFreeSlot(m_FreeSlot).SetIp("127.0.0.1").SetWatchVideoTimes(m_WatchVideoTimes).SetSpinBet(m_SpinBet)
                 .SetSpinBonusItemType(m_SpinCollected ? 2 : 1).SetSpinBonusItemSpinId(m_SpinId).SetPlayFreeSpinTimes(m_PlayFreeSpinTimes)
                 .SetPlayPaySpinTimes(m_PlayPaySpinTimes).SetPlayFestivalSpinTimes(m_PlayFestivalSpinTimes)
                 .SetLastPlaygameState(CCLastPlayGameState.CreateBuilder().SetState(1))

@@ -37,10 +37,36 @@ namespace GameServer
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("game server stand-in on 127.0.0.1:" + port + ", resources on http://127.0.0.1:" + Server.g_HttpPort + "/");
+            Thread console = new Thread(ReadCommands);
+            console.IsBackground = true;
+            console.Start();
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
                 new Session(client).Start();
+            }
+        }
+
+        /// <summary>
+        /// Lines typed on standard input: `notice TEXT` pushes a notice to each player online.
+        /// </summary>
+        private static void ReadCommands()
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (!line.StartsWith("notice "))
+                {
+                    continue;
+                }
+                CCNotice notice = CCNotice.CreateBuilder().SetType(0).SetTitle("NOTICE").SetDsp(line.Substring(7)).Build();
+                lock (Server.g_Lock)
+                {
+                    foreach (Player p in Server.g_Players.Values)
+                    {
+                        if (p.Online) p.m_Session.Send(RenvoRa.ApiCode.API_NOTICE_RESPONSE, notice);
+                    }
+                }
             }
         }
     }
@@ -146,6 +172,16 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Another login of the same player: this link gets the kick-off, then is closed.
+        /// </summary>
+        public void Kick()
+        {
+            Send(RenvoRa.ApiCode.API_KICKOFF_RESPONSE, Handlers.Error("logged in elsewhere"));
+            m_Open = false;
+            m_Client.Close();
+        }
+
+        /// <summary>
         /// Sends one frame. A message with no field set has an empty body (L = 4), which the client reads as
         /// that message with every field unset.
         /// </summary>
@@ -235,6 +271,8 @@ namespace GameServer
             ai.m_Exp += g_Random.Next(50);
             ai.m_IconId = g_Random.Next(8);
             ai.m_WeeklyWinnings = g_Random.Next(0, 50) * 1000;
+            ai.m_LastWeeklyWinnings = g_Random.Next(0, 50) * 1000;
+            ai.m_WeekPlayed = true;
             ai.m_Coin = g_Random.Next(1, 200) * 1000;
             int cue = 1 + g_Random.Next(5);
             ai.AddItem(10, cue, 1);

@@ -181,5 +181,7 @@ public class OnlineMatchTests : IDisposable
         Assert.True(pData.isNetVs);
         Assert.Equal(match.m_Ai.m_Id, pData.opponentData.id);
         Assert.Equal(match.m_Balls.Count, pData.balls.Count);
+        // the turn goes on with what was left of it when the server answered the login
+        Assert.Equal((GameServer.Match.ROUND_TIME * 1000 - (server.m_LoginTime - match.m_TurnStart)) / 1000f, pData.roundTime, 1);
     }
 }

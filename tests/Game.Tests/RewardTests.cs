@@ -85,11 +85,13 @@ public class RewardTests : IDisposable
         Assert.True(GameSession.RunUntil(() => states[day] == (int)DailyBounsStates.BOUNS_GETTED, 5f), Scenes.Show(null));
         Assert.True(Player.coin > coin);
 
-        // The hourly free coins: collected once, then the button waits for the next round.
+        // The hourly free coins: the SystemRewards row the dialog shows, then the button waits an hour.
         coin = Player.coin;
         Menu.topGroupCtr.freeCoin_UIBtn.SendMessage("OnClick");
         Assert.True(GameSession.RunUntil(() => Player.coin > coin, 5f), Scenes.Show(null));
-        Assert.True(Player.other_data.free_coin_end_time > TimeUtil.CurrentTimeMills_Server());
+        Assert.Equal(coin + SystemRewardsData.GetSystemRewardsDataById(1).m_Num, Player.coin);
+        long left = Player.other_data.free_coin_end_time - TimeUtil.CurrentTimeMills_Server();
+        Assert.InRange(left, 3590000, 3600000);
     }
 
     [Fact]
@@ -214,6 +216,12 @@ public class RewardTests : IDisposable
         RankItem[] rows = Array.FindAll(rank.grid.GetComponentsInChildren<RankItem>(), x => x.gameObject.activeInHierarchy);
         Assert.Equal(players, rows.Length);
         Assert.Equal(top, rows[0].name_UILabel.text);
+
+        // A new player played no game last week: no result, no prize.
+        rank.rankTopGroupCtr.OnLastWeekResult();
+        Engine.Step(FRAME);
+        Assert.True(Dlgs.specialTipDlgCtr.M_IsVisible, Scenes.Show(null));
+        Assert.False(Dlgs.rankResultDlgCtr.M_IsVisible);
     }
 
     [Fact]

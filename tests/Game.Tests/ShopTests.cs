@@ -144,7 +144,7 @@ public class ShopTests : IDisposable
     public void FreeSpinAddsTheReward()
     {
         m_Session.StartInMenu();
-        Assert.True(GameData.Instance().assetData.freeSpinTimes > 0, "no free spin");
+        Assert.True(Player.other_data.freeSlot, "no free spin");
         SlotCtr.Instance.Show();
         GameSession.RunUntil(() => false, 1f);
         Assert.Equal(SlotCtr.ShowingStatus.SlotFree, SlotCtr.Instance.status);
