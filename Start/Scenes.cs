@@ -91,6 +91,8 @@ public static class Scenes
         ChallengeFollowUpDlgCtr followUp = Child<ChallengeFollowUpDlgCtr>(ui.dlgPanelCtr, "challengeFollowUpDlgCtr");
         followUp.avatarNode.gameObject.AddComponent<UIWidget>();
         followUp.gameObject.SetActive(false);
+        // The notice dialog that a server's notice (501) opens; hidden until then.
+        Child<GlobalNoticeDlgCtr>(ui.dlgPanelCtr, "globalNoticeDlgCtr").gameObject.SetActive(false);
         TourVsMatchGroupCtr tourVsMatch = ui.menuPanelCtr.tourVsMatchGroupCtr;
         tourVsMatch.tourRoomCtrs = new TourRoomCtr[7];
         for (int i = 0; i < 7; i++)

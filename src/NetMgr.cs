@@ -1136,7 +1136,7 @@ public class NetMgr : BaseNetMgr
             case ApiCode.API_NOTICE_RESPONSE:
                 {
                     CCNotice notice = CCNotice.ParseFrom(msg.content);
-                    GlobalNoticeDlgCtr dlg = UnityEngine.Object.FindObjectOfType(typeof(GlobalNoticeDlgCtr)) as GlobalNoticeDlgCtr;
+                    GlobalNoticeDlgCtr dlg = FindDlg<GlobalNoticeDlgCtr>();
                     if (dlg != null)
                     {
                         dlg.Show(notice.Title, notice.Dsp);
