@@ -102,6 +102,34 @@ public static class Scenes
         }
         BuildOfflineCards(ui.menuPanelCtr.offlineModesCtr);
         BuildTableItems(ui.shopPanelCtr.shopGroupCtr.tableGroupCtr);
+        // The cue boxes (Box ids), in the shop's item page and in the buy box dialog.
+        ui.shopPanelCtr.shopGroupCtr.itemGroupCtr.items = BoxItems(ui.shopPanelCtr.shopGroupCtr.itemGroupCtr);
+        ui.dlgPanelCtr.BuyCueBoxDlgCtr.items = BoxItems(ui.dlgPanelCtr.BuyCueBoxDlgCtr);
+        // Each avatar of the scene is an avatar node, a widget its layers sit above.
+        foreach (AvatarCtr avatar in ui.GetComponentsInChildren<AvatarCtr>(true))
+        {
+            avatar.gameObject.AddComponent<UIWidget>();
+        }
+        // The dialogs' scaled part, and the panel the flying rewards of a closed reward dialog go to.
+        foreach (DlgPanel dlg in ui.dlgPanelCtr.GetComponentsInChildren<DlgPanel>(true))
+        {
+            new GameObject("Content").transform.parent = dlg.transform;
+        }
+        new GameObject("ShowingWidget").transform.parent = ui.dlgPanelCtr.panel410.transform;
+        // The country list's recycled rows, one a country of the data table, in its scroll view.
+        ChangeCountryDlgCtr countries = ui.dlgPanelCtr.ChangeCountryDlgCtr;
+        countries.wrapContent.transform.parent = countries.scrollView.transform;
+        countries.scrollView.movement = UIScrollView.Movement.Vertical;
+        for (int i = 0; i < CountryData.datas.Length; i++)
+        {
+            Child<CountryItem>(countries.wrapContent, "row" + i);
+        }
+        // The settings' credits page.
+        SettingDlgCtr settings = ui.dlgPanelCtr.settingDlgCtr;
+        settings.creditsContent.AddComponent<CreditContentCtr>().dlgCtr = settings;
+        // The match's chat panel: its tab buttons come back with it.
+        ChatGroupCtr chat = ui.playPanelCtr.chatGroupCtr;
+        chat.basicObjs = new GameObject[] { chat.wordsBtn.gameObject, chat.emojiBtn.gameObject };
         BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
         // The play page's five help tips (Var.HELP_* ids), shown one at a time until all are seen.
         HelpInfoGroupCtr help = ui.playPanelCtr.helpInfoGroupCtr;
@@ -118,6 +146,12 @@ public static class Scenes
         playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
         // The break-off area drawn on the table (its mesh flashes while the cue ball may be placed).
         new GameObject("area").AddComponent<MeshRenderer>().transform.parent = playSceneCtr.poolCtr.breakOffArea.transform;
+        // The table's cloths, one for each table of the data table (by its icon id), the chosen one shown.
+        playSceneCtr.tableCtr.tables = new GameObject[4];
+        for (int i = 0; i < playSceneCtr.tableCtr.tables.Length; i++)
+        {
+            playSceneCtr.tableCtr.tables[i] = Child<MeshRenderer>(playSceneCtr.tableCtr, "cloth" + i).gameObject;
+        }
         // The reward boxes that open on screen: the three cue boxes (Box ids) and the festival's letter box.
         BoxAnimationCtr boxAnimation = playSceneCtr.boxAnimationCtr;
         boxAnimation.boxes = new GameObject[4];
@@ -167,6 +201,10 @@ public static class Scenes
         InScrollView(ui.FriendDlgCtr.itemGrid, ui.FriendDlgCtr.scrollView);
         InScrollView(ui.FriendDlgCtr.chatCtr.grid, ui.FriendDlgCtr.chatCtr.scrollView);
         InScrollView(ui.dlgPanelCtr.AddFriendDlgCtr.itemGrid, ui.dlgPanelCtr.AddFriendDlgCtr.scrollView);
+        InScrollView(ui.dlgPanelCtr.FriendReqDlgCtr.itemGrid, ui.dlgPanelCtr.FriendReqDlgCtr.scrollView);
+        // Their scroll bars follow those lists.
+        ScrollBarFor(ui.FriendDlgCtr.scrollBar, ui.FriendDlgCtr.scrollView, ui.FriendDlgCtr.itemGrid);
+        ScrollBarFor(ui.FriendDlgCtr.chatCtr.scrollBar, ui.FriendDlgCtr.chatCtr.scrollView, ui.FriendDlgCtr.chatCtr.grid);
         // The result dialog's button text.
         new GameObject("label").AddComponent<UILabel>().transform.parent = ui.dlgPanelCtr.operationResponseDlgCtr.okBtn.transform;
         // The rank page's three prizes of the week.
@@ -289,6 +327,31 @@ public static class Scenes
     {
         grid.transform.parent = scrollView.transform;
         scrollView.movement = UIScrollView.Movement.Vertical;
+    }
+
+    private static CueBoxItem[] BoxItems(Component group)
+    {
+        CueBoxItem[] items = new CueBoxItem[BoxData.NUM];
+        for (int i = 0; i < items.Length; i++)
+        {
+            items[i] = Child<CueBoxItem>(group, "box" + i);
+            items[i].id = i;
+        }
+        return items;
+    }
+
+    /// <summary>
+    /// A list's scroll bar: the bar's two widgets, each with the collider it is dragged by.
+    /// </summary>
+    private static void ScrollBarFor(UIScrollBarForBetterGrid bar, UIScrollViewForBetterGrid scrollView, UIBetterGrid grid)
+    {
+        Wire(bar, "ScrollView", scrollView);
+        Wire(bar, "BetterGrid", grid);
+        Wire(bar, "ScrollViewPanel", scrollView.panel);
+        bar.ScrollBar.backgroundWidget = Child<UISprite>(bar.ScrollBar, "background");
+        bar.ScrollBar.foregroundWidget = Child<UISprite>(bar.ScrollBar, "foreground");
+        bar.ScrollBar.backgroundWidget.gameObject.AddComponent<BoxCollider>();
+        bar.ScrollBar.foregroundWidget.gameObject.AddComponent<BoxCollider>();
     }
 
     private static T Child<T>(Component parent, string name) where T : Component

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: Resources, TextAsset, AssetBundle, WWW, PlayerPrefs, Ping (UnityEngine 4.x API).
 // Assets come from the folder Resources/ beside the program: text assets as files (.txt, .bytes, .json ...),
-// a prefab as <path>.prefab, a text file naming the root object's component types one a line (or "child/Type" for a child's).
+// a prefab as <path>.prefab, a text file naming the root object's component types one a line (or "child/Type" for a child's,
+// "child in group/path" to move a child into a group).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -100,7 +101,7 @@ namespace UnityEngine
 		}
 
 		// Reads a prefab file: the root object's component types, one a line, or "child/Type" for a child's, or
-		// "field: Type ..." for an array field's children ('#' starts a comment).
+		// "field: Type ..." for an array field's children, or "child in group" ('#' starts a comment).
 		internal static GameObject LoadPrefab(string file, string name)
 		{
 			return MakeAsset(name, File.ReadAllLines(file));
@@ -116,6 +117,24 @@ namespace UnityEngine
 				{
 					string n = line.Trim();
 					if (n.Length == 0 || n.StartsWith("#")) continue;
+					// "child in group/path": the child moved into a group of its own, the missing steps made
+					int inAt = n.IndexOf(" in ");
+					if (inAt > 0)
+					{
+						Transform group = go.transform;
+						foreach (string step in n.Substring(inAt + 4).Trim().Split('/'))
+						{
+							Transform next = group.Find(step);
+							if (next == null)
+							{
+								next = new GameObject(step).transform;
+								next.parent = group;
+							}
+							group = next;
+						}
+						go.transform.Find(n.Substring(0, inAt).Trim()).parent = group;
+						continue;
+					}
 					int colon = n.IndexOf(':');
 					if (colon > 0)
 					{
