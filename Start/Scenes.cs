@@ -105,6 +105,19 @@ public static class Scenes
         // The cue boxes (Box ids), in the shop's item page and in the buy box dialog.
         ui.shopPanelCtr.shopGroupCtr.itemGroupCtr.items = BoxItems(ui.shopPanelCtr.shopGroupCtr.itemGroupCtr);
         ui.dlgPanelCtr.BuyCueBoxDlgCtr.items = BoxItems(ui.dlgPanelCtr.BuyCueBoxDlgCtr);
+        // The cue dialog's four cue pieces, there before its piece view wakes and keeps their places.
+        GameObject pieces = new GameObject("fragmentsCtr");
+        pieces.SetActive(false);
+        pieces.transform.parent = ui.dlgPanelCtr.CueDlgCtr.transform;
+        FragmentsCtr fragments = pieces.AddComponent<FragmentsCtr>();
+        fragments.fragments = new UISprite[4];
+        for (int i = 0; i < fragments.fragments.Length; i++)
+        {
+            fragments.fragments[i] = Child<UISprite>(fragments, "piece" + i);
+        }
+        fragments.moveEndAnimation = new Vector3[4];
+        pieces.SetActive(true);
+        Wire(ui.dlgPanelCtr.CueDlgCtr, "fragmentsCtr", fragments);
         // Each avatar of the scene is an avatar node, a widget its layers sit above.
         foreach (AvatarCtr avatar in ui.GetComponentsInChildren<AvatarCtr>(true))
         {

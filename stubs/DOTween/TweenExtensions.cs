@@ -5,11 +5,11 @@ namespace DG.Tweening
     {
         /// <summary>
         /// Back to the start values and plays again; with includeDelay false the delay is skipped.
-        /// A killed tween stays dead.
+        /// A killed tween stays dead; a null one is ignored.
         /// </summary>
         public static void Restart(this Tween t, bool includeDelay = true, float changeDelayTo = -1)
         {
-            t.DoRestart(includeDelay, changeDelayTo);
+            if (t != null) t.DoRestart(includeDelay, changeDelayTo);
         }
 
         public static T Pause<T>(this T t) where T : Tween

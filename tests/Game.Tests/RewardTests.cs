@@ -81,7 +81,9 @@ public class RewardTests : IDisposable
         Assert.True(dlg.M_IsVisible, Scenes.Show(null));
 
         long coin = Player.coin;
-        dlg.itemsObj.transform.GetChild(day).GetComponent<DailyBounsItem>().OnGet();
+        DailyBounsItem item = dlg.itemsObj.transform.GetChild(day).GetComponent<DailyBounsItem>();
+        Assert.True(item.gameObject.activeInHierarchy, Scenes.Show(null));
+        item.OnGet();
         Assert.True(GameSession.RunUntil(() => states[day] == (int)DailyBounsStates.BOUNS_GETTED, 5f), Scenes.Show(null));
         Assert.True(Player.coin > coin);
 
@@ -235,6 +237,14 @@ public class RewardTests : IDisposable
 
         Assert.True(GameSession.RunUntil(() => ServerName() == "Pool Shark", 5f));
         Assert.True(GameSession.RunUntil(() => Menu.topGroupCtr.name_UILabel.text == "Pool Shark", 5f), Scenes.Show(null));
+        // The country, picked from the list and confirmed.
+        info.OnChangeCountry();
+        Engine.Step(FRAME);
+        CountryItem germany = Array.Find(Dlgs.ChangeCountryDlgCtr.GetComponentsInChildren<CountryItem>(), c => c.data.Name == "Germany");
+        germany.SendMessage("OnClick");
+        Dlgs.ChangeCountryDlgCtr.OnOk();
+        Dlgs.ConfirmCountryDlgCtr.OnOk();
+        Assert.True(GameSession.RunUntil(() => Player.region == germany.data.Id, 5f), Scenes.Show(null));
     }
 
     [Fact]
@@ -251,6 +261,8 @@ public class RewardTests : IDisposable
         Engine.Step(FRAME);
         Assert.Equal(SpriteName.OFF_BTN, dlg.music_UISprite.spriteName);
         Assert.Equal(SpriteName.OFF_BTN, dlg.sound_UISprite.spriteName);
+        dlg.OnCreadit();
+        Assert.NotEmpty(dlg.creditsContent.GetComponent<CreditContentCtr>().credit_UILabel.text);
 
         // Kept when the game goes to the background.
         GameMgr.Instance().SendMessage("OnApplicationFocus", false);

@@ -76,6 +76,7 @@ public class ShopTests : IDisposable
         Engine.Step(FRAME);
         PurchaseDlgCtr dlg = UIMgr2D.Instance().dlgPanelCtr.coinDlgCtr;
         PurchaseItem pack = dlg.itemsNodeTf.GetChild(0).GetComponent<PurchaseItem>();
+        Assert.True(pack.gameObject.activeInHierarchy, Scenes.Show(null));
 
         // The buy hands the pack to the store, which resets the resume state first.
         Var.last_resumeState = (int)Var.ResumeState.PlayVideo;
@@ -138,6 +139,31 @@ public class ShopTests : IDisposable
         GameSession.RunUntil(() => false, 1f);
         Assert.Equal(item.id, Player.table_id);
         Assert.Equal("Using", item.using_UISprite.spriteName);
+        // The play table shows the chosen cloth.
+        Assert.True(GameMgr.Instance().M_PlaySceneCtr.tableCtr.tables[TableData.GetTableDataById(item.id).m_IconId].activeSelf);
+    }
+
+    [Fact]
+    public void ACueBoxIsBoughtWithCoinsAndOpened()
+    {
+        m_Session.StartInMenu();
+        OpenShop(c => c.itemButton);
+        CueBoxItem box = Shop.itemGroupCtr.items[0];
+        BoxData data = BoxData.GetBoxDataById(box.id);
+        long coin = Player.coin;
+
+        box.OnBuy();
+        Assert.True(GameSession.RunUntil(() => GameData.Instance().assetData.GetBoxNum(box.id) == 1, 5f), Scenes.Show(null));
+        Assert.Equal(coin - data.m_Price, Player.coin);
+
+        // Opened: the box plays and its reward, coins and a cue's pieces, is shown.
+        UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnClose();
+        GameSession.RunUntil(() => false, 1f);
+        coin = Player.coin;
+        box.OnBuy();
+        Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.M_IsVisible, 15f), Scenes.Show(null));
+        Assert.Equal(0, GameData.Instance().assetData.GetBoxNum(box.id));
+        Assert.True(Player.coin >= coin + data.m_MinChips);
     }
 
     [Fact]
@@ -161,5 +187,9 @@ public class ShopTests : IDisposable
         Assert.True(p.m_Coin > coin || p.m_Gem > gem || p.m_FreeSpinTimes > 0, "no reward");
         Assert.Equal(p.m_Coin, Player.coin);
         Assert.Equal(p.m_Gem, Player.gem);
+
+        // Closed, its reward flies to the bar and the slot goes on.
+        UIMgr2D.Instance().dlgPanelCtr.rewardDlgCtr.OnClose();
+        Assert.True(GameSession.RunUntil(() => !UIMgr2D.Instance().dlgPanelCtr.rewardDlgCtr.M_IsVisible, 5f), Scenes.Show(null));
     }
 }
