@@ -8,8 +8,9 @@ using RenvoRa;
 namespace GameServer
 {
     /// <summary>
-    /// A game in progress. The opponent is always a computer player, which the client plays itself and
-    /// reports with the isAI flag; the server keeps the score and settles the entry fee.
+    /// A game in progress, as one side sees it. A computer opponent is played by the client itself and
+    /// reported with the isAI flag; against a person, m_Other is that person's side of the same game.
+    /// The server keeps the score and settles the entry fee.
     /// </summary>
     public class Match
     {
@@ -26,6 +27,9 @@ namespace GameServer
         public int m_OppoShootId;
         public List<CCBall> m_Balls = new List<CCBall>();
         public Tour m_Tour;
+        public Match m_Other;
+        // whose turn: 0 this side's, 1 the opponent's
+        public int m_Turn;
 
         public int PoolType
         {
@@ -98,12 +102,10 @@ namespace GameServer
                     // The client's send time comes back so that it can measure the delay.
                     s.Send(ApiCode.API_HEART_BEAT_RESPONSE, CCHeartbeatResponse.CreateBuilder().SetRequestTime(CCHeartbeatResponse.ParseFrom(body).RequestTime).Build());
                     return true;
-                case ApiCode.API_MATCH_REQUEST: StartMatch(s, CCMatchRequest.ParseFrom(body).ContestType, null); return true;
-                case ApiCode.API_MATCH_QUIT_REQUEST: QuitMatch(p); return true;
-                case ApiCode.API_PVP_REQUEST:
-                case ApiCode.API_CHAT_REQUEST:
-                    // Live input and chat are relayed to a human opponent only; the AI opponent has no client.
-                    return true;
+                case ApiCode.API_MATCH_REQUEST: Search(s, CCMatchRequest.ParseFrom(body).ContestType); return true;
+                case ApiCode.API_MATCH_QUIT_REQUEST: StopSearch(s); QuitMatch(p); return true;
+                case ApiCode.API_PVP_REQUEST: Relay(s, ApiCode.API_PVP_RESPONSE, CCPVPResponse.ParseFrom(body)); return true;
+                case ApiCode.API_CHAT_REQUEST: Relay(s, ApiCode.API_CHAT_RESPONSE, CCChatResponse.ParseFrom(body)); return true;
                 case ApiCode.API_SHOOT_REQUEST: Shoot(s, CCGameData.ParseFrom(body)); return true;
                 case ApiCode.API_EXCHANGE_TURN_REQUEST: EndRound(s, CCGameData.ParseFrom(body), true); return true;
                 case ApiCode.API_NEWROUNDSTART_REQUSET: EndRound(s, CCGameData.ParseFrom(body), false); return true;
@@ -113,6 +115,13 @@ namespace GameServer
                         if (p.m_Match != null) p.m_Match.m_Camp = request.Camp;
                         s.Send(ApiCode.API_CAMP_RESPONSE, CCPVPResponse.CreateBuilder().SetStatus(p.m_Match != null ? Ok() : Error("no game"))
                             .SetData(CCGameData.CreateBuilder().SetCamp(request.Camp)).Build());
+                        Session other = Opponent(p);
+                        if (other != null)
+                        {
+                            p.m_Match.m_Other.m_Camp = FlipCamp(request.Camp);
+                            other.Send(ApiCode.API_CAMP_RESPONSE, CCPVPResponse.CreateBuilder().SetStatus(Ok())
+                                .SetData(CCGameData.CreateBuilder().SetCamp(FlipCamp(request.Camp))).Build());
+                        }
                         return true;
                     }
                 case ApiCode.API_SYNC_REQUEST: Sync(s); return true;
@@ -120,25 +129,32 @@ namespace GameServer
                 case ApiCode.API_LEAVE_ROOM_REQUEST:
                     {
                         CCLeaveRoomRequest request = CCLeaveRoomRequest.ParseFrom(body);
+                        Session other = Opponent(p);
                         if (p.m_Match != null)
                         {
-                            // Leaving a game loses it.
+                            // Leaving a game loses it; a person on the other side wins it.
                             Settle(p, p.m_Match, false);
                             p.m_Match = null;
                         }
                         s.Send(ApiCode.API_LEAVE_ROOM_RESPONSE, CCLeaveRoomResponse.CreateBuilder().SetStatus(Ok()).SetType(2).SetPlayer(p.Build()).Build());
+                        if (other != null)
+                        {
+                            Win(other, CCWinRequest.CreateBuilder().SetUserId(other.m_Player.m_Id).SetWin(0).Build());
+                            other.Send(ApiCode.API_LEAVE_ROOM_RESPONSE, CCLeaveRoomResponse.CreateBuilder().SetStatus(Ok()).SetType(1).SetPlayer(other.m_Player.Build()).Build());
+                        }
                         return true;
                     }
                 case ApiCode.API_REMATCH_REQUEST:
                     {
-                        // The computer opponent takes the rematch: a new game of the same mode against it starts.
+                        // The computer opponent takes the rematch: a new game of the same mode against it starts;
+                        // a person is asked.
                         CCMatchRequest request = CCMatchRequest.ParseFrom(body);
                         Player oppo = Server.Find(request.FriendId);
                         if (p.m_LastContestType >= 0 && p.m_LastContestType < 200 && oppo != null && oppo.m_IsAi)
                         {
                             StartMatch(s, request.ContestType, oppo);
                         }
-                        else
+                        else if (!Rematch(s, oppo, request.ContestType))
                         {
                             s.Send(ApiCode.API_REMATCH_RESPONSE, CCReMatchResponse.CreateBuilder().SetStatus(Error("no opponent")).SetOppoId(request.FriendId).Build());
                         }
@@ -146,7 +162,7 @@ namespace GameServer
                     }
                 case ApiCode.API_ACCEPT_REQUEST:
                     // the answer to an opponent's rematch request; computer opponents never ask
-                    if (CCFriendMatchResponse.ParseFrom(body).Result != 0) p.m_LastContestType = -1;
+                    AcceptRematch(s, CCFriendMatchResponse.ParseFrom(body));
                     return true;
                 case ApiCode.API_QUIT_ROOM_REQUEST:
                     p.m_LastContestType = -1;
@@ -230,9 +246,10 @@ namespace GameServer
 
         /// <summary>
         /// A new game of the mode: the entry fee is taken, the opponent (given, or a new computer player) is
-        /// marked as AI for the client to play.
+        /// marked as AI for the client to play when it is one. Given the other side's game, this is the
+        /// same game from this side.
         /// </summary>
-        private static void StartMatch(Session s, int contestType, Player opponent)
+        private static void StartMatch(Session s, int contestType, Player opponent, Match other = null)
         {
             Player p = s.m_Player;
             Dictionary<string, string> mode = Mode(contestType);
@@ -269,8 +286,14 @@ namespace GameServer
             }
 
             Match m = new Match() { m_ContestType = contestType, m_EntryFee = fee, m_Reward = reward, m_RewardExp = rewardExp };
-            m.m_IsFirst = Server.g_Random.Next(2) == 0;
-            m.m_Balls = Rack(m.PoolType);
+            m.m_IsFirst = other != null ? !other.m_IsFirst : Server.g_Random.Next(2) == 0;
+            m.m_Balls = other != null ? other.m_Balls : Rack(m.PoolType);
+            m.m_Turn = m.m_IsFirst ? 0 : 1;
+            if (other != null)
+            {
+                m.m_Other = other;
+                other.m_Other = m;
+            }
             if (contestType >= 200)
             {
                 if (tour == null)
@@ -302,7 +325,7 @@ namespace GameServer
             s.Send(ApiCode.API_MATCH_RESPONSE, CCMatchResponse.CreateBuilder()
                 .SetStatus(Ok()).SetOpponentInfo(m.m_Ai.Build()).SetSelfInfo(p.Build()).AddRangeBallPos(m.m_Balls)
                 .SetIsFirst(m.m_IsFirst).SetInitState(m.m_IsFirst ? 0 : 1).SetInitCamp(0).SetContestType(contestType)
-                .SetIsOppoAi(true).SetEntryFee(fee).SetRoundStandardTime(30).SetRoundTime(30)
+                .SetIsOppoAi(m.m_Ai.m_IsAi).SetEntryFee(fee).SetRoundStandardTime(30).SetRoundTime(30)
                 .SetSelfScore(0).SetOppoScore(0).Build());
         }
 
@@ -381,6 +404,14 @@ namespace GameServer
             }
             s.Send(ApiCode.API_SHOOT_RESPONSE, CCShootResponse.CreateBuilder().SetStatus(m != null ? Ok() : Error("no game"))
                 .SetIsAccept(m != null).SetTransactionId(s.m_TransactionId).SetShootId(shot.ShootId).SetIsAI(shot.IsAI).Build());
+            Session other = Opponent(s.m_Player);
+            if (other != null)
+            {
+                // the other side plays the shot on its table
+                m.m_Other.m_Played = true;
+                m.m_Other.m_OppoShootId = Math.Max(m.m_Other.m_OppoShootId, shot.ShootId);
+                other.Send(ApiCode.API_PVP_RESPONSE, CCPVPResponse.CreateBuilder().SetStatus(Ok()).SetType(PVPMessageTypeEnums.ECPVPMTShoot).SetData(shot).Build());
+            }
         }
 
         /// <summary>
@@ -407,14 +438,31 @@ namespace GameServer
             // whose turn next: the shooter's if the round goes on, else the other side's
             bool selfShot = !data.IsAI;
             bool selfNext = exchange ? !selfShot : selfShot;
-            CCSyncData sync = BuildSync(m, selfNext ? 0 : 1, data.Foul == 1);
+            m.m_Turn = selfNext ? 0 : 1;
+            SendRoundEnd(s, m, exchange, data.Foul == 1, s.m_TransactionId);
+            Session other = Opponent(s.m_Player);
+            if (other != null)
+            {
+                // the same table to the other side, seen from there
+                Match o = m.m_Other;
+                o.m_Balls = m.m_Balls;
+                o.m_Camp = FlipCamp(m.m_Camp);
+                o.m_OppoShootId = m.m_SelfShootId;
+                o.m_Turn = 1 - m.m_Turn;
+                SendRoundEnd(other, o, exchange, data.Foul == 1, 0);
+            }
+        }
+
+        private static void SendRoundEnd(Session s, Match m, bool exchange, bool foul, long transactionId)
+        {
+            CCSyncData sync = BuildSync(m, m.m_Turn, foul);
             if (exchange)
             {
-                s.Send(ApiCode.API_EXCHANGE_TURN_RESPONSE, CCExchangeTurnResponse.CreateBuilder().SetStatus(Ok()).SetIsTurn(selfNext).SetSyncData(sync).Build());
+                s.Send(ApiCode.API_EXCHANGE_TURN_RESPONSE, CCExchangeTurnResponse.CreateBuilder().SetStatus(Ok()).SetIsTurn(m.m_Turn == 0).SetSyncData(sync).Build());
             }
             else
             {
-                s.Send(ApiCode.API_NEWROUNDSTART_RESPONSE, CCNewRoundStartResponse.CreateBuilder().SetStatus(Ok()).SetTransactionId(s.m_TransactionId).SetSyncData(sync).Build());
+                s.Send(ApiCode.API_NEWROUNDSTART_RESPONSE, CCNewRoundStartResponse.CreateBuilder().SetStatus(Ok()).SetTransactionId(transactionId).SetSyncData(sync).Build());
             }
         }
 
@@ -422,7 +470,7 @@ namespace GameServer
         {
             return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(30).SetTurn(turn).SetCamp(m.m_Camp)
                 .AddRangeBallPos(m.m_Balls).SetFoul(foul ? 1 : -1).SetSelfShootId(m.m_SelfShootId).SetOppoShootId(m.m_OppoShootId)
-                .SetSelfTargetPocketId(-1).SetOppoTargetPocketId(-1).SetOppoNetState(0).SetGameState(1).SetIsAi(true)
+                .SetSelfTargetPocketId(-1).SetOppoTargetPocketId(-1).SetOppoNetState(m.m_Ai.m_IsAi || m.m_Ai.Online ? 0 : 2).SetGameState(1).SetIsAi(m.m_Ai.m_IsAi)
                 .SetEntryFee(m.m_EntryFee).SetSelfCueId(0).SetOppoCueId(m.m_Ai.m_CueId).Build();
         }
 
@@ -437,7 +485,7 @@ namespace GameServer
             }
             else
             {
-                b.SetStatus(Ok()).SetSyncData(BuildSync(m, 0, false));
+                b.SetStatus(Ok()).SetSyncData(BuildSync(m, m.m_Turn, false));
             }
             s.Send(ApiCode.API_SYNC_RESPONSE, b.Build());
         }
@@ -455,6 +503,7 @@ namespace GameServer
             }
             // play id 0 is the player's side, 1 the opponent's
             bool isWin = request.Win == 0;
+            Session other = Opponent(p);
             p.m_BallsPot[m.PoolType] += request.BallsPot;
             Tour tour = m.m_Tour;
             bool champion = false;
@@ -488,6 +537,11 @@ namespace GameServer
             CCWinResponse response = b.Build();
             p.m_LastWin = response;
             s.Send(ApiCode.API_WIN_RESPONSE, response);
+            if (other != null)
+            {
+                // the same game settled for the person on the other side
+                Win(other, CCWinRequest.CreateBuilder().SetUserId(other.m_Player.m_Id).SetWin(1 - request.Win).Build());
+            }
 
             if (tour != null)
             {

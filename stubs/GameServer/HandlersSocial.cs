@@ -453,7 +453,7 @@ namespace GameServer
         /// <summary>
         /// A challenge to a friend (result -1) or the answer to a friend's challenge (0 accept, 1 refuse). A
         /// computer friend takes a challenge at once; a person online gets it (65) and its answer goes back (365).
-        /// An accepted challenge starts a game for each side, with the other's profile as the AI opponent.
+        /// An accepted challenge starts one game for both, or against a computer friend.
         /// </summary>
         private static void FriendMatch(Session s, string friendId, int contestType, int result)
         {
@@ -489,8 +489,7 @@ namespace GameServer
                     .SetFriendId(p.m_Id).SetContestType(asked).Build());
                 if (result == 0)
                 {
-                    StartMatch(friend.m_Session, asked, p);
-                    StartMatch(s, asked, friend);
+                    Pair(friend.m_Session, s, asked);
                 }
             }
         }

@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
+using com.zenradex.proto;
+using RenvoRa;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
 /// Games against the server: the 1v1 match from the mode cards, the tournament, a friend's challenge
-/// and the resume of a game cut off. The server stand-in runs in this process, so its state is read
+/// (a computer friend's, and a person's, whose side is played on a second connection since the engine
+/// stand-in holds one game a process) and the resume of a game cut off. The server stand-in runs in this process, so its state is read
 /// to see what the client's requests did there.
 /// </summary>
 [Collection("Engine")]
@@ -79,8 +84,8 @@ public class OnlineMatchTests : IDisposable
         long coin = GameData.Instance().playerData.coin;
         TapModeCard("0_8Ball1V1", UIMgr2D.Instance().menuPanelCtr.eightBall1V1ModesCtr);
 
-        // Matched against an opponent the server marks as AI, the fee taken, and the game starts.
-        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
+        // Nobody else searching the room, the server gives an opponent it marks as AI, the fee taken, and the game starts.
+        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 120f), Scenes.Show(null));
         GameServer.Player server = ServerPlayer();
         Assert.NotNull(server.m_Match);
         PoolData pData = GameData.Instance().poolData;
@@ -167,7 +172,7 @@ public class OnlineMatchTests : IDisposable
     {
         StartInMenu();
         TapModeCard("0_8Ball1V1", UIMgr2D.Instance().menuPanelCtr.eightBall1V1ModesCtr);
-        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
+        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 120f), Scenes.Show(null));
         GameServer.Player server = ServerPlayer();
         GameServer.Match match = server.m_Match;
         Assert.NotNull(match);
@@ -181,5 +186,167 @@ public class OnlineMatchTests : IDisposable
         Assert.True(pData.isNetVs);
         Assert.Equal(match.m_Ai.m_Id, pData.opponentData.id);
         Assert.Equal(match.m_Balls.Count, pData.balls.Count);
+    }
+
+    /// <summary>
+    /// A second person on its own connection, speaking the client's frames and messages.
+    /// </summary>
+    private class OtherPerson : IDisposable
+    {
+        private readonly System.Net.Sockets.TcpClient m_Client = new System.Net.Sockets.TcpClient();
+        private readonly List<NetMessage> m_Received = new List<NetMessage>();
+        private long m_TransactionId;
+        public CCPlayer m_Player;
+
+        public OtherPerson()
+        {
+            m_Client.Connect("127.0.0.1", int.Parse(Environment.GetEnvironmentVariable("POOL_SERVER_PORT")));
+            Thread reader = new Thread(Read);
+            reader.IsBackground = true;
+            reader.Start();
+            Send(ApiCode.API_LOGIN_REQUEST, CCLoginRequest.CreateBuilder().SetUserId("").SetType(0).SetToken("").SetClientVersion("1").Build().ToByteArray());
+            m_Player = CCLoginResponse.ParseFrom(Wait(ApiCode.API_LOGIN_RESPONSE).content).Player;
+        }
+
+        private void Read()
+        {
+            try
+            {
+                while (true)
+                {
+                    byte[] length = ReadFull(4), code = ReadFull(4);
+                    byte[] body = ReadFull(NetUtils.byteArrayToInt(length) - 4);
+                    lock (m_Received) m_Received.Add(new NetMessage(NetUtils.byteArrayToInt(code), body));
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private byte[] ReadFull(int count)
+        {
+            byte[] b = new byte[count];
+            for (int got = 0; got < count; )
+            {
+                int n = m_Client.GetStream().Read(b, got, count - got);
+                if (n <= 0) throw new System.IO.EndOfStreamException();
+                got += n;
+            }
+            return b;
+        }
+
+        public void Send(int api, byte[] body)
+        {
+            RequestMessage msg = new RequestMessage() { api = api, transaction_id = ++m_TransactionId, content = body };
+            byte[] frame = msg.PackWithLength();
+            m_Client.GetStream().Write(frame, 0, frame.Length);
+        }
+
+        /// <summary>
+        /// The first message come with one of the codes, the game's frames stepping meanwhile.
+        /// </summary>
+        public NetMessage Wait(params int[] codes)
+        {
+            NetMessage found = null;
+            GameSession.RunUntil(() =>
+            {
+                lock (m_Received) found = m_Received.Find(m => Array.IndexOf(codes, m.api) >= 0);
+                return found != null;
+            }, 60f);
+            Assert.True(found != null, "no " + string.Join("/", codes) + "\n" + Scenes.Show(null));
+            lock (m_Received) m_Received.Remove(found);
+            return found;
+        }
+
+        public void Dispose()
+        {
+            m_Client.Close();
+        }
+    }
+
+    [Fact]
+    public void FriendChallengeBetweenTwoPeopleIsOneGame()
+    {
+        StartInMenu();
+        using (OtherPerson other = new OtherPerson())
+        {
+            string selfId = GameData.Instance().playerData.id, otherId = other.m_Player.Id;
+            lock (GameServer.Server.g_Lock)
+            {
+                GameServer.Server.Find(selfId).m_Friends[otherId] = GameServer.Server.Now();
+                GameServer.Server.Find(otherId).m_Friends[selfId] = GameServer.Server.Now();
+            }
+            NetMgr.Instance().GetFriendsRequest((int)FriendType.GameFriend, null);
+            Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().FriendDlgCtr.GetFriendDataById(otherId) != null, 5f));
+            long selfCoin = GameServer.Server.Find(selfId).m_Coin;
+
+            // The other person challenges; the player's challenge dialog accepts, and both are in one game.
+            other.Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchRequest.CreateBuilder().SetFriendId(selfId).SetContestType(1).Build().ToByteArray());
+            ChallengeByFriendDlgCtr challenge = null;
+            Assert.True(GameSession.RunUntil(() => (challenge = UnityEngine.Object.FindObjectOfType<ChallengeByFriendDlgCtr>()) != null && challenge.M_IsVisible, 10f), Scenes.Show(null));
+            challenge.OnYes();
+            CCMatchResponse otherMatch = CCMatchResponse.ParseFrom(other.Wait(ApiCode.API_MATCH_RESPONSE).content);
+            Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
+            PoolData pData = GameData.Instance().poolData;
+            Assert.False(otherMatch.IsOppoAi);
+            Assert.Equal(selfId, otherMatch.OpponentInfo.Id);
+            Assert.False(pData.isOpponentAI);
+            Assert.Equal(otherId, pData.opponentData.id);
+            Assert.NotEqual(otherMatch.IsFirst, pData.isFirst);
+            long reward = GameServer.Server.Find(selfId).m_Match.m_Reward;
+
+            // The player's shots reach the other person as PVP messages, its live input then the shot,
+            // and the table comes after each until the turn passes.
+            PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+            IList<CCBall> balls = otherMatch.BallPosList;
+            CCSyncData sync = null;
+            bool otherTurn = otherMatch.IsFirst;
+            for (int i = 0; !otherTurn && i < 8; i++)
+            {
+                Assert.True(GameSession.RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn && poolCtr.CanPullCue(), 30f), Scenes.Show(null));
+                PlayerShoot(poolCtr, 1f);
+                List<PVPMessageTypeEnums> types = new List<PVPMessageTypeEnums>();
+                CCPVPResponse pvp;
+                do
+                {
+                    pvp = CCPVPResponse.ParseFrom(other.Wait(ApiCode.API_PVP_RESPONSE).content);
+                    types.Add(pvp.Type);
+                }
+                while (pvp.Type != PVPMessageTypeEnums.ECPVPMTShoot);
+                Assert.Contains(PVPMessageTypeEnums.ECPVPMTStrength, types);
+                Assert.Equal(pData.selfShootData.shootId, pvp.Data.ShootId);
+                NetMessage end = other.Wait(ApiCode.API_EXCHANGE_TURN_RESPONSE, ApiCode.API_NEWROUNDSTART_RESPONSE);
+                otherTurn = end.api == ApiCode.API_EXCHANGE_TURN_RESPONSE;
+                sync = otherTurn ? CCExchangeTurnResponse.ParseFrom(end.content).SyncData : CCNewRoundStartResponse.ParseFrom(end.content).SyncData;
+                Assert.Equal(otherTurn ? 0 : 1, sync.Turn);
+                balls = sync.BallPosList;
+            }
+            Assert.True(otherTurn);
+
+            // The other person's shot is played on the player's table; its exchange gives the player the turn.
+            int shootId = (sync != null ? sync.SelfShootId : 0) + 1;
+            other.Send(ApiCode.API_SHOOT_REQUEST, CCGameData.CreateBuilder().SetShootId(shootId).SetStrength(0.3f).SetAimAngle(90f)
+                .SetAimPx(0).SetAimPy(0).AddRangeBallPos(balls).Build().ToByteArray());
+            Assert.True(CCShootResponse.ParseFrom(other.Wait(ApiCode.API_SHOOT_RESPONSE).content).IsAccept);
+            Assert.True(GameSession.RunUntil(() => pData.oppoShootData.shootId == shootId, 30f), Scenes.Show(null));
+            other.Send(ApiCode.API_EXCHANGE_TURN_REQUEST, CCGameData.CreateBuilder().SetShootId(shootId).SetFoul(-1)
+                .SetCamp(sync != null ? sync.Camp : 0).AddRangeBallPos(balls).Build().ToByteArray());
+            Assert.False(CCExchangeTurnResponse.ParseFrom(other.Wait(ApiCode.API_EXCHANGE_TURN_RESPONSE).content).IsTurn);
+            Assert.True(GameSession.RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn, 30f), Scenes.Show(null));
+
+            // The other person's side loses (play id 1 wins): the game ends once for both, the fee and prize paid.
+            other.Send(ApiCode.API_WIN_REQUEST, CCWinRequest.CreateBuilder().SetUserId(otherId).SetWin(1).Build().ToByteArray());
+            CCWinResponse otherWin = CCWinResponse.ParseFrom(other.Wait(ApiCode.API_WIN_RESPONSE).content);
+            Assert.False(otherWin.IsWin);
+            Assert.Equal(other.m_Player.Coin - otherMatch.EntryFee, otherWin.Player.Coin);
+            CCWinResponse selfWin = GameServer.Server.Find(selfId).m_LastWin;
+            Assert.Equal(reward, selfWin.RewardCoin);
+            // besides the prize, a level up and the day's win reward may bring coins
+            long bonus = selfWin.HasLvUpBonus ? selfWin.LvUpBonus.Num : 0;
+            foreach (CCItemEx item in selfWin.DailyWinReward.ItemsList) if (item.Type == 0) bonus += item.Num;
+            long expected = selfCoin - otherMatch.EntryFee + reward + bonus;
+            Assert.True(GameSession.RunUntil(() => pData.isWin && GameData.Instance().playerData.coin == expected, 10f), Scenes.Show(null));
+        }
     }
 }
