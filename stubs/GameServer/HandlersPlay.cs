@@ -102,7 +102,7 @@ namespace GameServer
                     // The client's send time comes back so that it can measure the delay.
                     s.Send(ApiCode.API_HEART_BEAT_RESPONSE, CCHeartbeatResponse.CreateBuilder().SetRequestTime(CCHeartbeatResponse.ParseFrom(body).RequestTime).Build());
                     return true;
-                case ApiCode.API_MATCH_REQUEST: Search(s, CCMatchRequest.ParseFrom(body).ContestType); return true;
+                case ApiCode.API_MATCH_REQUEST: SearchMatch(s, CCMatchRequest.ParseFrom(body).ContestType); return true;
                 case ApiCode.API_MATCH_QUIT_REQUEST: StopSearch(s); QuitMatch(p); return true;
                 case ApiCode.API_PVP_REQUEST: Relay(s, ApiCode.API_PVP_RESPONSE, CCPVPResponse.ParseFrom(body)); return true;
                 case ApiCode.API_CHAT_REQUEST: Relay(s, ApiCode.API_CHAT_RESPONSE, CCChatResponse.ParseFrom(body)); return true;

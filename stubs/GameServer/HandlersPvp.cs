@@ -42,7 +42,7 @@ namespace GameServer
         /// A match request: two people searching the same room meet; one alone gets a computer player.
         /// The tournament is played against computer players.
         /// </summary>
-        private static void Search(Session s, int contestType)
+        private static void SearchMatch(Session s, int contestType)
         {
             Session other;
             if (contestType >= 200)
