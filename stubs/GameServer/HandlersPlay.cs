@@ -22,6 +22,9 @@ namespace GameServer
         public bool m_IsFirst;
         public bool m_Played;
         public long m_LastActive = Server.Now();
+        // when the turn in play began; a turn lasts ROUND_TIME seconds
+        public long m_TurnStart = Server.Now();
+        public const int ROUND_TIME = 30;
         public int m_Camp;
         public int m_SelfShootId;
         public int m_OppoShootId;
@@ -30,6 +33,14 @@ namespace GameServer
         public Match m_Other;
         // whose turn: 0 this side's, 1 the opponent's
         public int m_Turn;
+
+        /// <summary>
+        /// Milliseconds left of the turn in play.
+        /// </summary>
+        public long LeftTime()
+        {
+            return Math.Max(0, ROUND_TIME * 1000L - (Server.Now() - m_TurnStart));
+        }
 
         public int PoolType
         {
@@ -56,6 +67,9 @@ namespace GameServer
 
     public static partial class Handlers
     {
+        // the margin that the login's server config tells the client to take off a resumed turn's left time (ms)
+        public const int SERVER_ROUND_TIME_ADD = 5000;
+
         public static void Handle(Session s, int api, byte[] body)
         {
             Console.WriteLine("<- " + api + " (" + body.Length + " bytes)" + (s.m_Player != null ? " from " + s.m_Player.m_Id : ""));
@@ -68,6 +82,10 @@ namespace GameServer
             if (s.m_Player != null && s.m_Player.m_Match != null)
             {
                 s.m_Player.m_Match.m_LastActive = Server.Now();
+            }
+            foreach (Player x in Server.g_Players.Values)
+            {
+                x.TurnWeek();
             }
             try
             {
@@ -132,8 +150,9 @@ namespace GameServer
                         Session other = Opponent(p);
                         if (p.m_Match != null)
                         {
-                            // Leaving a game loses it; a person on the other side wins it.
+                            // Leaving a game loses it, and a tournament game the tournament; a person on the other side wins it.
                             Settle(p, p.m_Match, false);
+                            if (p.m_Match.m_Tour != null) p.m_Tour = null;
                             p.m_Match = null;
                         }
                         s.Send(ApiCode.API_LEAVE_ROOM_RESPONSE, CCLeaveRoomResponse.CreateBuilder().SetStatus(Ok()).SetType(2).SetPlayer(p.Build()).Build());
@@ -192,7 +211,7 @@ namespace GameServer
             }
             if (p.m_Session != null && p.m_Session != s)
             {
-                p.m_Session.m_Open = false;
+                p.m_Session.Kick();
             }
             p.m_Session = s;
             s.m_Player = p;
@@ -207,7 +226,7 @@ namespace GameServer
                 // (a tournament round is not resumed: its bracket has moved on)
                 Match m = p.m_Match;
                 playState.SetState(0).SetRoomType(m.m_ContestType).SetIsTour(false)
-                    .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, 0, false)));
+                    .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, m.m_Turn, false, m.LeftTime() + SERVER_ROUND_TIME_ADD)));
             }
             CCLoginResponseOther.Builder other = CCLoginResponseOther.CreateBuilder()
                 .SetCheckFileResult(0).SetCheckRsFileResult(0).SetUpgradeTipState(0).SetCurPlayGameState(playState)
@@ -217,7 +236,7 @@ namespace GameServer
                 .SetVersionState(0).SetTokenState(0).SetToken(p.m_Token)
                 .SetServerVersion(request.HasClientVersion ? request.ClientVersion : "1.0")
                 .SetOther(other).SetServerConfigData(CCServerConfigData.CreateBuilder().SetFreeSpinSpecialOfferInterval(10)
-                    .SetServerRoundTimeAdd(5000).SetMinRoundTime(15).SetMaxRoundTime(40))
+                    .SetServerRoundTimeAdd(SERVER_ROUND_TIME_ADD).SetMinRoundTime(15).SetMaxRoundTime(40))
                 .SetType(request.Type).Build();
             s.Send(ApiCode.API_LOGIN_RESPONSE, response);
 
@@ -439,6 +458,7 @@ namespace GameServer
             bool selfShot = !data.IsAI;
             bool selfNext = exchange ? !selfShot : selfShot;
             m.m_Turn = selfNext ? 0 : 1;
+            m.m_TurnStart = Server.Now();
             SendRoundEnd(s, m, exchange, data.Foul == 1, s.m_TransactionId);
             Session other = Opponent(s.m_Player);
             if (other != null)
@@ -449,13 +469,14 @@ namespace GameServer
                 o.m_Camp = FlipCamp(m.m_Camp);
                 o.m_OppoShootId = m.m_SelfShootId;
                 o.m_Turn = 1 - m.m_Turn;
+                o.m_TurnStart = m.m_TurnStart;
                 SendRoundEnd(other, o, exchange, data.Foul == 1, 0);
             }
         }
 
         private static void SendRoundEnd(Session s, Match m, bool exchange, bool foul, long transactionId)
         {
-            CCSyncData sync = BuildSync(m, m.m_Turn, foul);
+            CCSyncData sync = BuildSync(m, m.m_Turn, foul, Match.ROUND_TIME);
             if (exchange)
             {
                 s.Send(ApiCode.API_EXCHANGE_TURN_RESPONSE, CCExchangeTurnResponse.CreateBuilder().SetStatus(Ok()).SetIsTurn(m.m_Turn == 0).SetSyncData(sync).Build());
@@ -466,9 +487,9 @@ namespace GameServer
             }
         }
 
-        private static CCSyncData BuildSync(Match m, int turn, bool foul)
+        private static CCSyncData BuildSync(Match m, int turn, bool foul, float roundLeftTime)
         {
-            return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(30).SetTurn(turn).SetCamp(m.m_Camp)
+            return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(roundLeftTime).SetTurn(turn).SetCamp(m.m_Camp)
                 .AddRangeBallPos(m.m_Balls).SetFoul(foul ? 1 : -1).SetSelfShootId(m.m_SelfShootId).SetOppoShootId(m.m_OppoShootId)
                 .SetSelfTargetPocketId(-1).SetOppoTargetPocketId(-1).SetOppoNetState(m.m_Ai.m_IsAi || m.m_Ai.Online ? 0 : 2).SetGameState(1).SetIsAi(m.m_Ai.m_IsAi)
                 .SetEntryFee(m.m_EntryFee).SetSelfCueId(0).SetOppoCueId(m.m_Ai.m_CueId).Build();
@@ -485,7 +506,7 @@ namespace GameServer
             }
             else
             {
-                b.SetStatus(Ok()).SetSyncData(BuildSync(m, m.m_Turn, false));
+                b.SetStatus(Ok()).SetSyncData(BuildSync(m, m.m_Turn, false, m.LeftTime() / 1000f));
             }
             s.Send(ApiCode.API_SYNC_RESPONSE, b.Build());
         }
@@ -583,6 +604,7 @@ namespace GameServer
                 p.m_Streak[t] = 0;
             }
             p.m_Exp += isWin ? m.m_RewardExp : m.m_RewardExp / 4;
+            p.m_WeekPlayed = true;
             if (!isWin || !pay)
             {
                 return 0;

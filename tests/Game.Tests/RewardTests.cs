@@ -81,15 +81,19 @@ public class RewardTests : IDisposable
         Assert.True(dlg.M_IsVisible, Scenes.Show(null));
 
         long coin = Player.coin;
-        dlg.itemsObj.transform.GetChild(day).GetComponent<DailyBounsItem>().OnGet();
+        DailyBounsItem item = dlg.itemsObj.transform.GetChild(day).GetComponent<DailyBounsItem>();
+        Assert.True(item.gameObject.activeInHierarchy, Scenes.Show(null));
+        item.OnGet();
         Assert.True(GameSession.RunUntil(() => states[day] == (int)DailyBounsStates.BOUNS_GETTED, 5f), Scenes.Show(null));
         Assert.True(Player.coin > coin);
 
-        // The hourly free coins: collected once, then the button waits for the next round.
+        // The hourly free coins: the SystemRewards row the dialog shows, then the button waits an hour.
         coin = Player.coin;
         Menu.topGroupCtr.freeCoin_UIBtn.SendMessage("OnClick");
         Assert.True(GameSession.RunUntil(() => Player.coin > coin, 5f), Scenes.Show(null));
-        Assert.True(Player.other_data.free_coin_end_time > TimeUtil.CurrentTimeMills_Server());
+        Assert.Equal(coin + SystemRewardsData.GetSystemRewardsDataById(1).m_Num, Player.coin);
+        long left = Player.other_data.free_coin_end_time - TimeUtil.CurrentTimeMills_Server();
+        Assert.InRange(left, 3590000, 3600000);
     }
 
     [Fact]
@@ -214,6 +218,12 @@ public class RewardTests : IDisposable
         RankItem[] rows = Array.FindAll(rank.grid.GetComponentsInChildren<RankItem>(), x => x.gameObject.activeInHierarchy);
         Assert.Equal(players, rows.Length);
         Assert.Equal(top, rows[0].name_UILabel.text);
+
+        // A new player played no game last week: no result, no prize.
+        rank.rankTopGroupCtr.OnLastWeekResult();
+        Engine.Step(FRAME);
+        Assert.True(Dlgs.specialTipDlgCtr.M_IsVisible, Scenes.Show(null));
+        Assert.False(Dlgs.rankResultDlgCtr.M_IsVisible);
     }
 
     [Fact]
@@ -235,6 +245,14 @@ public class RewardTests : IDisposable
 
         Assert.True(GameSession.RunUntil(() => ServerName() == "Pool Shark", 5f));
         Assert.True(GameSession.RunUntil(() => Menu.topGroupCtr.name_UILabel.text == "Pool Shark", 5f), Scenes.Show(null));
+        // The country, picked from the list and confirmed.
+        info.OnChangeCountry();
+        Engine.Step(FRAME);
+        CountryItem germany = Array.Find(Dlgs.ChangeCountryDlgCtr.GetComponentsInChildren<CountryItem>(), c => c.data.Name == "Germany");
+        germany.SendMessage("OnClick");
+        Dlgs.ChangeCountryDlgCtr.OnOk();
+        Dlgs.ConfirmCountryDlgCtr.OnOk();
+        Assert.True(GameSession.RunUntil(() => Player.region == germany.data.Id, 5f), Scenes.Show(null));
     }
 
     [Fact]
@@ -251,6 +269,8 @@ public class RewardTests : IDisposable
         Engine.Step(FRAME);
         Assert.Equal(SpriteName.OFF_BTN, dlg.music_UISprite.spriteName);
         Assert.Equal(SpriteName.OFF_BTN, dlg.sound_UISprite.spriteName);
+        dlg.OnCreadit();
+        Assert.NotEmpty(dlg.creditsContent.GetComponent<CreditContentCtr>().credit_UILabel.text);
 
         // Kept when the game goes to the background.
         GameMgr.Instance().SendMessage("OnApplicationFocus", false);
