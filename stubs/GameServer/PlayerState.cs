@@ -102,7 +102,7 @@ namespace GameServer
     public class Cue
     {
         public int m_Id;
-        public int m_Lv = 1;
+        public int m_Lv;
         public int m_UseTimes;
         public int m_WinTimes;
         public int m_LeftUseTimes = 50;

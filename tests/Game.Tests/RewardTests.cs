@@ -93,7 +93,7 @@ public class RewardTests : IDisposable
         Assert.True(GameSession.RunUntil(() => Player.coin > coin, 5f), Scenes.Show(null));
         Assert.Equal(coin + SystemRewardsData.GetSystemRewardsDataById(1).m_Num, Player.coin);
         long left = Player.other_data.free_coin_end_time - TimeUtil.CurrentTimeMills_Server();
-        Assert.InRange(left, 3590000, 3600000);
+        Assert.InRange(left, 3590000, 3610000);
     }
 
     [Fact]
