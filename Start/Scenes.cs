@@ -45,6 +45,7 @@ public static class Scenes
         ui.shopPanelCtr.gameObject.SetActive(false);
         // Components that stand beside a script on its object, found there with GetComponent.
         ui.menuPanelCtr.topGroupCtr.PiggyBtn.gameObject.AddComponent<UIButton>();
+        ui.menuPanelCtr.topGroupCtr.PromotBtn.gameObject.AddComponent<UIButton>();
         ui.slot3dUiCtr.spinner.gameObject.AddComponent<UISprite>();
         ui.slot3dUiCtr.spinner.handSprite.gameObject.AddComponent<TweenPosition>();
         // The bars' buttons that the scene wires to their handlers: settings and the festival.

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// One chat entry. Clicking it shows the line on the local player and sends it to a human network
-/// opponent.
+/// opponent; the computer answers it at once.
 /// </summary>
 public abstract class ChatItem : MonoBehaviour
 {
@@ -26,6 +26,10 @@ public abstract class ChatItem : MonoBehaviour
             if (pd.isNetVs && !pd.isOpponentAI)
             {
                 NetMgr.Instance().ChatRequest(id, packId);
+            }
+            else if (pd.isOpponentAI)
+            {
+                AIResponse();
             }
             chatGroupCtr.Hide();
         }

@@ -63,6 +63,8 @@ public class MenuPanelCtr : MonoBehaviour
         EventDelegate.Add(topGroupCtr.dailyBouns_Btn.onClick, OnDailyBounsShow);
         EventDelegate.Add(topGroupCtr.box_UIBtn.onClick, OnBoxShow);
         EventDelegate.Add(topGroupCtr.videoBtn.onClick, OnPlayVideo);
+        EventDelegate.Add(topGroupCtr.slot_Btn.onClick, OnSlotShow);
+        EventDelegate.Add(topGroupCtr.PromotBtn.GetComponent<UIButton>().onClick, OnPromotShow);
 
         EventDelegate.Add(bottomGroupCtr.shop_Btn.onClick, ShopShow);
         EventDelegate.Add(bottomGroupCtr.rank_Btn.onClick, OnRankShow);
@@ -70,6 +72,7 @@ public class MenuPanelCtr : MonoBehaviour
         EventDelegate.Add(bottomGroupCtr.friendBtn.onClick, OnFriendShow);
         EventDelegate.Add(bottomGroupCtr.mailBtn.onClick, OnMailShow);
         EventDelegate.Add(bottomGroupCtr.hamperBtn.onClick, OnHamperShow);
+        EventDelegate.Add(bottomGroupCtr.dailyTask_Btn.onClick, OnDailyTaskShow);
     }
 
     public void ReInit()
@@ -366,6 +369,24 @@ public class MenuPanelCtr : MonoBehaviour
     public void OnBoxShow()
     {
         UIMgr2D.Instance().dlgPanelCtr.ShowBuyCueBoxDlg();
+        AudioManager.PlaySound_Btn();
+    }
+
+    public void OnSlotShow()
+    {
+        SlotCtr.Instance.Show();
+        AudioManager.PlaySound_Btn();
+    }
+
+    public void OnPromotShow()
+    {
+        UIMgr2D.Instance().PromotPanelCtr.Show();
+        AudioManager.PlaySound_Btn();
+    }
+
+    public void OnDailyTaskShow()
+    {
+        UIMgr2D.Instance().eventView.ShowIn(0.5f);
         AudioManager.PlaySound_Btn();
     }
 

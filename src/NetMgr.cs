@@ -897,6 +897,16 @@ public class NetMgr : BaseNetMgr
             msg.content = new byte[0];
         }
 
+        // In the loading scene its handler takes every reply but the login's and the heartbeat's.
+        if (m_NetMsgCallback == m_NeMsgHandle_LoadingScene && msg.api != ApiCode.API_LOGIN_RESPONSE && msg.api != ApiCode.API_HEART_BEAT_RESPONSE)
+        {
+            if (m_NetMsgCallback.Accept(msg.api))
+            {
+                m_NetMsgCallback.HandleMessage(msg);
+            }
+            return;
+        }
+
         switch (msg.api)
         {
             case ApiCode.API_LOGIN_RESPONSE:
@@ -1015,13 +1025,7 @@ public class NetMgr : BaseNetMgr
                 }
                 break;
             case ApiCode.API_PROMOTION_RESPONSE:
-                {
-                    PromotionPanelCtr panel = UnityEngine.Object.FindObjectOfType(typeof(PromotionPanelCtr)) as PromotionPanelCtr;
-                    if (panel != null)
-                    {
-                        panel.OnResponse(CCPromotionResponse.ParseFrom(msg.content));
-                    }
-                }
+                UIMgr2D.Instance().PromotPanelCtr.OnResponse(CCPromotionResponse.ParseFrom(msg.content));
                 break;
             case ApiCode.API_COM_UPDATE_RESPONSE:
                 UIMgr2D.Instance().dlgPanelCtr.ConfirmCountryDlgCtr.OnResponse(CCComUpdateResponse.ParseFrom(msg.content));
@@ -1241,6 +1245,7 @@ public class NetMgr : BaseNetMgr
         RankRequest();
         RoomMgrStateRequest();
         GetActivityRequest();
+        UIMgr2D.Instance().PromotPanelCtr.Request();
     }
 
     private void OnMatchResponse(CCMatchResponse response)

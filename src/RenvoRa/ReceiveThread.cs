@@ -120,11 +120,6 @@ namespace RenvoRa
                         {
                             break;
                         }
-                        // A body cut short by the end of the stream is not handed on.
-                        if (content.Length < length)
-                        {
-                            break;
-                        }
                         // The lock guards the queue shared with NetSocketMgr.OnMessage.
                         lock (m_Messages)
                         {

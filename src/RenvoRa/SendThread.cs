@@ -52,9 +52,18 @@ namespace RenvoRa
                     {
                         //写入数组，转发
                         byte[] buffer = e.PackWithLength();
-                        // An exception here is not caught and ends this thread.
-                        m_NetWorkStream.Write(buffer, 0, buffer.Length);
-                        m_NetWorkStream.Flush();
+                        // An error writing, such as a closed connection, ends this thread only.
+                        try
+                        {
+                            m_NetWorkStream.Write(buffer, 0, buffer.Length);
+                            m_NetWorkStream.Flush();
+                        }
+                        catch (System.Exception ex)
+                        {
+                            m_Processing = false;
+                            this.Log("[ *** SendThread *** ]: exception=" + ex.ToString());
+                            break;
+                        }
                         //读取第一个
                         m_Messages.Dequeue();
                     }

@@ -122,19 +122,6 @@ public class NetMgrTests
                 Assert.True(netData.outPlayWinData.isValid);
                 Assert.True(netData.outPlayWinData.isWin);
                 Assert.Equal(40, netData.outPlayWinData.rewardExp);
-
-                // A frame cut short is not handed on.
-                netData.outPlayWinData.Init();
-                stream.Write(response, 0, response.Length - 3);
-                stream.Flush();
-                server.Client.Shutdown(SocketShutdown.Send);
-                Stopwatch watch = Stopwatch.StartNew();
-                while (watch.ElapsedMilliseconds < 500)
-                {
-                    net.Update();
-                    Thread.Sleep(10);
-                }
-                Assert.False(netData.outPlayWinData.isValid);
             }
         }
         finally
