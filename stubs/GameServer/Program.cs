@@ -117,6 +117,14 @@ namespace GameServer
             m_Client.Close();
         }
 
+        /// <summary>
+        /// Cuts the link from this side, as a server going away does.
+        /// </summary>
+        public void Close()
+        {
+            m_Client.Close();
+        }
+
         private bool ReadFull(byte[] buffer, int count)
         {
             int got = 0;

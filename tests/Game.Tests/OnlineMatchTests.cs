@@ -163,7 +163,7 @@ public class OnlineMatchTests : IDisposable
     }
 
     [Fact]
-    public void GameCutOffIsResumedAtTheNextStart()
+    public void GameCutOffIsResumedAtTheNextLogin()
     {
         StartInMenu();
         TapModeCard("0_8Ball1V1", UIMgr2D.Instance().menuPanelCtr.eightBall1V1ModesCtr);
@@ -172,10 +172,14 @@ public class OnlineMatchTests : IDisposable
         GameServer.Match match = server.m_Match;
         Assert.NotNull(match);
 
-        // The game is killed mid-match and started again: the login reply offers the game the server
-        // still holds, and the client goes back into it against the same opponent.
-        m_Session.Start(true);
-        Assert.True(GameSession.RunUntil(() => GameMgr.Instance() != null && GameMgr.Instance().IsInPlay(), 60f), Scenes.Show(null));
+        // The server cuts the link mid-match: the game finds the link lost, logs in again, and the login
+        // reply offers the game the server still holds, which the client goes on with against the same opponent.
+        GameServer.Session cut = server.m_Session;
+        cut.Close();
+        PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+        Assert.True(GameSession.RunUntil(() => poolCtr.IsReloginState, 30f), Scenes.Show(null));
+        Assert.True(GameSession.RunUntil(() => server.m_Session != cut && !poolCtr.IsReloginState, 30f), Scenes.Show(null));
+        Assert.True(GameMgr.Instance().IsInPlay());
         Assert.Same(match, server.m_Match);
         PoolData pData = GameData.Instance().poolData;
         Assert.True(pData.isNetVs);

@@ -102,9 +102,9 @@ public class RewardTests : IDisposable
         Assert.True(GameSession.RunUntil(() => model.DailyTaskItemModels.Count > 0 && model.DailyTaskItemModels[0].Progress == 3, 5f));
         int tasks = model.DailyTaskItemModels.Count;
 
-        // Opened as the menu's event button opens it (no script of the code holds that button).
+        // The bottom bar's daily task button opens the event page.
         EventView view = UIMgr2D.Instance().eventView;
-        view.ShowIn(0.5f);
+        Menu.bottomGroupCtr.dailyTask_Btn.SendMessage("OnClick");
         Engine.Step(FRAME);
         DailyTaskView taskView = view.contentView.dailyTaskView;
         Assert.True(taskView.gameObject.activeInHierarchy, Scenes.Show(null));

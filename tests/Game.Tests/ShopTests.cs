@@ -145,7 +145,7 @@ public class ShopTests : IDisposable
     {
         m_Session.StartInMenu();
         Assert.True(GameData.Instance().assetData.freeSpinTimes > 0, "no free spin");
-        SlotCtr.Instance.Show();
+        Menu.topGroupCtr.slot_Btn.SendMessage("OnClick");
         GameSession.RunUntil(() => false, 1f);
         Assert.Equal(SlotCtr.ShowingStatus.SlotFree, SlotCtr.Instance.status);
         long coin = OnServer.m_Coin, gem = OnServer.m_Gem;

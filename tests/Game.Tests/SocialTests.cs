@@ -155,7 +155,7 @@ public class SocialTests : IDisposable
     }
 
     [Fact]
-    public void QuickChatPhraseShowsOnThePlayersSide()
+    public void QuickChatPhraseShowsOnThePlayersSideAndTheComputerAnswers()
     {
         m_Session.StartInMenu();
         DailyBounsDlgCtr daily = UIMgr2D.Instance().dlgPanelCtr.dailyBounsDlgCtr;
@@ -181,5 +181,9 @@ public class SocialTests : IDisposable
         PlayChatGroupCtr bubble = UIMgr2D.Instance().playPanelCtr.roleGroupCtr.playRole1Ctr.playChatGroupCtr;
         Assert.True(bubble.contentObj.activeInHierarchy);
         Assert.Equal(Array.Find(ChatData.datas, d => d.m_PackId != 10000).m_Talking, bubble.dsp.text);
+        // The computer answers a greeting with one.
+        PlayChatGroupCtr answer = UIMgr2D.Instance().playPanelCtr.roleGroupCtr.playRole2Ctr.playChatGroupCtr;
+        Assert.True(answer.contentObj.activeInHierarchy);
+        Assert.Equal(ChatData.GetChatDataById(0).m_Talking, answer.dsp.text);
     }
 }
