@@ -963,6 +963,7 @@ public class NetMgr : BaseNetMgr
                 {
                     CCSpinResponse response = CCSpinResponse.ParseFrom(msg.content);
                     UpdatePlayer(response.Result, response.HasPlayer, response.Player);
+                    UIMgr2D.Instance().UpdateUI_Out();
                     if (SlotCtr.Instance != null)
                     {
                         SlotCtr.Instance.ResponseSpin(response);

@@ -63,7 +63,7 @@ public class SyncData
         foul = data.Foul;
         camp = data.Camp;
         ccballs = data.BallPosList;
-        roundLeftTime = data.RoundLeftTime;
+        roundLeftTime = (data.RoundLeftTime - ServerConfigureData.SERVER_ROUND_TIME_ADD) / 1000f;
         slefTargetPocketId = data.SelfTargetPocketId;
         oppoTargetPocketId = data.OppoTargetPocketId;
         selfShootId = data.SelfShootId;

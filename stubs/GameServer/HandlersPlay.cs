@@ -67,7 +67,7 @@ namespace GameServer
 
     public static partial class Handlers
     {
-        // the margin that the login's server config tells the client to take off a resumed turn's left time (ms)
+        // the margin (ms) added to each sync's left time of the turn, that the login's server config tells the client to take off
         public const int SERVER_ROUND_TIME_ADD = 5000;
 
         public static void Handle(Session s, int api, byte[] body)
@@ -226,7 +226,7 @@ namespace GameServer
                 // (a tournament round is not resumed: its bracket has moved on)
                 Match m = p.m_Match;
                 playState.SetState(0).SetRoomType(m.m_ContestType).SetIsTour(false)
-                    .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, m.m_Turn, false, m.LeftTime() + SERVER_ROUND_TIME_ADD)));
+                    .SetPvpState(CCCurPvpState.CreateBuilder().SetOppo(m.m_Ai.Build()).SetSyncData(BuildSync(m, m.m_Turn, false, m.LeftTime())));
             }
             CCLoginResponseOther.Builder other = CCLoginResponseOther.CreateBuilder()
                 .SetCheckFileResult(0).SetCheckRsFileResult(0).SetUpgradeTipState(0).SetCurPlayGameState(playState)
@@ -476,7 +476,7 @@ namespace GameServer
 
         private static void SendRoundEnd(Session s, Match m, bool exchange, bool foul, long transactionId)
         {
-            CCSyncData sync = BuildSync(m, m.m_Turn, foul, Match.ROUND_TIME);
+            CCSyncData sync = BuildSync(m, m.m_Turn, foul, Match.ROUND_TIME * 1000L);
             if (exchange)
             {
                 s.Send(ApiCode.API_EXCHANGE_TURN_RESPONSE, CCExchangeTurnResponse.CreateBuilder().SetStatus(Ok()).SetIsTurn(m.m_Turn == 0).SetSyncData(sync).Build());
@@ -487,9 +487,9 @@ namespace GameServer
             }
         }
 
-        private static CCSyncData BuildSync(Match m, int turn, bool foul, float roundLeftTime)
+        private static CCSyncData BuildSync(Match m, int turn, bool foul, long leftMs)
         {
-            return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(roundLeftTime).SetTurn(turn).SetCamp(m.m_Camp)
+            return CCSyncData.CreateBuilder().SetPlaying(true).SetRoundLeftTime(leftMs + SERVER_ROUND_TIME_ADD).SetTurn(turn).SetCamp(m.m_Camp)
                 .AddRangeBallPos(m.m_Balls).SetFoul(foul ? 1 : -1).SetSelfShootId(m.m_SelfShootId).SetOppoShootId(m.m_OppoShootId)
                 .SetSelfTargetPocketId(-1).SetOppoTargetPocketId(-1).SetOppoNetState(m.m_Ai.m_IsAi || m.m_Ai.Online ? 0 : 2).SetGameState(1).SetIsAi(m.m_Ai.m_IsAi)
                 .SetEntryFee(m.m_EntryFee).SetSelfCueId(0).SetOppoCueId(m.m_Ai.m_CueId).Build();
@@ -506,7 +506,7 @@ namespace GameServer
             }
             else
             {
-                b.SetStatus(Ok()).SetSyncData(BuildSync(m, m.m_Turn, false, m.LeftTime() / 1000f));
+                b.SetStatus(Ok()).SetSyncData(BuildSync(m, m.m_Turn, false, m.LeftTime()));
             }
             s.Send(ApiCode.API_SYNC_RESPONSE, b.Build());
         }

@@ -190,6 +190,8 @@ public class OnlineMatchTests : IDisposable
         Assert.True(pData.isNetVs);
         Assert.Equal(match.m_Ai.m_Id, pData.opponentData.id);
         Assert.Equal(match.m_Balls.Count, pData.balls.Count);
+        // The turn goes on with the seconds the server has left of it (the game's frames run ahead of its clock).
+        Assert.InRange(GameData.Instance().runningData.roundTime, match.LeftTime() / 1000f - 5f, GameServer.Match.ROUND_TIME);
     }
 
     /// <summary>

@@ -187,6 +187,9 @@ public class ShopTests : IDisposable
         Assert.True(p.m_Coin > coin || p.m_Gem > gem || p.m_FreeSpinTimes > 0, "no reward");
         Assert.Equal(p.m_Coin, Player.coin);
         Assert.Equal(p.m_Gem, Player.gem);
+        // The top bar shows the new balance.
+        Assert.Equal(p.m_Coin.ToString(), Menu.topGroupCtr.coin_UILabel.text);
+        Assert.Equal(p.m_Gem.ToString(), Menu.topGroupCtr.gem_UILabel.text);
 
         // Closed, its reward flies to the bar and the slot goes on.
         UIMgr2D.Instance().dlgPanelCtr.rewardDlgCtr.OnClose();
