@@ -36,27 +36,19 @@ public class EventDelegate
     }
 
     /// <summary>
-    /// Runs every delegate of the list; one-shot ones are removed after running. The list may be
-    /// changed by the callbacks themselves.
+    /// Runs each delegate of the list once, in order, those that the callbacks add too; one-shot
+    /// ones leave the list after running.
     /// </summary>
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
-        for (int i = 0; i < list.Count; )
+        HashSet<EventDelegate> ran = new HashSet<EventDelegate>();
+        EventDelegate del;
+        while ((del = list.Find(d => d != null && !ran.Contains(d))) != null)
         {
-            EventDelegate del = list[i];
-            if (del != null)
-            {
-                del.Execute();
-                if (i >= list.Count) break;
-                if (list[i] != del) continue;
-                if (del.oneShot)
-                {
-                    list.RemoveAt(i);
-                    continue;
-                }
-            }
-            ++i;
+            ran.Add(del);
+            del.Execute();
+            if (del.oneShot) list.Remove(del);
         }
     }
 
@@ -113,8 +105,8 @@ public class UIButtonColor : UIWidgetContainer
         Disabled,
     }
 
-    public Color hover = new Color(225f / 255f, 200f / 255f, 150f / 255f, 1f);
-    public Color pressed = new Color(183f / 255f, 163f / 255f, 123f / 255f, 1f);
+    public Color hover = Color.white;
+    public Color pressed = Color.white;
 
     protected State mState = State.Normal;
 

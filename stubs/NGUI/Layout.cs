@@ -91,7 +91,8 @@ public class UIGrid : UIWidgetContainer
 
 /// <summary>
 /// A panel whose content moves inside the clip region. Moving shifts the panel and its clip
-/// offset the opposite way, as NGUI does. Nothing is dragged by input here.
+/// offset the opposite way, so the clip region stays where it is on the screen. Nothing is
+/// dragged by input here.
 /// </summary>
 [RequireComponent(typeof(UIPanel))]
 public class UIScrollView : MonoBehaviour
@@ -102,11 +103,6 @@ public class UIScrollView : MonoBehaviour
         Vertical,
         Unrestricted,
         Custom,
-    }
-
-    public enum DragEffect
-    {
-        MomentumAndSpring,
     }
 
     /// <summary>
@@ -122,12 +118,9 @@ public class UIScrollView : MonoBehaviour
     public delegate void OnDragNotification();
 
     public Movement movement = Movement.Horizontal;
-    public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public bool restrictWithinPanel = true;
-    public bool disableDragIfFits = false;
     public ShowCondition showScrollBars = ShowCondition.OnlyIfNeeded;
     public Vector2 customMovement = new Vector2(1f, 0f);
-    public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
     public OnDragNotification onDragFinished;
 
     protected Transform mTrans;
@@ -139,6 +132,7 @@ public class UIScrollView : MonoBehaviour
     protected bool mCalculatedBounds = false;
     protected bool mShouldMove = false;
     protected bool mIgnoreCallbacks = false;
+    // The touch id of no drag, as the project's scroll view reads it.
     protected int mDragID = -10;
 
     public UIProgressBar horizontalScrollBar { get; set; }
@@ -161,6 +155,9 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The widgets' bounds in this object's space, kept until mCalculatedBounds is cleared.
+    /// </summary>
     public virtual Bounds bounds
     {
         get
@@ -193,33 +190,15 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
-    public virtual bool shouldMoveHorizontally
+    // The content is wider (higher) than the clip region.
+    public bool shouldMoveHorizontally
     {
-        get
-        {
-            float size = bounds.size.x;
-            if (panel.clipping == UIDrawCall.Clipping.SoftClip) size += panel.clipSoftness.x * 2f;
-            return Mathf.RoundToInt(size - panel.width) > 0;
-        }
+        get { return bounds.size.x > panel.width; }
     }
 
-    public virtual bool shouldMoveVertically
+    public bool shouldMoveVertically
     {
-        get
-        {
-            float size = bounds.size.y;
-            if (panel.clipping == UIDrawCall.Clipping.SoftClip) size += panel.clipSoftness.y * 2f;
-            return Mathf.RoundToInt(size - panel.height) > 0;
-        }
-    }
-
-    protected virtual bool shouldMove
-    {
-        get
-        {
-            if (!disableDragIfFits) return true;
-            return (canMoveHorizontally && shouldMoveHorizontally) || (canMoveVertically && shouldMoveVertically);
-        }
+        get { return bounds.size.y > panel.height; }
     }
 
     protected virtual void Awake()
@@ -229,37 +208,28 @@ public class UIScrollView : MonoBehaviour
     }
 
     /// <summary>
-    /// Moves the content back inside the clip region: at once, or with a SpringPanel.
+    /// Brings the content back to the clip region along the ways asked: content shorter than the
+    /// region lies inside it, longer content covers it. At once, or springing there.
     /// </summary>
     public bool RestrictWithinBounds(bool instant, bool horizontal, bool vertical)
     {
-        if (mTrans == null) mTrans = transform;
         Bounds b = bounds;
-        Vector3 constraint = panel.CalculateConstrainOffset(b.min, b.max);
+        Vector3[] view = panel.localCorners;
+        Vector3 move = Vector3.zero;
+        if (horizontal) move.x = Overhang(b.min.x, b.max.x, view[0].x, view[2].x);
+        if (vertical) move.y = Overhang(b.min.y, b.max.y, view[0].y, view[2].y);
+        if (move.magnitude < 0.5f) return false;
 
-        if (!horizontal) constraint.x = 0f;
-        if (!vertical) constraint.y = 0f;
+        if (instant) MoveRelative(move);
+        else SpringPanel.Begin(gameObject, transform.localPosition + move, 13f);
+        return true;
+    }
 
-        if (constraint.sqrMagnitude > 0.1f)
-        {
-            if (!instant && dragEffect == DragEffect.MomentumAndSpring)
-            {
-                Vector3 pos = mTrans.localPosition + constraint;
-                pos.x = Mathf.Round(pos.x);
-                pos.y = Mathf.Round(pos.y);
-                SpringPanel.Begin(panel.gameObject, pos, 13f);
-            }
-            else
-            {
-                MoveRelative(constraint);
-                if (Mathf.Abs(constraint.x) > 0.01f) mMomentum.x = 0;
-                if (Mathf.Abs(constraint.y) > 0.01f) mMomentum.y = 0;
-                if (Mathf.Abs(constraint.z) > 0.01f) mMomentum.z = 0;
-                mScroll = 0f;
-            }
-            return true;
-        }
-        return false;
+    // How far content spanning min..max must move to lie within from..to or, when longer, to cover it.
+    static float Overhang(float min, float max, float from, float to)
+    {
+        float last = to - (max - min);
+        return Mathf.Clamp(min, Mathf.Min(from, last), Mathf.Max(from, last)) - min;
     }
 
     public void DisableSpring()
@@ -282,7 +252,7 @@ public class UIScrollView : MonoBehaviour
         if (recalculateBounds)
         {
             mCalculatedBounds = false;
-            mShouldMove = shouldMove;
+            mShouldMove = canMoveHorizontally || canMoveVertically;
         }
         if (horizontalScrollBar == null && verticalScrollBar == null) return;
 
@@ -329,61 +299,22 @@ public class UIScrollView : MonoBehaviour
     }
 
     /// <summary>
-    /// Moves the content so that the point (x, y) of its span, 0..1 from the top-left, shows.
-    /// </summary>
-    public virtual void SetDragAmount(float x, float y, bool updateScrollbars)
-    {
-        if (mTrans == null) mTrans = transform;
-        DisableSpring();
-
-        Bounds b = bounds;
-        if (b.min.x == b.max.x || b.min.y == b.max.y) return;
-
-        Vector4 clip = panel.finalClipRegion;
-        float hx = clip.z * 0.5f;
-        float hy = clip.w * 0.5f;
-        float left = b.min.x + hx;
-        float right = b.max.x - hx;
-        float bottom = b.min.y + hy;
-        float top = b.max.y - hy;
-
-        if (panel.clipping == UIDrawCall.Clipping.SoftClip)
-        {
-            left -= panel.clipSoftness.x;
-            right += panel.clipSoftness.x;
-            bottom -= panel.clipSoftness.y;
-            top += panel.clipSoftness.y;
-        }
-
-        float ox = Mathf.Lerp(left, right, x);
-        float oy = Mathf.Lerp(top, bottom, y);
-
-        if (!updateScrollbars)
-        {
-            Vector3 pos = mTrans.localPosition;
-            if (canMoveHorizontally) pos.x += clip.x - ox;
-            if (canMoveVertically) pos.y += clip.y - oy;
-            mTrans.localPosition = pos;
-        }
-
-        if (canMoveHorizontally) clip.x = ox;
-        if (canMoveVertically) clip.y = oy;
-
-        Vector4 cr = panel.baseClipRegion;
-        panel.clipOffset = new Vector2(clip.x - cr.x, clip.y - cr.y);
-
-        if (updateScrollbars) UpdateScrollbars(mDragID == -10);
-    }
-
-    /// <summary>
-    /// Back to the start: the content's contentPivot corner at the clip region's.
+    /// Back to the start: the content's top-left corner at the clip region's, along the ways the
+    /// view moves. Content without width or height stays.
     /// </summary>
     public void ResetPosition()
     {
+        DisableSpring();
         mCalculatedBounds = false;
-        Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
-        SetDragAmount(pv.x, 1f - pv.y, false);
-        SetDragAmount(pv.x, 1f - pv.y, true);
+        Bounds b = bounds;
+        if (b.size.x == 0f || b.size.y == 0f) return;
+
+        Vector3 topLeft = panel.localCorners[1];
+        Vector3 move = Vector3.zero;
+        if (canMoveHorizontally) move.x = topLeft.x - b.min.x;
+        if (canMoveVertically) move.y = topLeft.y - b.max.y;
+        MoveRelative(move);
+        UpdateScrollbars(true);
     }
 
     public virtual void MoveRelative(Vector3 relative)
@@ -397,36 +328,32 @@ public class UIScrollView : MonoBehaviour
         UpdateScrollbars(false);
     }
 
+    // A move given in world space, made in this object's own.
     public void MoveAbsolute(Vector3 absolute)
     {
         if (mTrans == null) mTrans = transform;
-        Vector3 a = mTrans.InverseTransformPoint(absolute);
-        Vector3 b = mTrans.InverseTransformPoint(Vector3.zero);
-        MoveRelative(a - b);
+        MoveRelative(mTrans.InverseTransformPoint(absolute) - mTrans.InverseTransformPoint(Vector3.zero));
     }
 }
 
 /// <summary>
-/// Reuses a few children for a long list: children leaving the clip region wrap to the other end
-/// and are re-filled through onInitializeItem.
+/// A long list shown with a few rows, itemSize apart down the scroll view above it (across when
+/// that moves horizontally). A row more than half the rows' span from the view's centre goes that
+/// span the other way when the list has an item there (minIndex..maxIndex; no limit when they are
+/// equal), and is filled again through onInitializeItem. Rows out of view are hidden.
 /// </summary>
 public class UIWrapContent : MonoBehaviour
 {
     public delegate void OnInitializeItem(GameObject go, int wrapIndex, int realIndex);
 
     public int itemSize = 100;
-    public bool cullContent = true;
     public int minIndex = 0;
     public int maxIndex = 0;
-    public bool hideInactive = false;
     public OnInitializeItem onInitializeItem;
 
-    protected Transform mTrans;
-    protected UIPanel mPanel;
-    protected UIScrollView mScroll;
-    protected bool mHorizontal = false;
-    protected bool mFirstTime = true;
-    protected List<Transform> mChildren = new List<Transform>();
+    UIScrollView mScroll;
+    bool mHorizontal = false;
+    List<Transform> mRows = new List<Transform>();
 
     /// <summary>
     /// Public, unlike stock NGUI: the project calls it to set the list up again.
@@ -435,114 +362,76 @@ public class UIWrapContent : MonoBehaviour
     {
         SortBasedOnScrollMovement();
         WrapContent();
-        if (mScroll != null) mScroll.GetComponent<UIPanel>().onClipMove = OnMove;
-        mFirstTime = false;
+        if (mScroll != null) mScroll.panel.onClipMove = OnMove;
     }
 
-    protected virtual void OnMove(UIPanel panel)
+    void OnMove(UIPanel panel)
     {
         WrapContent();
     }
 
+    /// <summary>
+    /// Lines the rows up in their order along the list, itemSize apart from 0, and fills each.
+    /// </summary>
     public void SortBasedOnScrollMovement()
     {
-        if (!CacheScrollView()) return;
+        mScroll = NGUITools.FindInParents<UIScrollView>(gameObject);
+        if (mScroll == null) return;
+        mHorizontal = mScroll.movement == UIScrollView.Movement.Horizontal;
 
-        mChildren.Clear();
-        for (int i = 0; i < mTrans.childCount; ++i)
+        mRows.Clear();
+        foreach (Transform row in transform) mRows.Add(row);
+        if (mHorizontal) mRows.Sort(UIGrid.SortHorizontal);
+        else mRows.Sort(UIGrid.SortVertical);
+        for (int i = 0; i < mRows.Count; ++i)
         {
-            Transform t = mTrans.GetChild(i);
-            if (hideInactive && !t.gameObject.activeInHierarchy) continue;
-            mChildren.Add(t);
-        }
-
-        if (mHorizontal) mChildren.Sort(UIGrid.SortHorizontal);
-        else mChildren.Sort(UIGrid.SortVertical);
-        ResetChildPositions();
-    }
-
-    protected bool CacheScrollView()
-    {
-        mTrans = transform;
-        mPanel = NGUITools.FindInParents<UIPanel>(gameObject);
-        if (mPanel == null) return false;
-        mScroll = mPanel.GetComponent<UIScrollView>();
-        if (mScroll == null) return false;
-        if (mScroll.movement == UIScrollView.Movement.Horizontal) mHorizontal = true;
-        else if (mScroll.movement == UIScrollView.Movement.Vertical) mHorizontal = false;
-        else return false;
-        return true;
-    }
-
-    protected virtual void ResetChildPositions()
-    {
-        for (int i = 0, imax = mChildren.Count; i < imax; ++i)
-        {
-            Transform t = mChildren[i];
-            t.localPosition = mHorizontal ? new Vector3(i * itemSize, 0f, 0f) : new Vector3(0f, -i * itemSize, 0f);
-            UpdateItem(t, i);
+            mRows[i].localPosition = mHorizontal ? new Vector3(i * itemSize, 0f, 0f) : new Vector3(0f, -i * itemSize, 0f);
+            Fill(i);
         }
     }
 
-    /// <summary>
-    /// Wraps children more than half the list away from the clip centre to the other end, within
-    /// minIndex..maxIndex (no limit when equal), and hides those outside the clip region.
-    /// </summary>
-    public void WrapContent()
+    // Wraps the rows left behind, then shows each row whose place is in view or within a row of it.
+    void WrapContent()
     {
-        if (mPanel == null || mTrans == null) return;
-        float extents = itemSize * mChildren.Count * 0.5f;
-        Vector3[] corners = mPanel.worldCorners;
+        if (mScroll == null) return;
+        Vector3[] corners = mScroll.panel.worldCorners;
+        float low = Along(transform.InverseTransformPoint(corners[0]));
+        float high = Along(transform.InverseTransformPoint(corners[2]));
+        float span = itemSize * mRows.Count;
 
-        for (int i = 0; i < 4; ++i) corners[i] = mTrans.InverseTransformPoint(corners[i]);
-
-        Vector3 center = Vector3.Lerp(corners[0], corners[2], 0.5f);
-        bool allWithinRange = true;
-        float ext2 = extents * 2f;
-
-        for (int i = 0, imax = mChildren.Count; i < imax; ++i)
+        for (int i = 0; i < mRows.Count; ++i)
         {
-            Transform t = mChildren[i];
-            float min = mHorizontal ? corners[0].x - itemSize : corners[0].y - itemSize;
-            float max = mHorizontal ? corners[2].x + itemSize : corners[2].y + itemSize;
-            float distance = mHorizontal ? t.localPosition.x - center.x : t.localPosition.y - center.y;
-
-            if (distance < -extents || distance > extents)
+            Transform row = mRows[i];
+            float at = Along(row.localPosition);
+            float away = at - (low + high) * 0.5f;
+            if (Mathf.Abs(away) > span * 0.5f)
             {
-                Vector3 pos = t.localPosition;
-                float shift = distance < -extents ? ext2 : -ext2;
-                if (mHorizontal) pos.x += shift;
-                else pos.y += shift;
-                distance = mHorizontal ? pos.x - center.x : pos.y - center.y;
-                int realIndex = Mathf.RoundToInt((mHorizontal ? pos.x : pos.y) / itemSize);
-
-                if (minIndex == maxIndex || (minIndex <= realIndex && realIndex <= maxIndex))
+                float to = at - Mathf.Sign(away) * span;
+                int index = Mathf.RoundToInt(to / itemSize);
+                if (minIndex == maxIndex || (minIndex <= index && index <= maxIndex))
                 {
-                    t.localPosition = pos;
-                    UpdateItem(t, i);
+                    Vector3 pos = row.localPosition;
+                    if (mHorizontal) pos.x = to;
+                    else pos.y = to;
+                    row.localPosition = pos;
+                    at = to;
+                    Fill(i);
                 }
-                else allWithinRange = false;
             }
-            else if (mFirstTime) UpdateItem(t, i);
-
-            if (cullContent)
-            {
-                distance += mHorizontal ? mPanel.clipOffset.x - mTrans.localPosition.x : mPanel.clipOffset.y - mTrans.localPosition.y;
-                if (!UICamera.IsPressed(t.gameObject)) NGUITools.SetActive(t.gameObject, (distance > min && distance < max), false);
-            }
+            row.gameObject.SetActive(at > low - itemSize && at < high + itemSize);
         }
-        if (mScroll != null) mScroll.restrictWithinPanel = !allWithinRange;
     }
 
-    protected virtual void UpdateItem(Transform item, int index)
+    float Along(Vector3 v)
     {
-        if (onInitializeItem != null && mScroll != null)
-        {
-            int realIndex = (mScroll.movement == UIScrollView.Movement.Vertical) ?
-                Mathf.RoundToInt(item.localPosition.y / itemSize) :
-                Mathf.RoundToInt(item.localPosition.x / itemSize);
-            onInitializeItem(item.gameObject, index, realIndex);
-        }
+        return mHorizontal ? v.x : v.y;
+    }
+
+    // The i-th row shows the item at its place: itemSize steps from 0, negative down a vertical list.
+    void Fill(int i)
+    {
+        Transform row = mRows[i];
+        if (onInitializeItem != null) onInitializeItem(row.gameObject, i, Mathf.RoundToInt(Along(row.localPosition) / itemSize));
     }
 }
 
@@ -551,131 +440,69 @@ public class UIWrapContent : MonoBehaviour
 /// </summary>
 public class UICenterOnChild : MonoBehaviour
 {
-    public delegate void OnCenterCallback(GameObject centeredObject);
-
-    public float springStrength = 8f;
-    public SpringPanel.OnFinished onFinished;
-    public OnCenterCallback onCenter;
-
-    UIScrollView mScrollView;
-    GameObject mCenteredObject;
-
     /// <summary>
     /// Not in stock NGUI: with instant true the view moves at once instead of springing.
     /// </summary>
     public void CenterOn(Transform target, bool instant)
     {
-        if (target == null || !FindScrollView()) return;
-        Vector3[] corners = mScrollView.panel.worldCorners;
-        Vector3 panelCenter = (corners[2] + corners[0]) * 0.5f;
-        CenterOn(target, panelCenter, instant);
-    }
+        UIScrollView view = NGUITools.FindInParents<UIScrollView>(gameObject);
+        if (target == null || view == null) return;
 
-    bool FindScrollView()
-    {
-        if (mScrollView == null) mScrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
-        return mScrollView != null;
-    }
-
-    void CenterOn(Transform target, Vector3 panelCenter, bool instant)
-    {
-        Transform panelTrans = mScrollView.panel.cachedTransform;
-        mCenteredObject = target.gameObject;
-
-        Vector3 cp = panelTrans.InverseTransformPoint(target.position);
-        Vector3 cc = panelTrans.InverseTransformPoint(panelCenter);
-        Vector3 localOffset = cp - cc;
-
-        if (!mScrollView.canMoveHorizontally) localOffset.x = 0f;
-        if (!mScrollView.canMoveVertically) localOffset.y = 0f;
-        localOffset.z = 0f;
-
+        // The target's way from the clip region's centre, in the view's space, along the ways the view moves.
+        Vector3[] corners = view.panel.localCorners;
+        Vector3 off = view.transform.InverseTransformPoint(target.position) - (corners[0] + corners[2]) * 0.5f;
+        Vector3 move = new Vector3(view.canMoveHorizontally ? -off.x : 0f, view.canMoveVertically ? -off.y : 0f, 0f);
         if (instant)
         {
-            mScrollView.DisableSpring();
-            mScrollView.MoveRelative(-localOffset);
-            if (onFinished != null) onFinished();
+            view.DisableSpring();
+            view.MoveRelative(move);
         }
         else
         {
-            SpringPanel.Begin(mScrollView.panel.cachedGameObject, panelTrans.localPosition - localOffset, springStrength).onFinished = onFinished;
+            SpringPanel.Begin(view.gameObject, view.transform.localPosition + move, 8f);
         }
-        if (onCenter != null) onCenter(mCenteredObject);
     }
 }
 
 /// <summary>
 /// Springs a panel's position to a target each frame, moving its clip offset the opposite way,
-/// and calls onFinished on arrival.
+/// and calls onFinished on arrival (within a tenth of a unit).
 /// </summary>
 [RequireComponent(typeof(UIPanel))]
 public class SpringPanel : MonoBehaviour
 {
     public delegate void OnFinished();
 
-    public static SpringPanel current;
-
-    public Vector3 target = Vector3.zero;
-    public float strength = 10f;
     public OnFinished onFinished;
 
-    UIPanel mPanel;
-    UIScrollView mDrag;
+    Vector3 mTarget;
+    float mStrength;
 
     void Update()
     {
-        AdvanceTowardsPosition();
-    }
-
-    protected virtual void AdvanceTowardsPosition()
-    {
-        if (mPanel == null) mPanel = GetComponent<UIPanel>();
-        if (mDrag == null) mDrag = GetComponent<UIScrollView>();
-
-        Transform trans = transform;
-        float delta = RealTime.deltaTime;
-        bool trigger = false;
-        Vector3 before = trans.localPosition;
-        Vector3 after = NGUIMath.SpringLerp(before, target, strength, delta);
-
-        if ((after - target).sqrMagnitude < 0.01f)
+        Vector3 before = transform.localPosition;
+        Vector3 after = NGUIMath.SpringLerp(before, mTarget, mStrength, RealTime.deltaTime);
+        bool arrived = (after - mTarget).magnitude < 0.1f;
+        if (arrived)
         {
-            after = target;
+            after = mTarget;
             enabled = false;
-            trigger = true;
         }
-        trans.localPosition = after;
+        transform.localPosition = after;
 
-        Vector3 offset = after - before;
-        if (mPanel != null)
-        {
-            Vector2 cr = mPanel.clipOffset;
-            cr.x -= offset.x;
-            cr.y -= offset.y;
-            mPanel.clipOffset = cr;
-        }
-        if (mDrag != null) mDrag.UpdateScrollbars(false);
-
-        if (trigger && onFinished != null)
-        {
-            current = this;
-            try
-            {
-                onFinished();
-            }
-            finally
-            {
-                current = null;
-            }
-        }
+        UIPanel panel = GetComponent<UIPanel>();
+        if (panel != null) panel.clipOffset -= (Vector2)(after - before);
+        UIScrollView view = GetComponent<UIScrollView>();
+        if (view != null) view.UpdateScrollbars(false);
+        if (arrived && onFinished != null) onFinished();
     }
 
     public static SpringPanel Begin(GameObject go, Vector3 pos, float strength)
     {
         SpringPanel sp = go.GetComponent<SpringPanel>();
         if (sp == null) sp = go.AddComponent<SpringPanel>();
-        sp.target = pos;
-        sp.strength = strength;
+        sp.mTarget = pos;
+        sp.mStrength = strength;
         sp.onFinished = null;
         sp.enabled = true;
         return sp;

@@ -124,11 +124,6 @@ public static class NGUITools
         if (go) go.SetActive(state);
     }
 
-    public static void SetActive(GameObject go, bool state, bool compatibilityMode)
-    {
-        SetActive(go, state);
-    }
-
     /// <summary>
     /// Activates the children (deepest first) before the object itself, so that the children are
     /// already active when the object's own OnEnable runs.
@@ -219,7 +214,7 @@ public static class NGUITools
 }
 
 /// <summary>
-/// NGUI's math helpers: springs, pivots, rectangle constraints and widget bounds.
+/// NGUI's math helpers: springs, pivots and widget bounds.
 /// </summary>
 public static class NGUIMath
 {
@@ -241,17 +236,20 @@ public static class NGUIMath
     }
 
     /// <summary>
-    /// Lowers the velocity and returns the distance it covers in this time.
+    /// The velocity (a second) loses strength / 1000 of itself each millisecond (a second at most);
+    /// returns the way it covers meanwhile.
     /// </summary>
     public static Vector3 SpringDampen(ref Vector3 velocity, float strength, float deltaTime)
     {
-        if (deltaTime > 1f) deltaTime = 1f;
-        float dampeningFactor = 1f - strength * 0.001f;
-        int ms = Mathf.RoundToInt(deltaTime * 1000f);
-        float totalDampening = Mathf.Pow(dampeningFactor, ms);
-        Vector3 vTotal = velocity * ((totalDampening - 1f) / Mathf.Log(dampeningFactor));
-        velocity = velocity * totalDampening;
-        return vTotal * 0.06f;
+        int ms = Mathf.RoundToInt(Mathf.Min(deltaTime, 1f) * 1000f);
+        float keep = 1f - Mathf.Clamp01(0.001f * strength);
+        Vector3 way = Vector3.zero;
+        for (int i = 0; i < ms; ++i)
+        {
+            way += velocity * 0.001f;
+            velocity = velocity * keep;
+        }
+        return way;
     }
 
     /// <summary>
@@ -265,34 +263,6 @@ public static class NGUIMath
         if (pv == UIWidget.Pivot.Left || pv == UIWidget.Pivot.Center || pv == UIWidget.Pivot.Right) v.y = 0.5f;
         else if (pv == UIWidget.Pivot.TopLeft || pv == UIWidget.Pivot.Top || pv == UIWidget.Pivot.TopRight) v.y = 1f;
         return v;
-    }
-
-    public static Vector2 ConstrainRect(Vector2 minRect, Vector2 maxRect, Vector2 minArea, Vector2 maxArea)
-    {
-        Vector2 offset = Vector2.zero;
-        float contentX = maxRect.x - minRect.x;
-        float contentY = maxRect.y - minRect.y;
-        float areaX = maxArea.x - minArea.x;
-        float areaY = maxArea.y - minArea.y;
-
-        if (contentX > areaX)
-        {
-            float diff = contentX - areaX;
-            minArea.x -= diff;
-            maxArea.x += diff;
-        }
-        if (contentY > areaY)
-        {
-            float diff = contentY - areaY;
-            minArea.y -= diff;
-            maxArea.y += diff;
-        }
-
-        if (minRect.x < minArea.x) offset.x += minArea.x - minRect.x;
-        if (maxRect.x > maxArea.x) offset.x -= maxRect.x - maxArea.x;
-        if (minRect.y < minArea.y) offset.y += minArea.y - minRect.y;
-        if (maxRect.y > maxArea.y) offset.y -= maxRect.y - maxArea.y;
-        return offset;
     }
 
     public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)

@@ -4,148 +4,57 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Base of NGUI's tweens. While enabled it steps its factor each frame (after delay), applies the
-/// value between from and to, and, played once to the end, disables itself and runs onFinished.
+/// Base of NGUI's tweens. While enabled it moves its factor from 0 to 1 (from 1 to 0 when played
+/// backwards) over duration seconds of unscaled time, after delay, and applies the value that far
+/// between from and to; at the end it disables itself and runs onFinished.
 /// </summary>
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Method
-    {
-        Linear,
-        EaseIn,
-        EaseOut,
-        EaseInOut,
-    }
-
-    public enum Style
-    {
-        Once,
-        Loop,
-        PingPong,
-    }
-
-    public static UITweener current;
-
-    public Method method = Method.Linear;
-    public Style style = Style.Once;
-    public bool ignoreTimeScale = true;
     public float delay = 0f;
     public float duration = 1f;
     public int tweenGroup = 0;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     bool mStarted = false;
+    bool mForward = true;
     float mStartTime = 0f;
-    float mDuration = 0f;
-    float mAmountPerDelta = 1000f;
     float mFactor = 0f;
-
-    public float amountPerDelta
-    {
-        get
-        {
-            if (mDuration != duration)
-            {
-                mDuration = duration;
-                mAmountPerDelta = Mathf.Abs((duration > 0f) ? 1f / duration : 1000f) * Mathf.Sign(mAmountPerDelta);
-            }
-            return mAmountPerDelta;
-        }
-    }
 
     protected virtual void Start()
     {
         Update();
     }
 
+    // The first step after a start only waits out the delay; each later one moves the factor by the time passed.
     protected virtual void Update()
     {
-        float delta = ignoreTimeScale ? RealTime.deltaTime : Time.deltaTime;
-        float time = ignoreTimeScale ? RealTime.time : Time.time;
-
+        float delta = RealTime.deltaTime;
         if (!mStarted)
         {
             delta = 0f;
             mStarted = true;
-            mStartTime = time + delay;
+            mStartTime = RealTime.time + delay;
         }
-        if (time < mStartTime) return;
+        if (RealTime.time < mStartTime) return;
 
-        mFactor += (duration == 0f) ? 1f : amountPerDelta * delta;
+        float step = duration > 0f ? delta / duration : 1f;
+        mFactor += mForward ? step : -step;
+        bool finished = duration == 0f || mFactor > 1f || mFactor < 0f;
+        mFactor = Mathf.Clamp01(mFactor);
+        OnUpdate(mFactor);
+        if (!finished) return;
 
-        if (style == Style.Loop)
-        {
-            if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-        }
-        else if (style == Style.PingPong)
-        {
-            if (mFactor > 1f)
-            {
-                mFactor = 1f - (mFactor - Mathf.Floor(mFactor));
-                mAmountPerDelta = -mAmountPerDelta;
-            }
-            else if (mFactor < 0f)
-            {
-                mFactor = -mFactor;
-                mFactor -= Mathf.Floor(mFactor);
-                mAmountPerDelta = -mAmountPerDelta;
-            }
-        }
-
-        if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
-        {
-            mFactor = Mathf.Clamp01(mFactor);
-            Sample(mFactor, true);
-            enabled = false;
-
-            if (current == null)
-            {
-                UITweener before = current;
-                current = this;
-                try
-                {
-                    // Callbacks run from a copy; one-shot ones are dropped, the rest kept.
-                    List<EventDelegate> temp = onFinished;
-                    onFinished = new List<EventDelegate>();
-                    EventDelegate.Execute(temp);
-                    for (int i = 0; i < temp.Count; ++i)
-                    {
-                        EventDelegate ed = temp[i];
-                        if (ed != null && !ed.oneShot) EventDelegate.Add(onFinished, ed, ed.oneShot);
-                    }
-                }
-                finally
-                {
-                    current = before;
-                }
-            }
-        }
-        else Sample(mFactor, false);
+        enabled = false;
+        // The callbacks run from the list as it stood; those that are not one-shot stay for the next play.
+        List<EventDelegate> ran = onFinished;
+        onFinished = new List<EventDelegate>();
+        EventDelegate.Execute(ran);
+        foreach (EventDelegate ed in ran) EventDelegate.Add(onFinished, ed, false);
     }
 
     protected virtual void OnDisable()
     {
         mStarted = false;
-    }
-
-    public void Sample(float factor, bool isFinished)
-    {
-        float val = Mathf.Clamp01(factor);
-
-        if (method == Method.EaseIn)
-        {
-            val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val));
-        }
-        else if (method == Method.EaseOut)
-        {
-            val = Mathf.Sin(0.5f * Mathf.PI * val);
-        }
-        else if (method == Method.EaseInOut)
-        {
-            const float pi2 = Mathf.PI * 2f;
-            val = val - Mathf.Sin(val * pi2) / pi2;
-        }
-        OnUpdate(val, isFinished);
     }
 
     public void PlayForward()
@@ -155,8 +64,7 @@ public abstract class UITweener : MonoBehaviour
 
     public void Play(bool forward)
     {
-        mAmountPerDelta = Mathf.Abs(amountPerDelta);
-        if (!forward) mAmountPerDelta = -mAmountPerDelta;
+        mForward = forward;
         enabled = true;
         Update();
     }
@@ -164,11 +72,11 @@ public abstract class UITweener : MonoBehaviour
     public void ResetToBeginning()
     {
         mStarted = false;
-        mFactor = (amountPerDelta < 0f) ? 1f : 0f;
-        Sample(mFactor, false);
+        mFactor = mForward ? 0f : 1f;
+        OnUpdate(mFactor);
     }
 
-    protected abstract void OnUpdate(float factor, bool isFinished);
+    protected abstract void OnUpdate(float factor);
 }
 
 public class TweenPosition : UITweener
@@ -187,7 +95,7 @@ public class TweenPosition : UITweener
         }
     }
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         value = from * (1f - factor) + to * factor;
     }
@@ -204,7 +112,7 @@ public class TweenScale : UITweener
         set { transform.localScale = value; }
     }
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         value = from * (1f - factor) + to * factor;
     }
@@ -221,7 +129,7 @@ public class TweenRotation : UITweener
         set { transform.localRotation = value; }
     }
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         value = Quaternion.Euler(new Vector3(
             Mathf.Lerp(from.x, to.x, factor),
@@ -254,7 +162,7 @@ public class TweenAlpha : UITweener
         }
     }
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         value = Mathf.Lerp(from, to, factor);
     }
@@ -284,7 +192,7 @@ public class TweenColor : UITweener
         }
     }
 
-    protected override void OnUpdate(float factor, bool isFinished)
+    protected override void OnUpdate(float factor)
     {
         value = Color.Lerp(from, to, factor);
     }
@@ -296,8 +204,6 @@ public class TweenColor : UITweener
 /// </summary>
 public class UIPlayTween : MonoBehaviour
 {
-    public static UIPlayTween current;
-
     public int tweenGroup = 0;
     public bool includeChildren = false;
     public bool resetOnPlay = false;
@@ -327,17 +233,6 @@ public class UIPlayTween : MonoBehaviour
 
     void OnFinished()
     {
-        if (--mActive == 0 && current == null)
-        {
-            current = this;
-            try
-            {
-                EventDelegate.Execute(onFinished);
-            }
-            finally
-            {
-                current = null;
-            }
-        }
+        if (--mActive == 0) EventDelegate.Execute(onFinished);
     }
 }

@@ -548,27 +548,6 @@ public class UIPanel : UIRect
     public void SetDirty()
     {
     }
-
-    /// <summary>
-    /// How far content spanning min..max must move to lie within the clip region.
-    /// </summary>
-    public Vector3 CalculateConstrainOffset(Vector2 min, Vector2 max)
-    {
-        Vector4 cr = finalClipRegion;
-        float offsetX = cr.z * 0.5f;
-        float offsetY = cr.w * 0.5f;
-        Vector2 minArea = new Vector2(cr.x - offsetX, cr.y - offsetY);
-        Vector2 maxArea = new Vector2(cr.x + offsetX, cr.y + offsetY);
-
-        if (mClipping == UIDrawCall.Clipping.SoftClip)
-        {
-            minArea.x += mClipSoftness.x;
-            minArea.y += mClipSoftness.y;
-            maxArea.x -= mClipSoftness.x;
-            maxArea.y -= mClipSoftness.y;
-        }
-        return NGUIMath.ConstrainRect(min, max, minArea, maxArea);
-    }
 }
 
 /// <summary>
