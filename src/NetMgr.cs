@@ -1135,7 +1135,17 @@ public class NetMgr : BaseNetMgr
                 UIMgr2D.Instance().dlgPanelCtr.CueUpgradeDlg.ResponseUpgradeCue(CCUpgradeCueResponse.ParseFrom(msg.content));
                 break;
             case ApiCode.API_KICKOFF_RESPONSE:
-                OnLostConnection();
+                {
+                    // The player logged in elsewhere: the link is closed and no reconnect is made until the player asks.
+                    m_IsConnected = false;
+                    m_NetSocketMgr.Close();
+                    NData.connectState = ConnectState.FAILED;
+                    NData.loginState = LoginState.NONE;
+                    ConnectFailedDlgCtr dlg = UIMgr2D.Instance().dlgPanelCtr.connectFailedDlgCtr;
+                    dlg.Show(CCStatus.ParseFrom(msg.content).ErrorReason, false);
+                    dlg.Delegate_OnTry = GameMgr.Instance().M_MenuSceneCtr.ReStartLogin;
+                    dlg.Delegate_OnOffline = GameMgr.Instance().M_MenuSceneCtr.OnOffLine_Login;
+                }
                 break;
             case ApiCode.API_NOTICE_RESPONSE:
                 {
