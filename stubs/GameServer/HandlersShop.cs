@@ -1,4 +1,4 @@
-// Stand-in for the game's server: purchases in coins or gems, boxes, cues, slots, rewards, rank and the player's settings.
+// Stand-in for the game's server: purchases in coins or gems, boxes, cues, slots, rewards, promotions, rank and the player's settings.
 using System;
 using System.Collections.Generic;
 using com.zenradex.proto;
@@ -80,10 +80,7 @@ namespace GameServer
                 case ApiCode.API_RANK_REQUEST: SendRank(s); return true;
                 case ApiCode.API_GET_WEEK_RANK_REWARD_REQUEST: WeekRankReward(s, CCItem.ParseFrom(body).Type); return true;
                 case ApiCode.API_GET_ROOM_MGR_STATE_REQUEST: SendRoomStates(s); return true;
-                case ApiCode.API_PROMOTION_REQUEST:
-                    // Offers are sold through the store only, which is never confirmed here: no offer is listed.
-                    s.Send(ApiCode.API_PROMOTION_RESPONSE, CCPromotionResponse.CreateBuilder().SetResult(Result.OPERATION_NOT_OPEN).Build());
-                    return true;
+                case ApiCode.API_PROMOTION_REQUEST: SendPromotions(s); return true;
                 case ApiCode.API_LIMITED_TIME_RESTART_REQUEST:
                     // the limited-time offer can be restarted once a day
                     if (p.m_LimitedTimeRestartTime <= Server.Now()) p.m_LimitedTimeRestartTime = Server.Now() + 86400000L;
@@ -642,6 +639,33 @@ namespace GameServer
                 b.SetResult(Result.OPERATION_OK).SetItem(prize);
             }
             s.Send(ApiCode.API_GET_WEEK_RANK_REWARD_RESPONSE, b.SetPlayer(p.Build()).Build());
+        }
+
+        /// <summary>
+        /// The day's offers: each promotion art row whose id is a pack, with its dialog served over HTTP. A pack is
+        /// priced as the first coin purchase that gives as many coins; the store sells it under "p_sku_PRICE_PACK".
+        /// </summary>
+        private static void SendPromotions(Session s)
+        {
+            CCPromotionResponse.Builder b = CCPromotionResponse.CreateBuilder().SetResult(Result.OPERATION_OK);
+            foreach (Dictionary<string, string> art in Table.Get("PromotionArt").m_Rows)
+            {
+                int id = Table.Int(art, "m_Id");
+                Dictionary<string, string> pack = Table.Get("Pack").Find(id);
+                Dictionary<string, string> purchase = Table.Get("PurchaseItem").m_Rows.Find(r => Table.Int(r, "m_Type") == 0 && Table.Int(r, "m_Num") >= Table.Int(pack, "m_Num1"));
+                ResourceHost.Packed dlg = ResourceHost.g_Files.Find(f => f.m_Name == art["m_DlgName"]);
+                if (pack == null || purchase == null || dlg == null)
+                {
+                    continue;
+                }
+                int price = Table.Int(purchase, "m_Price");
+                CCPromotionObject offer = CCPromotionObject.CreateBuilder().SetObjectId(id)
+                    .SetPrice(price / 100 + "." + (price % 100).ToString("00")).SetBillPrice("p_sku_" + price + "_" + id).Build();
+                b.AddItems(CCPromotionItem.CreateBuilder().SetId(id).SetType(Table.Int(art, "m_Type")).AddSubItems(CCPromotionSubItem.CreateBuilder()
+                    .SetSubId(Table.Int(art, "m_SubId")).SetLeftTime(86400 - Server.Now() / 1000 % 86400).SetResourceName(dlg.m_Name)
+                    .SetResourceUrl(ResourceHost.Url(dlg)).SetMd5(dlg.m_Md5).AddObjects(offer)));
+            }
+            s.Send(ApiCode.API_PROMOTION_RESPONSE, b.Build());
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using Google.ProtocolBuffers;
 using com.zenradex.proto;
@@ -320,8 +321,16 @@ namespace GameServer
 
         public static void Start(int port)
         {
+            g_Files = new List<Packed>();
             // One small blank texture (RsTypeType 3) so the client's download path runs.
             Add("blank_texture.png", 3, new byte[64]);
+            // The promotions' button atlas, and each promotion's dialog (type -1: not listed at login, the promotions
+            // reply names it): its buy button and close button, in the engine stand-in's bundle form.
+            Add("PromotBtnAtlas", 0, Encoding.UTF8.GetBytes("PromotBtnAtlas: UIAtlas\n"));
+            foreach (Dictionary<string, string> art in Table.Get("PromotionArt").m_Rows)
+            {
+                Add(art["m_DlgName"], -1, Encoding.UTF8.GetBytes(art["m_DlgName"] + ": PromotionDlgCtr\n  buyButtons: PromotBuyBtn\n  buyButtons0/UISprite\n  closeButton/UISprite\n"));
+            }
 
             HttpListener http = new HttpListener();
             http.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -362,12 +371,16 @@ namespace GameServer
             g_Files.Add(new Packed() { m_Name = name, m_RsType = rsType, m_Data = data, m_Md5 = md5 });
         }
 
+        public static string Url(Packed file)
+        {
+            return "http://127.0.0.1:" + Server.g_HttpPort + "/" + file.m_Name;
+        }
+
         public static IEnumerable<CCFileItem> Items()
         {
-            foreach (Packed file in g_Files)
+            foreach (Packed file in g_Files.FindAll(f => f.m_RsType >= 0))
             {
-                yield return CCFileItem.CreateBuilder().SetName(file.m_Name).SetMd5(file.m_Md5)
-                    .SetUrl("http://127.0.0.1:" + Server.g_HttpPort + "/" + file.m_Name)
+                yield return CCFileItem.CreateBuilder().SetName(file.m_Name).SetMd5(file.m_Md5).SetUrl(Url(file))
                     .SetType(0).SetDownType(0).SetRsTypeType(file.m_RsType).SetRsSize(file.m_Data.Length).Build();
             }
         }

@@ -96,7 +96,7 @@ namespace UnityEngine
 		}
 
 		// Reads a prefab file: the root object's component types, one a line, or "child/Type" for a child's, or
-		// "field: Type ..." for an array field's children, or "child in group" ('#' starts a comment).
+		// "field: Type ..." for an array or list field's children, or "child in group" ('#' starts a comment).
 		internal static GameObject LoadPrefab(string file, string name)
 		{
 			return MakeAsset(name, File.ReadAllLines(file));
@@ -151,26 +151,29 @@ namespace UnityEngine
 			}
 		}
 
-		// "field: Type Type ...": an array field of a root component, one new child a type, carrying that type.
+		// "field: Type Type ...": an array or list field of a root component, one new child a type, carrying that type.
 		static void FillArray(GameObject root, string field, string[] types)
 		{
 			foreach (Component c in root.GetComponents(typeof(Component)))
 			{
 				System.Reflection.FieldInfo f = c.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-				if (f == null || !f.FieldType.IsArray) continue;
-				Type element = f.FieldType.GetElementType();
-				Array items = Array.CreateInstance(element, types.Length);
+				bool list = f != null && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>);
+				if (f == null || !(f.FieldType.IsArray || list)) continue;
+				Type element = list ? f.FieldType.GetGenericArguments()[0] : f.FieldType.GetElementType();
+				System.Collections.IList items = list ? (System.Collections.IList)Activator.CreateInstance(f.FieldType) : Array.CreateInstance(element, types.Length);
 				for (int i = 0; i < types.Length; i++)
 				{
 					GameObject child = new GameObject(field + i);
 					child.transform.parent = root.transform;
 					Component made = child.AddComponent(Engine.FindType(types[i]));
-					items.SetValue(element == typeof(GameObject) ? (object)child : made, i);
+					object item = element == typeof(GameObject) ? (object)child : made;
+					if (list) items.Add(item);
+					else items[i] = item;
 				}
 				f.SetValue(c, items);
 				return;
 			}
-			Debug.LogError("Prefab " + root.name + ": no array field named " + field);
+			Debug.LogError("Prefab " + root.name + ": no array or list field named " + field);
 		}
 
 		// A missing art asset (texture, sprite, audio clip, material, font, or an atlas/font of the UI library) comes back blank.
@@ -198,7 +201,8 @@ namespace UnityEngine
 	}
 
 	// A bundle file holds one asset a line: "name" or "name: Type1 Type2 ...". An art type (Texture2D, AudioClip ...)
-	// gives a blank asset of that type; component types give a prefab object carrying them.
+	// gives a blank asset of that type; component types give a prefab object carrying them, and indented lines
+	// after it are further lines of that prefab, as in a prefab file.
 	public sealed class AssetBundle : Object
 	{
 		readonly List<KeyValuePair<string, string[]>> m_Entries = new List<KeyValuePair<string, string[]>>();
@@ -210,6 +214,12 @@ namespace UnityEngine
 			{
 				string line = raw.Trim().TrimStart('\uFEFF');
 				if (line.Length == 0 || line.StartsWith("#")) continue;
+				if (char.IsWhiteSpace(raw[0]) && m_Entries.Count > 0)
+				{
+					KeyValuePair<string, string[]> last = m_Entries[m_Entries.Count - 1];
+					m_Entries[m_Entries.Count - 1] = new KeyValuePair<string, string[]>(last.Key, last.Value.Append(line).ToArray());
+					continue;
+				}
 				int colon = line.IndexOf(':');
 				string n = colon >= 0 ? line.Substring(0, colon).Trim() : line;
 				string[] types = colon >= 0 ? line.Substring(colon + 1).Split(new[] { ' ', ',', '\t' }, StringSplitOptions.RemoveEmptyEntries) : new string[0];

@@ -85,6 +85,9 @@ public class GameSession : IDisposable
             NetMgr.Instance().GetNetSocketMgr().Dispose();
         }
         ResourcesCtr.Instance.Release();
+        // The files an earlier session downloaded are in its own data folder.
+        typeof(ResourcesCtr).GetField("downloadedFileDict", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+            .SetValue(null, new System.Collections.Generic.Dictionary<string, bool>());
         GameData.Instance().netData = new NetData();
         GameState.Instance().Reset();
     }

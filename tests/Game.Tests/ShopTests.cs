@@ -68,7 +68,7 @@ public class ShopTests : IDisposable
     }
 
     [Fact]
-    public void CoinPackGoesToTheStoreAndStaysUnpaid()
+    public void CoinPackAndPromotionGoToTheStoreAndStayUnpaid()
     {
         m_Session.StartInMenu();
         long coin = Player.coin;
@@ -85,6 +85,20 @@ public class ShopTests : IDisposable
 
         // The store never answers here: no coins, neither shown nor kept by the server.
         GameSession.RunUntil(() => false, 2f);
+        Assert.Equal(coin, Player.coin);
+        Assert.Equal(coin, OnServer.m_Coin);
+
+        // The promotions asked for at login open from the top bar; their buy goes to the store the same way.
+        Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().PromotPanelCtr.HasPromot(), 10f), "no promotion");
+        Menu.topGroupCtr.PromotBtn.SendMessage("OnClick");
+        GameSession.RunUntil(() => false, 1f);
+        PromotBuyBtn buy = UIMgr2D.Instance().PromotPanelCtr.GetComponentInChildren<PromotBuyBtn>();
+        Assert.True(buy != null && buy.gameObject.activeInHierarchy, Scenes.Show(null));
+        Assert.Equal("$ 4.99", buy.priceLabel.text);
+        Var.last_resumeState = (int)Var.ResumeState.PlayVideo;
+        buy.SendMessage("OnClick");
+        GameSession.RunUntil(() => false, 2f);
+        Assert.Equal((int)Var.ResumeState.Default, Var.last_resumeState);
         Assert.Equal(coin, Player.coin);
         Assert.Equal(coin, OnServer.m_Coin);
     }
