@@ -116,6 +116,12 @@ public static class Scenes
         PlaySceneCtr playSceneCtr = Tagged<PlaySceneCtr>("PlaySceneCtr");
         playSceneCtr.poolCtr.playSceneCtr = playSceneCtr;
         playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
+        // The top view's camera, the main camera, looks down on the table's centre, the table's length across the screen.
+        playSceneCtr.camera2D.tag = "MainCamera";
+        playSceneCtr.camera2D.transform.position = new Vector3(0f, 100f, 0f);
+        playSceneCtr.camera2D.transform.rotation = Quaternion.Euler(90f, -90f, 0f);
+        playSceneCtr.camera2D.orthographic = true;
+        BuildTouchTargets(ui.playPanelCtr, playSceneCtr.poolCtr);
         // The break-off area drawn on the table (its mesh flashes while the cue ball may be placed).
         new GameObject("area").AddComponent<MeshRenderer>().transform.parent = playSceneCtr.poolCtr.breakOffArea.transform;
         // The reward boxes that open on screen: the three cue boxes (Box ids) and the festival's letter box.
@@ -208,6 +214,41 @@ public static class Scenes
             card.id = name[0] - '0';
             card.mainGroupDragCtr = drag;
             EventDelegate.Add(card.btn.onClick, card.OnDone);
+        }
+    }
+
+    /// <summary>
+    /// The play page's drag area over the table (drag or tap to aim, fling to turn the 3D view), and
+    /// what its touches are cast against: the cue ball's move box, which follows the ball on the
+    /// cloth, and a pocket picker over each pocket (PoolRule's pocket ids) on the balls' plane.
+    /// </summary>
+    private static void BuildTouchTargets(PlayPanelCtr playPanel, PoolCtr poolCtr)
+    {
+        GameObject dragPanel = new GameObject("playDragPanelCtr");
+        dragPanel.transform.parent = playPanel.transform;
+        dragPanel.AddComponent<UIWidget>();
+        dragPanel.AddComponent<PlayDragPanelCtr>();
+        float ballRadius = PoolRule.BALL_RADIUS * PoolCtr.REAL_SIMULATOR_SCALE;
+        BoxCollider box = poolCtr.ballMoveBox.AddComponent<BoxCollider>();
+        box.center = new Vector3(0f, ballRadius, 0f);
+        box.size = Vector3.one * ballRadius * 4f;
+        poolCtr.ballMoveBox.layer = LayerMask.NameToLayer(MLayer.MoveSelectBox);
+        PocketPickCtr pocketPick = poolCtr.pocketPickCtr;
+        pocketPick.transform.localPosition = poolCtr.ballsNodeInitPos * PoolRule.BALL_S;
+        PoolRule rule = new PoolRule();
+        pocketPick.pickers = new PocketPicker[rule.getHoleCount()];
+        for (int i = 0; i < pocketPick.pickers.Length; i++)
+        {
+            Vector3 hole = rule.getHolePos(i);
+            PocketPicker picker = Child<PocketPicker>(pocketPick, "picker" + i);
+            picker.id = i;
+            picker.gameObject.layer = LayerMask.NameToLayer(MLayer.PocketPick);
+            picker.gameObject.AddComponent<MeshRenderer>();
+            SphereCollider sphere = picker.gameObject.AddComponent<SphereCollider>();
+            sphere.radius = hole.z * PoolCtr.REAL_SIMULATOR_SCALE;
+            Wire(picker, "sphereCollider", sphere);
+            picker.transform.localPosition = new Vector3(hole.y, 0f, hole.x) * PoolCtr.REAL_SIMULATOR_SCALE;
+            pocketPick.pickers[i] = picker;
         }
     }
 

@@ -361,14 +361,14 @@ namespace UnityEngine
 		public Vector3 point { get { return m_Point; } set { m_Point = value; } }
 		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
 		public float distance { get { return m_Distance; } set { m_Distance = value; } }
-		public Collider collider { get { return m_Collider; } }
+		public Collider collider { get { return m_Collider; } internal set { m_Collider = value; } }
 		public Transform transform { get { return m_Collider != null ? m_Collider.transform : null; } }
 		public Rigidbody rigidbody { get { return m_Collider != null ? m_Collider.attachedRigidbody : null; } }
 	}
 
 	public struct LayerMask
 	{
-		static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
+		static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "CameraFollowAdjust", "MoveSelectBox", "PocketPick" };
 		int m_Mask;
 
 		public int value { get { return m_Mask; } set { m_Mask = value; } }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: colliders, rigidbodies, physics queries, audio, particles and animation (UnityEngine 4.x API).
-// There is no physics world or sound here: these are plain objects that keep the values set on them.
-// The pool table's ball physics is the project's own code.
+// There is no physics world or sound here: these are plain objects that keep the values set on them, and
+// rays are tested against the colliders' shapes. The pool table's ball physics is the project's own code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -130,43 +130,62 @@ namespace UnityEngine
 		public bool IsSleeping() { return velocity == Vector3.zero && angularVelocity == Vector3.zero; }
 	}
 
-	// No collider geometry exists here, so every cast misses.
+	// Rays are tested against the active box and sphere colliders on the mask's layers (boxes as
+	// their world bounds); other casts miss.
 	public class Physics
 	{
-		public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-		public const int DefaultRaycastLayers = -5;
-		public const int IgnoreRaycastLayer = 4;
-		public const int AllLayers = -1;
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, -5); }
+		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit hit; return Raycast(ray, out hit, maxDistance, layerMask); }
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		{
+			hitInfo = new RaycastHit();
+			foreach (Collider c in Object.FindObjectsOfType<Collider>())
+			{
+				float d;
+				if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0 && Hit(c, ray, out d) && d <= maxDistance && (hitInfo.collider == null || d < hitInfo.distance))
+				{
+					hitInfo.collider = c;
+					hitInfo.distance = d;
+					hitInfo.point = ray.GetPoint(d);
+				}
+			}
+			return hitInfo.collider != null;
+		}
+		public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
 
-		static bool Miss(out RaycastHit hitInfo) { hitInfo = new RaycastHit(); return false; }
-
-		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Miss(out hitInfo); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Miss(out hitInfo); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Miss(out hitInfo); }
-		public static bool Raycast(Ray ray) { return false; }
-		public static bool Raycast(Ray ray, float maxDistance) { return false; }
-		public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Miss(out hitInfo); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Miss(out hitInfo); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Miss(out hitInfo); }
-		public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-		public static bool Linecast(Vector3 start, Vector3 end) { return false; }
-		public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { return Miss(out hitInfo); }
-		public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance) { return Miss(out hitInfo); }
-		public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Miss(out hitInfo); }
-		public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Miss(out hitInfo); }
-		public static bool CapsuleCast(Vector3 point1, Vector3 point2, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Miss(out hitInfo); }
-		public static Collider[] OverlapSphere(Vector3 position, float radius) { return new Collider[0]; }
-		public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask) { return new Collider[0]; }
-		public static void IgnoreCollision(Collider collider1, Collider collider2) { }
-		public static void IgnoreCollision(Collider collider1, Collider collider2, bool ignore) { }
-		public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
+		// The distance along the ray to where it enters the collider.
+		static bool Hit(Collider c, Ray ray, out float distance)
+		{
+			Vector3 o = ray.origin, dir = ray.direction;
+			distance = 0f;
+			if (c is SphereCollider)
+			{
+				Bounds b = c.bounds;
+				float r = b.extents.x;
+				Vector3 oc = o - b.center;
+				float along = Vector3.Dot(oc, dir);
+				float disc = along * along - (oc.sqrMagnitude - r * r);
+				if (disc < 0f) return false;
+				distance = Mathf.Max(0f, -along - Mathf.Sqrt(disc));
+				return -along + Mathf.Sqrt(disc) >= 0f;
+			}
+			if (!(c is BoxCollider)) return false;
+			Vector3 min = c.bounds.min, max = c.bounds.max;
+			float near = 0f, far = float.MaxValue;
+			for (int i = 0; i < 3; i++)
+			{
+				if (Math.Abs(dir[i]) < 1e-9f)
+				{
+					if (o[i] < min[i] || o[i] > max[i]) return false;
+					continue;
+				}
+				float t1 = (min[i] - o[i]) / dir[i], t2 = (max[i] - o[i]) / dir[i];
+				near = Mathf.Max(near, Mathf.Min(t1, t2));
+				far = Mathf.Min(far, Mathf.Max(t1, t2));
+			}
+			distance = near;
+			return near <= far;
+		}
 	}
 
 	public struct ContactPoint

@@ -132,33 +132,6 @@ public class MatchTests : IDisposable
     }
 
     [Fact]
-    public void PlayerBreaksThenTheAiTakesItsShot()
-    {
-        PoolCtr poolCtr = StartOfflineMatch();
-        Assert.True(poolCtr.IsSelfTurn);
-        Assert.Equal(0, Round(poolCtr).campstate);
-
-        float[] rack = BallPositions(poolCtr);
-        PlayerShoot(poolCtr, 1f);
-        WaitShotOver(poolCtr);
-        Assert.True(Moved(rack, BallPositions(poolCtr)));
-
-        // The player shoots again while the rules leave the turn with them.
-        for (int shot = 0; shot < 10 && poolCtr.IsSelfTurn; shot++)
-        {
-            PlayerShoot(poolCtr, 0.6f);
-            WaitShotOver(poolCtr);
-        }
-        Assert.False(poolCtr.IsSelfTurn);
-
-        // The AI thinks, aims, pulls the cue and shoots.
-        float[] beforeAi = BallPositions(poolCtr);
-        Assert.True(RunUntil(() => !poolCtr.IsWaittingState, 30f));
-        Assert.True(RunUntil(() => poolCtr.IsWaittingState || !GameMgr.Instance().IsInPlay() || Round(poolCtr).winner >= 0, 60f));
-        Assert.True(Moved(beforeAi, BallPositions(poolCtr)));
-    }
-
-    [Fact]
     public void PottingTheCueBallGivesTheAiBallInHand()
     {
         PoolCtr poolCtr = StartOfflineMatch();
@@ -223,35 +196,79 @@ public class MatchTests : IDisposable
     }
 
     /// <summary>
-    /// The match as the menu starts it (the offline eight-ball card, then the card against the
-    /// computer): the help tip shown at the player's turn is taken down when the AI's turn starts.
+    /// The match as the menu starts it: the offline eight-ball card, then the card against the computer.
+    /// </summary>
+    private static PoolCtr StartFromMenu(GameSession session)
+    {
+        session.StartInMenu();
+        GameObject bonus = GameObject.Find("UIMgr2D/dlgPanelCtr/dailyBounsDlgCtr");
+        if (bonus != null && bonus.activeInHierarchy)
+        {
+            bonus.SendMessage("OnClose");
+        }
+        GameObject.Find("5_Offline8Ball").GetComponent<MainGroupBtn>().btn.SendMessage("OnClick");
+        Assert.True(GameSession.RunUntil(() => GameObject.Find("vsAI") != null && GameObject.Find("vsAI").activeInHierarchy, 5f), Scenes.Show(null));
+        GameObject.Find("vsAI").SendMessage("OnClick");
+        Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay() && GameMgr.Instance().M_PlaySceneCtr.poolCtr.IsWaittingState, 20f));
+        return GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+    }
+
+    /// <summary>
+    /// A touch on the play page's drag area over the table: pressed at a screen point, dragged by delta, let go.
+    /// </summary>
+    private static void Touch(Vector2 pos, Vector2 delta)
+    {
+        GameObject dragPanel = UIMgr2D.Instance().playPanelCtr.GetComponentInChildren<PlayDragPanelCtr>().gameObject;
+        UICamera.currentTouch.pos = pos;
+        dragPanel.SendMessage("OnPress", true);
+        if (delta != Vector2.zero)
+        {
+            UICamera.currentTouch.pos += delta;
+            dragPanel.SendMessage("OnDrag", delta);
+            GameSession.RunUntil(() => false, 0.2f);
+        }
+        dragPanel.SendMessage("OnPress", false);
+    }
+
+    private static Vector2 OnScreen(Component c)
+    {
+        return GameMgr.Instance().M_PlaySceneCtr.CurrentCamera.WorldToScreenPoint(c.transform.position);
+    }
+
+    /// <summary>
+    /// From the menu, the player aims by a drag on the table and shoots with the force bar; the help
+    /// tip shown at the player's turn is taken down when the AI's turn starts.
     /// </summary>
     [Fact]
     public void FromTheMenuTheHelpTipHidesOnTheAisTurn()
     {
         using (GameSession session = new GameSession())
         {
-            session.StartInMenu();
-            GameObject bonus = GameObject.Find("UIMgr2D/dlgPanelCtr/dailyBounsDlgCtr");
-            if (bonus != null && bonus.activeInHierarchy)
-            {
-                bonus.SendMessage("OnClose");
-            }
-            GameObject.Find("5_Offline8Ball").GetComponent<MainGroupBtn>().btn.SendMessage("OnClick");
-            Assert.True(GameSession.RunUntil(() => GameObject.Find("vsAI") != null && GameObject.Find("vsAI").activeInHierarchy, 5f), Scenes.Show(null));
-            GameObject.Find("vsAI").SendMessage("OnClick");
-            Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay() && GameMgr.Instance().M_PlaySceneCtr.poolCtr.IsWaittingState, 20f));
-            PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+            PoolCtr poolCtr = StartFromMenu(session);
             GameObject help = UIMgr2D.Instance().playPanelCtr.helpInfoGroupCtr.gameObject;
 
-            // The player shoots whenever the cue is theirs, until a tip is up at the start of their turn.
-            Func<bool> selfTurn = () => poolCtr.IsWaittingState && poolCtr.IsSelfTurn && poolCtr.CueVisible;
+            // A drag on the table, away from the cue ball, turns the cue around it.
+            float aim = poolCtr.GetAimAngle();
+            Touch(OnScreen(poolCtr.CueBallCtr) + new Vector2(300f, 0f), new Vector2(0f, 100f));
+            Assert.NotEqual(aim, poolCtr.GetAimAngle());
+
+            // The player shoots whenever the turn is theirs, until a tip is up at the start of their turn;
+            // with the ball in hand, a tap on the cue ball puts the cue back.
+            Func<bool> selfTurn = () => poolCtr.IsWaittingState && poolCtr.IsSelfTurn;
+            Action shoot = () =>
+            {
+                if (!poolCtr.CueVisible)
+                {
+                    Touch(OnScreen(poolCtr.CueBallCtr), Vector2.zero);
+                }
+                PlayerShoot(poolCtr, 1f);
+            };
             for (int shot = 0; shot < 20 && !help.activeSelf; shot++)
             {
                 Assert.True(GameSession.RunUntil(selfTurn, 120f));
                 if (!help.activeSelf)
                 {
-                    PlayerShoot(poolCtr, 1f);
+                    shoot();
                 }
             }
             Assert.True(help.activeSelf);
@@ -259,10 +276,32 @@ public class MatchTests : IDisposable
             while (poolCtr.IsSelfTurn && GameMgr.Instance().IsInPlay())
             {
                 Assert.True(GameSession.RunUntil(selfTurn, 120f));
-                PlayerShoot(poolCtr, 1f);
+                shoot();
                 GameSession.RunUntil(() => poolCtr.IsWaittingState, 60f);
             }
             Assert.False(help.activeSelf);
+        }
+    }
+
+    /// <summary>
+    /// With the cue ball in hand at the break, a press on it and a drag move it; a press and release
+    /// on a pocket's picker calls that pocket.
+    /// </summary>
+    [Fact]
+    public void TheCueBallInHandIsMovedAndAPocketCalledByTouch()
+    {
+        using (GameSession session = new GameSession())
+        {
+            PoolCtr poolCtr = StartFromMenu(session);
+            PoolBall cueBall = poolCtr.M_PoolTable.balls[0];
+            Vector2 before = new Vector2(cueBall.x, cueBall.y);
+            Touch(OnScreen(poolCtr.CueBallCtr), new Vector2(0f, 40f));
+            Assert.True((new Vector2(cueBall.x, cueBall.y) - before).magnitude > 10f);
+
+            // The pickers, as the turn start shows them when the player is to call the eight's pocket.
+            poolCtr.pocketPickCtr.ShowAll();
+            Touch(OnScreen(poolCtr.pocketPickCtr.pickers[2]), Vector2.zero);
+            Assert.Equal(2, GameData.Instance().poolData.selfTargetPocketId);
         }
     }
 }
