@@ -158,7 +158,7 @@ public static class Program
     /// GameObject.Find's path, where a step `NAME#N` is the Nth active child of that name and `*#N`
     /// the Nth active child of any name.
     /// </summary>
-    private static GameObject Find(string path)
+    internal static GameObject Find(string path)
     {
         string[] steps = path.Split('/');
         int first = Array.FindIndex(steps, s => s.Contains("#") || s == "*");

@@ -115,7 +115,8 @@ public static class Scenes
         Tagged<MenuSceneCtr>("MenuSceneCtr");
         PlaySceneCtr playSceneCtr = Tagged<PlaySceneCtr>("PlaySceneCtr");
         playSceneCtr.poolCtr.playSceneCtr = playSceneCtr;
-        playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>();
+        // The 3D camera turns the cue, its follow target, to its heading.
+        Wire(playSceneCtr.camera3D.gameObject.AddComponent<CameraSF>(), "target", playSceneCtr.poolCtr.cueCtr.transform);
         // The top view's camera, the main camera, looks down on the table's centre, the table's length across the screen.
         playSceneCtr.camera2D.tag = "MainCamera";
         playSceneCtr.camera2D.transform.position = new Vector3(0f, 100f, 0f);
@@ -365,7 +366,7 @@ public static class Scenes
         StringBuilder sb = new StringBuilder();
         if (path != null)
         {
-            GameObject go = GameObject.Find(path);
+            GameObject go = Program.Find(path);
             if (go == null)
             {
                 return "not found: " + path + "\n";

@@ -400,7 +400,7 @@ public class MenuPanelCtr : MonoBehaviour
     public void OnTutorialStart()
     {
         PoolData pd = GameData.Instance().poolData;
-        pd.poolType = 0;
+        pd.poolType = PoolType.TUTORIAL;
         pd.isOpponentAI = true;
         GameMgr.Instance().StartPlay_Offline();
         UIMgr2D.Instance().infPanelCtr.tutorialGroupCtr.StartPlayTutorail();
