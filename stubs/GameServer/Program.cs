@@ -37,10 +37,36 @@ namespace GameServer
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("game server stand-in on 127.0.0.1:" + port + ", resources on http://127.0.0.1:" + Server.g_HttpPort + "/");
+            Thread console = new Thread(ReadCommands);
+            console.IsBackground = true;
+            console.Start();
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
                 new Session(client).Start();
+            }
+        }
+
+        /// <summary>
+        /// Lines typed on standard input: `notice TEXT` pushes a notice to each player online.
+        /// </summary>
+        private static void ReadCommands()
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                if (!line.StartsWith("notice "))
+                {
+                    continue;
+                }
+                CCNotice notice = CCNotice.CreateBuilder().SetType(0).SetTitle("NOTICE").SetDsp(line.Substring(7)).Build();
+                lock (Server.g_Lock)
+                {
+                    foreach (Player p in Server.g_Players.Values)
+                    {
+                        if (p.Online) p.m_Session.Send(RenvoRa.ApiCode.API_NOTICE_RESPONSE, notice);
+                    }
+                }
             }
         }
     }
@@ -117,6 +143,14 @@ namespace GameServer
             m_Client.Close();
         }
 
+        /// <summary>
+        /// Cuts the link from this side, as a server going away does.
+        /// </summary>
+        public void Close()
+        {
+            m_Client.Close();
+        }
+
         private bool ReadFull(byte[] buffer, int count)
         {
             int got = 0;
@@ -143,6 +177,16 @@ namespace GameServer
             b[at + 1] = (byte)(value >> 16);
             b[at + 2] = (byte)(value >> 8);
             b[at + 3] = (byte)value;
+        }
+
+        /// <summary>
+        /// Another login of the same player: this link gets the kick-off, then is closed.
+        /// </summary>
+        public void Kick()
+        {
+            Send(RenvoRa.ApiCode.API_KICKOFF_RESPONSE, Handlers.Error("logged in elsewhere"));
+            m_Open = false;
+            m_Client.Close();
         }
 
         /// <summary>
@@ -235,6 +279,8 @@ namespace GameServer
             ai.m_Exp += g_Random.Next(50);
             ai.m_IconId = g_Random.Next(8);
             ai.m_WeeklyWinnings = g_Random.Next(0, 50) * 1000;
+            ai.m_LastWeeklyWinnings = g_Random.Next(0, 50) * 1000;
+            ai.m_WeekPlayed = true;
             ai.m_Coin = g_Random.Next(1, 200) * 1000;
             int cue = 1 + g_Random.Next(5);
             ai.AddItem(10, cue, 1);

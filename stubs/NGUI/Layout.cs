@@ -4,46 +4,17 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Lays its children out in cells, row by row (or column by column), from the top-left.
+/// Lays its active children out in cells, maxPerLine to a line (0: all on one line), from the top-left.
 /// </summary>
 public class UIGrid : UIWidgetContainer
 {
     public delegate void OnReposition();
 
-    public enum Arrangement
-    {
-        Horizontal,
-        Vertical,
-        CellSnap,
-    }
-
-    public enum Sorting
-    {
-        None,
-        Alphabetic,
-        Horizontal,
-        Vertical,
-        Custom,
-    }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
-    public Sorting sorting = Sorting.None;
-    public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
     public int maxPerLine = 0;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
-    public bool hideInactive = true;
-    public bool keepWithinPanel = false;
     public OnReposition onReposition;
     public Comparison<Transform> onCustomSort;
-
-    public bool repositionNow
-    {
-        set
-        {
-            if (value) enabled = true;
-        }
-    }
 
     public static int SortByName(Transform a, Transform b)
     {
@@ -60,70 +31,35 @@ public class UIGrid : UIWidgetContainer
         return b.localPosition.y.CompareTo(a.localPosition.y);
     }
 
-    /// <summary>
-    /// The children that take a cell, sorted. There is no inspector data here, so a custom
-    /// comparison set from code is used when no sorting was chosen.
-    /// </summary>
-    public List<Transform> GetChildList()
+    // The children that take a cell: the active ones, in onCustomSort's order when it is set.
+    List<Transform> ChildList()
     {
-        Transform myTrans = transform;
         List<Transform> list = new List<Transform>();
-
-        for (int i = 0; i < myTrans.childCount; ++i)
-        {
-            Transform t = myTrans.GetChild(i);
-            if (!hideInactive || (t && t.gameObject.activeSelf)) list.Add(t);
-        }
-
-        if (arrangement != Arrangement.CellSnap)
-        {
-            if (sorting == Sorting.Alphabetic) list.Sort(SortByName);
-            else if (sorting == Sorting.Horizontal) list.Sort(SortHorizontal);
-            else if (sorting == Sorting.Vertical) list.Sort(SortVertical);
-            else if (onCustomSort != null && (sorting == Sorting.Custom || sorting == Sorting.None)) list.Sort(onCustomSort);
-            else if (sorting == Sorting.Custom) Sort(list);
-        }
+        for (int i = 0; i < transform.childCount; ++i)
+            if (transform.GetChild(i).gameObject.activeSelf) list.Add(transform.GetChild(i));
+        if (onCustomSort != null) list.Sort(onCustomSort);
         return list;
     }
 
     public Transform GetChild(int index)
     {
-        List<Transform> list = GetChildList();
-        return (index < list.Count) ? list[index] : null;
-    }
-
-    public int GetIndex(Transform trans)
-    {
-        return GetChildList().IndexOf(trans);
+        List<Transform> list = ChildList();
+        return index < list.Count ? list[index] : null;
     }
 
     public void AddChild(Transform trans)
     {
-        AddChild(trans, true);
-    }
-
-    public void AddChild(Transform trans, bool sort)
-    {
-        if (trans != null)
-        {
-            trans.parent = transform;
-            ResetPosition(GetChildList());
-        }
+        if (trans == null) return;
+        trans.parent = transform;
+        Place(ChildList());
     }
 
     public bool RemoveChild(Transform t)
     {
-        List<Transform> list = GetChildList();
-        if (list.Remove(t))
-        {
-            ResetPosition(list);
-            return true;
-        }
-        return false;
-    }
-
-    protected virtual void Sort(List<Transform> list)
-    {
+        List<Transform> list = ChildList();
+        if (!list.Remove(t)) return false;
+        Place(list);
+        return true;
     }
 
     protected virtual void Start()
@@ -140,76 +76,16 @@ public class UIGrid : UIWidgetContainer
 
     public virtual void Reposition()
     {
-        ResetPosition(GetChildList());
+        Place(ChildList());
         if (onReposition != null) onReposition();
     }
 
-    /// <summary>
-    /// Puts each child in its cell: cellWidth apart along a line, cellHeight apart downward
-    /// between lines, maxPerLine to a line (0: one line); then shifts all for the pivot.
-    /// </summary>
-    protected virtual void ResetPosition(List<Transform> list)
+    // The n-th child goes to cell (n % maxPerLine, n / maxPerLine): cellWidth to the right a cell, cellHeight down a line.
+    void Place(List<Transform> list)
     {
-        int x = 0;
-        int y = 0;
-        int maxX = 0;
-        int maxY = 0;
-
-        for (int i = 0, imax = list.Count; i < imax; ++i)
-        {
-            Transform t = list[i];
-            Vector3 pos = t.localPosition;
-            float depth = pos.z;
-
-            if (arrangement == Arrangement.CellSnap)
-            {
-                if (cellWidth > 0) pos.x = Mathf.Round(pos.x / cellWidth) * cellWidth;
-                if (cellHeight > 0) pos.y = Mathf.Round(pos.y / cellHeight) * cellHeight;
-            }
-            else
-            {
-                pos = (arrangement == Arrangement.Horizontal) ?
-                    new Vector3(cellWidth * x, -cellHeight * y, depth) :
-                    new Vector3(cellWidth * y, -cellHeight * x, depth);
-            }
-            t.localPosition = pos;
-
-            maxX = Mathf.Max(maxX, x);
-            maxY = Mathf.Max(maxY, y);
-
-            if (++x >= maxPerLine && maxPerLine > 0)
-            {
-                x = 0;
-                ++y;
-            }
-        }
-
-        if (pivot != UIWidget.Pivot.TopLeft)
-        {
-            Vector2 po = NGUIMath.GetPivotOffset(pivot);
-            float fx;
-            float fy;
-
-            if (arrangement == Arrangement.Horizontal)
-            {
-                fx = Mathf.Lerp(0f, maxX * cellWidth, po.x);
-                fy = Mathf.Lerp(-maxY * cellHeight, 0f, po.y);
-            }
-            else
-            {
-                fx = Mathf.Lerp(0f, maxY * cellWidth, po.x);
-                fy = Mathf.Lerp(-maxX * cellHeight, 0f, po.y);
-            }
-
-            for (int i = 0; i < list.Count; ++i)
-            {
-                Transform t = list[i];
-                Vector3 pos = t.localPosition;
-                pos.x -= fx;
-                pos.y -= fy;
-                t.localPosition = pos;
-            }
-        }
+        int perLine = maxPerLine > 0 ? maxPerLine : int.MaxValue;
+        for (int n = 0; n < list.Count; ++n)
+            list[n].localPosition = new Vector3(cellWidth * (n % perLine), -cellHeight * (n / perLine), list[n].localPosition.z);
     }
 }
 
@@ -230,8 +106,6 @@ public class UIScrollView : MonoBehaviour
 
     public enum DragEffect
     {
-        None,
-        Momentum,
         MomentumAndSpring,
     }
 
@@ -240,7 +114,6 @@ public class UIScrollView : MonoBehaviour
     /// </summary>
     public enum ShowCondition
     {
-        Always,
         OnlyIfNeeded,
         WhenDragging,
         Never,
@@ -252,13 +125,10 @@ public class UIScrollView : MonoBehaviour
     public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public bool restrictWithinPanel = true;
     public bool disableDragIfFits = false;
-    public float momentumAmount = 35f;
     public ShowCondition showScrollBars = ShowCondition.OnlyIfNeeded;
     public Vector2 customMovement = new Vector2(1f, 0f);
     public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
-    public OnDragNotification onDragStarted;
     public OnDragNotification onDragFinished;
-    public OnDragNotification onStoppedMoving;
 
     protected Transform mTrans;
     protected UIPanel mPanel;
@@ -270,7 +140,6 @@ public class UIScrollView : MonoBehaviour
     protected bool mShouldMove = false;
     protected bool mIgnoreCallbacks = false;
     protected int mDragID = -10;
-    protected bool mDragStarted = false;
 
     public UIProgressBar horizontalScrollBar { get; set; }
 
@@ -290,11 +159,6 @@ public class UIScrollView : MonoBehaviour
             }
             return mPanel;
         }
-    }
-
-    public bool isDragging
-    {
-        get { return mPressed && mDragStarted; }
     }
 
     public virtual Bounds bounds
@@ -358,30 +222,10 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
-    public Vector3 currentMomentum
-    {
-        get { return mMomentum; }
-        set
-        {
-            mMomentum = value;
-            mShouldMove = true;
-        }
-    }
-
     protected virtual void Awake()
     {
         mTrans = transform;
         mPanel = panel;
-    }
-
-    public void InvalidateBounds()
-    {
-        mCalculatedBounds = false;
-    }
-
-    public bool RestrictWithinBounds(bool instant)
-    {
-        return RestrictWithinBounds(instant, true, true);
     }
 
     /// <summary>
@@ -467,28 +311,20 @@ public class UIScrollView : MonoBehaviour
         }
     }
 
+    // contentMin and contentMax: how far the content reaches past the view on either side. The bar's value is the
+    // share of that hidden part lying before the view (from the bottom when inverted); its size, the share in view.
     protected void UpdateScrollbars(UIProgressBar slider, float contentMin, float contentMax, float contentSize, float viewSize, bool inverted)
     {
         if (slider == null) return;
         mIgnoreCallbacks = true;
-        float contentPadding;
-
-        if (viewSize < contentSize)
-        {
-            contentMin = Mathf.Clamp01(contentMin / contentSize);
-            contentMax = Mathf.Clamp01(contentMax / contentSize);
-        }
-        else
-        {
-            contentMin = Mathf.Clamp01(-contentMin / contentSize);
-            contentMax = Mathf.Clamp01(-contentMax / contentSize);
-        }
-        contentPadding = contentMin + contentMax;
-        slider.value = inverted ? ((contentPadding > 0.001f) ? 1f - contentMin / contentPadding : 0f) :
-            ((contentPadding > 0.001f) ? contentMin / contentPadding : 1f);
+        float sign = viewSize < contentSize ? 1f : -1f;
+        float before = Mathf.Clamp01(sign * contentMin / contentSize);
+        float hidden = before + Mathf.Clamp01(sign * contentMax / contentSize);
+        float f = hidden > 0.001f ? before / hidden : 1f;
+        slider.value = inverted ? 1f - f : f;
 
         UIScrollBar sb = slider as UIScrollBar;
-        if (sb != null) sb.barSize = 1f - contentPadding;
+        if (sb != null) sb.barSize = 1f - hidden;
         mIgnoreCallbacks = false;
     }
 
@@ -625,22 +461,6 @@ public class UIWrapContent : MonoBehaviour
         ResetChildPositions();
     }
 
-    public void SortAlphabetically()
-    {
-        if (!CacheScrollView()) return;
-
-        mChildren.Clear();
-        for (int i = 0; i < mTrans.childCount; ++i)
-        {
-            Transform t = mTrans.GetChild(i);
-            if (hideInactive && !t.gameObject.activeInHierarchy) continue;
-            mChildren.Add(t);
-        }
-
-        mChildren.Sort(UIGrid.SortByName);
-        ResetChildPositions();
-    }
-
     protected bool CacheScrollView()
     {
         mTrans = transform;
@@ -739,42 +559,6 @@ public class UICenterOnChild : MonoBehaviour
 
     UIScrollView mScrollView;
     GameObject mCenteredObject;
-
-    public GameObject centeredObject
-    {
-        get { return mCenteredObject; }
-    }
-
-    /// <summary>
-    /// Centres on the child nearest the middle of the clip region.
-    /// </summary>
-    public void Recenter()
-    {
-        if (!FindScrollView()) return;
-        Vector3[] corners = mScrollView.panel.worldCorners;
-        Vector3 panelCenter = (corners[2] + corners[0]) * 0.5f;
-
-        float min = float.MaxValue;
-        Transform closest = null;
-        Transform trans = transform;
-        for (int i = 0, imax = trans.childCount; i < imax; ++i)
-        {
-            Transform t = trans.GetChild(i);
-            if (!t.gameObject.activeInHierarchy) continue;
-            float sqrDist = Vector3.SqrMagnitude(t.position - panelCenter);
-            if (sqrDist < min)
-            {
-                min = sqrDist;
-                closest = t;
-            }
-        }
-        if (closest != null) CenterOn(closest, panelCenter, false);
-    }
-
-    public void CenterOn(Transform target)
-    {
-        CenterOn(target, false);
-    }
 
     /// <summary>
     /// Not in stock NGUI: with instant true the view moves at once instead of springing.

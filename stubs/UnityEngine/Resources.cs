@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: Resources, TextAsset, AssetBundle, WWW, PlayerPrefs, Ping (UnityEngine 4.x API).
 // Assets come from the folder Resources/ beside the program: text assets as files (.txt, .bytes, .json ...),
-// a prefab as <path>.prefab, a text file naming the root object's component types one a line (or "child/Type" for a child's).
+// a prefab as <path>.prefab, a text file naming the root object's component types one a line (or "child/Type" for a child's,
+// "child in group/path" to move a child into a group).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,7 +21,6 @@ namespace UnityEngine
 		internal TextAsset(byte[] bytes) { m_Bytes = bytes; }
 
 		public string text { get { return Encoding.UTF8.GetString(m_Bytes).TrimStart('\uFEFF'); } }
-		public byte[] bytes { get { return m_Bytes; } }
 		public override string ToString() { return text; }
 	}
 
@@ -31,7 +31,6 @@ namespace UnityEngine
 		static readonly string[] s_AudioExt = { ".wav", ".ogg", ".mp3" };
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
 		public static Object Load(string path, Type systemTypeInstance)
 		{
@@ -48,9 +47,6 @@ namespace UnityEngine
 
 		// The loaded objects of a type, inactive ones too.
 		public static Object[] FindObjectsOfTypeAll(Type type) { return Engine.FindObjects(type, false, true); }
-		public static Object[] LoadAll(string path) { return new Object[0]; }
-		public static Object[] LoadAll(string path, Type systemTypeInstance) { return new Object[0]; }
-		public static void UnloadAsset(Object assetToUnload) { }
 		public static AsyncOperation UnloadUnusedAssets()
 		{
 			AsyncOperation op = new AsyncOperation();
@@ -100,7 +96,7 @@ namespace UnityEngine
 		}
 
 		// Reads a prefab file: the root object's component types, one a line, or "child/Type" for a child's, or
-		// "field: Type ..." for an array field's children ('#' starts a comment).
+		// "field: Type ..." for an array field's children, or "child in group" ('#' starts a comment).
 		internal static GameObject LoadPrefab(string file, string name)
 		{
 			return MakeAsset(name, File.ReadAllLines(file));
@@ -116,6 +112,24 @@ namespace UnityEngine
 				{
 					string n = line.Trim();
 					if (n.Length == 0 || n.StartsWith("#")) continue;
+					// "child in group/path": the child moved into a group of its own, the missing steps made
+					int inAt = n.IndexOf(" in ");
+					if (inAt > 0)
+					{
+						Transform group = go.transform;
+						foreach (string step in n.Substring(inAt + 4).Trim().Split('/'))
+						{
+							Transform next = group.Find(step);
+							if (next == null)
+							{
+								next = new GameObject(step).transform;
+								next.parent = group;
+							}
+							group = next;
+						}
+						go.transform.Find(n.Substring(0, inAt).Trim()).parent = group;
+						continue;
+					}
 					int colon = n.IndexOf(':');
 					if (colon > 0)
 					{
@@ -212,7 +226,6 @@ namespace UnityEngine
 			ab.name = Path.GetFileName(path);
 			return ab;
 		}
-		public static AssetBundle CreateFromMemoryImmediate(byte[] binary) { return FromBytes(binary); }
 
 		public Object mainAsset { get { return m_Entries.Count > 0 ? Load(m_Entries[0].Key) : null; } }
 
@@ -241,8 +254,6 @@ namespace UnityEngine
 			if (o) m_Loaded[key] = o;
 			return o;
 		}
-		public T Load<T>(string name) where T : Object { return Load(name, typeof(T)) as T; }
-		public Object[] LoadAll() { return m_Entries.Select(e => Load(e.Key)).Where(o => o).ToArray(); }
 
 		public void Unload(bool unloadAllLoadedObjects)
 		{
@@ -305,15 +316,11 @@ namespace UnityEngine
 		}
 
 		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
 
-		public string url { get { return m_Url; } }
 		public bool isDone { get { return m_IsDone; } }
-		public float progress { get { return m_IsDone ? 1f : 0f; } }
 		public string error { get { return m_IsDone ? m_Error : null; } }
 		public byte[] bytes { get { return m_IsDone && m_Bytes != null ? m_Bytes : new byte[0]; } }
 		public string text { get { return Encoding.UTF8.GetString(bytes).TrimStart('\uFEFF'); } }
-		public int bytesDownloaded { get { return bytes.Length; } }
 		public Texture2D texture
 		{
 			get
@@ -330,12 +337,8 @@ namespace UnityEngine
 				return m_AssetBundle;
 			}
 		}
-		public AudioClip audioClip { get { return new AudioClip(); } }
 
 		public void Dispose() { }
-
-		public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
-		public static string UnEscapeURL(string s) { return Uri.UnescapeDataString(s); }
 	}
 
 	// Kept in persistentDataPath/playerprefs.json; written on every change.
@@ -373,34 +376,14 @@ namespace UnityEngine
 			Save();
 		}
 
-		public static void SetInt(string key, int value) { Set(key, "i" + value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static void SetFloat(string key, float value) { Set(key, "f" + value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
 		public static void SetString(string key, string value) { Set(key, "s" + value); }
 
-		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int defaultValue)
-		{
-			string v = Get(key);
-			int r;
-			return v != null && v[0] == 'i' && int.TryParse(v.Substring(1), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out r) ? r : defaultValue;
-		}
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue)
-		{
-			string v = Get(key);
-			float r;
-			return v != null && v[0] == 'f' && float.TryParse(v.Substring(1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out r) ? r : defaultValue;
-		}
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue)
 		{
 			string v = Get(key);
 			return v != null && v[0] == 's' ? v.Substring(1) : defaultValue;
 		}
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 
 		public static void Save()
 		{
@@ -418,7 +401,5 @@ namespace UnityEngine
 
 		public bool isDone { get { return true; } }
 		public int time { get { return 1; } }
-		public string ip { get { return m_Ip; } }
-		public void DestroyPing() { }
 	}
 }
