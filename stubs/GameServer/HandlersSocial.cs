@@ -453,7 +453,8 @@ namespace GameServer
         /// <summary>
         /// A challenge to a friend (result -1) or the answer to a friend's challenge (0 accept, 1 refuse). A
         /// computer friend takes a challenge at once; a person online gets it (65) and its answer goes back (365).
-        /// An accepted challenge starts one game for both, or against a computer friend.
+        /// An accepted challenge starts one game for both once the challenger answers it with 0 too (its refusal
+        /// goes to the friend as 365), or at once against a computer friend.
         /// </summary>
         private static void FriendMatch(Session s, string friendId, int contestType, int result)
         {
@@ -478,18 +479,25 @@ namespace GameServer
                 return;
             }
             int asked;
-            if (friend == null || !p.m_Challenges.TryGetValue(friendId, out asked))
+            if (friend != null && result == 0 && p.m_Accepted.TryGetValue(friendId, out asked) && friend.Online && friend.m_Match == null)
+            {
+                p.m_Accepted.Remove(friendId);
+                Pair(s, friend.m_Session, asked);
+                return;
+            }
+            if (friend == null || !p.m_Challenges.TryGetValue(friendId, out asked) && !p.m_Accepted.TryGetValue(friendId, out asked))
             {
                 return;
             }
             p.m_Challenges.Remove(friendId);
+            p.m_Accepted.Remove(friendId);
             if (friend.Online)
             {
                 friend.m_Session.Send(ApiCode.API_FRIEND_MATCH_RESPONSE, CCFriendMatchResponse.CreateBuilder().SetResult(result)
                     .SetFriendId(p.m_Id).SetContestType(asked).Build());
                 if (result == 0)
                 {
-                    Pair(friend.m_Session, s, asked);
+                    friend.m_Accepted[p.m_Id] = asked;
                 }
             }
         }

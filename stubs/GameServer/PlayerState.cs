@@ -226,6 +226,8 @@ namespace GameServer
         public Dictionary<string, long> m_GiftSent = new Dictionary<string, long>();
         // friend id -> mode of a challenge from that friend not answered yet
         public Dictionary<string, int> m_Challenges = new Dictionary<string, int>();
+        // friend id -> mode of the player's challenge that friend accepted, waiting for the player's go
+        public Dictionary<string, int> m_Accepted = new Dictionary<string, int>();
         public Dictionary<string, List<ChatLine>> m_Chats = new Dictionary<string, List<ChatLine>>();
 
         public Match m_Match;

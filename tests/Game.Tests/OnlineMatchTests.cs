@@ -292,6 +292,10 @@ public class OnlineMatchTests : IDisposable
             ChallengeByFriendDlgCtr challenge = null;
             Assert.True(GameSession.RunUntil(() => (challenge = UnityEngine.Object.FindObjectOfType<ChallengeByFriendDlgCtr>()) != null && challenge.M_IsVisible, 10f), Scenes.Show(null));
             challenge.OnYes();
+            // the acceptance goes back to the other person, whose go starts the game
+            Assert.Equal(0, CCFriendMatchResponse.ParseFrom(other.Wait(ApiCode.API_FRIEND_MATCH_RESPONSE).content).Result);
+            lock (GameServer.Server.g_Lock) Assert.Null(GameServer.Server.Find(selfId).m_Match);
+            other.Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchResponse.CreateBuilder().SetFriendId(selfId).SetContestType(1).SetResult(0).Build().ToByteArray());
             CCMatchResponse otherMatch = CCMatchResponse.ParseFrom(other.Wait(ApiCode.API_MATCH_RESPONSE).content);
             Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
             PoolData pData = GameData.Instance().poolData;
