@@ -68,6 +68,11 @@ public static class Scenes
         vsMatch.entryFee_UILabels = new UILabel[] { Child<UILabel>(vsMatch.entryFee_UISprites[0], "label"), Child<UILabel>(vsMatch.entryFee_UISprites[1], "label") };
         vsMatch.mChildren = Rows(vsMatch.oppo_SearchIocn_Node.transform, 3);
         vsMatch.piggySprite.gameObject.AddComponent<TweenScale>();
+        // The result page's two talk bubbles, each fading in and out on its own panel.
+        foreach (TalkGroupCtr talk in new TalkGroupCtr[] { ui.menuPanelCtr.vsResultGroup1v1Ctr.oppoTalkGroupCtr, ui.menuPanelCtr.vsResultGroup1v1Ctr.selfTalkGroupCtr })
+        {
+            talk.contentPanel = Child<DoTweenAnimationPanel>(talk, "contentPanel");
+        }
         // The tournament's prepare page, a slot for each of the eight players, and its room page, the
         // bracket's seven rooms (0-3 first round, 4-5 semifinals, 6 the final).
         TourPrepareGroupCtr tourPrepare = ui.menuPanelCtr.tourPrepareGroupCtr;
