@@ -71,7 +71,7 @@ public static class Scenes
         // The result page's two talk bubbles, each fading in and out on its own panel.
         foreach (TalkGroupCtr talk in new TalkGroupCtr[] { ui.menuPanelCtr.vsResultGroup1v1Ctr.oppoTalkGroupCtr, ui.menuPanelCtr.vsResultGroup1v1Ctr.selfTalkGroupCtr })
         {
-            talk.contentPanel = Child<DoTweenAnimationPanel>(talk, "contentPanel");
+            talk.contentPanel = Child<UIWidget>(talk, "contentPanel").gameObject.AddComponent<DoTweenAnimationPanel>();
         }
         // The tournament's prepare page, a slot for each of the eight players, and its room page, the
         // bracket's seven rooms (0-3 first round, 4-5 semifinals, 6 the final).
