@@ -137,8 +137,8 @@ public class MatchTests : IDisposable
         PoolCtr poolCtr = StartOfflineMatch();
         PlayerShoot(poolCtr, 1f);
         WaitShotOver(poolCtr);
-        // Past the break, on the player's turn.
-        Assert.True(RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn && Round(poolCtr).campstate != 0, 600f));
+        // Past the break, on the player's turn, the cue in hand (not the cue ball).
+        Assert.True(RunUntil(() => poolCtr.IsWaittingState && poolCtr.IsSelfTurn && poolCtr.CueVisible && Round(poolCtr).campstate != 0, 600f));
 
         // The cue ball is set before a pocket with a clear way in, and the cue aimed at it.
         PoolBall[] balls = poolCtr.M_PoolTable.balls;
