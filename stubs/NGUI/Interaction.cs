@@ -515,25 +515,15 @@ public class UICamera : MonoBehaviour
     public class MouseOrTouch
     {
         public Vector2 pos;
-        public Vector2 lastPos;
-        public Vector2 delta;
-        public Vector2 totalDelta;
-        public Camera pressedCam;
-        public GameObject last;
-        public GameObject current;
         public GameObject pressed;
-        public GameObject dragged;
-        public float clickTime = 0f;
     }
 
     public delegate void OnScreenResize();
 
     public static OnScreenResize onScreenResize;
     public static MouseOrTouch currentTouch = new MouseOrTouch();
-    public static int currentTouchID = -100;
     public static Camera currentCamera;
     public static RaycastHit lastHit;
-    public static Vector2 lastTouchPosition = Vector2.zero;
 
     public static bool IsPressed(GameObject go)
     {

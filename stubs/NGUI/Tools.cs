@@ -119,11 +119,6 @@ public static class NGUITools
         return go && go.activeInHierarchy;
     }
 
-    public static void SetActive(GameObject go, bool state)
-    {
-        if (go) go.SetActive(state);
-    }
-
     /// <summary>
     /// Activates the children (deepest first) before the object itself, so that the children are
     /// already active when the object's own OnEnable runs.

@@ -32,11 +32,6 @@ public abstract class UIRect : MonoBehaviour
         get { return gameObject; }
     }
 
-    public Transform cachedTransform
-    {
-        get { return transform; }
-    }
-
     /// <summary>
     /// The nearest rectangle above this one.
     /// </summary>
@@ -461,12 +456,6 @@ public class UIPanel : UIRect
     {
         get { return mClipping; }
         set { mClipping = value; }
-    }
-
-    public Vector4 baseClipRegion
-    {
-        get { return mClipRange; }
-        set { mClipRange = value; }
     }
 
     public Vector2 clipSoftness
