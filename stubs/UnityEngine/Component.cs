@@ -31,7 +31,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
 
 		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }

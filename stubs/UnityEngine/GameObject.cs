@@ -111,18 +111,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Cast<T>(GetComponentsInChildren(typeof(T), includeInactive)); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 
-		public Component GetComponentInParent(Type type)
-		{
-			for (Transform t = m_Transform; (object)t != null; t = t.m_Parent)
-			{
-				if (!t.m_GameObject.activeInHierarchy) continue;
-				Component c = t.m_GameObject.GetComponent(type);
-				if ((object)c != null) return c;
-			}
-			return null;
-		}
-		public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
-
 		static void Collect(GameObject go, Type type, bool children, bool includeInactive, List<Component> result)
 		{
 			if (!includeInactive && !go.activeInHierarchy) return;

@@ -28,7 +28,6 @@ namespace UnityEngine
 		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
 		public static float Exp(float power) { return (float)Math.Exp(power); }
-		public static float Log(float f) { return (float)Math.Log(f); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
@@ -133,17 +132,10 @@ namespace UnityEngine
 
 		public void SetMinMax(Vector3 min, Vector3 max) { m_Extents = (max - min) * 0.5f; m_Center = min + m_Extents; }
 		public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
-		public void Encapsulate(Bounds bounds) { Encapsulate(bounds.center - bounds.extents); Encapsulate(bounds.center + bounds.extents); }
-		public void Expand(float amount) { amount *= 0.5f; m_Extents += new Vector3(amount, amount, amount); }
-		public void Expand(Vector3 amount) { m_Extents += amount * 0.5f; }
 		public bool Contains(Vector3 point)
 		{
 			Vector3 lo = min, hi = max;
 			return point.x >= lo.x && point.y >= lo.y && point.z >= lo.z && point.x <= hi.x && point.y <= hi.y && point.z <= hi.z;
-		}
-		public bool Intersects(Bounds bounds)
-		{
-			return min.x <= bounds.max.x && max.x >= bounds.min.x && min.y <= bounds.max.y && max.y >= bounds.min.y && min.z <= bounds.max.z && max.z >= bounds.min.z;
 		}
 		public static bool operator ==(Bounds lhs, Bounds rhs) { return lhs.center == rhs.center && lhs.extents == rhs.extents; }
 		public static bool operator !=(Bounds lhs, Bounds rhs) { return !(lhs == rhs); }
@@ -168,16 +160,12 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		Vector3 m_Point;
-		Vector3 m_Normal;
 		float m_Distance;
 		Collider m_Collider;
 
 		public Vector3 point { get { return m_Point; } set { m_Point = value; } }
-		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
 		public float distance { get { return m_Distance; } set { m_Distance = value; } }
 		public Collider collider { get { return m_Collider; } internal set { m_Collider = value; } }
-		public Transform transform { get { return m_Collider != null ? m_Collider.transform : null; } }
-		public Rigidbody rigidbody { get { return m_Collider != null ? m_Collider.attachedRigidbody : null; } }
 	}
 
 	public struct LayerMask

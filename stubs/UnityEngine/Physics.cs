@@ -11,12 +11,7 @@ namespace UnityEngine
 	{
 		public bool enabled { get; set; } = true;
 		public bool isTrigger { get; set; }
-		public PhysicMaterial material { get; set; }
-		public PhysicMaterial sharedMaterial { get; set; }
-		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
 		public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = new RaycastHit(); return false; }
-		public Vector3 ClosestPointOnBounds(Vector3 position) { return bounds.center; }
 	}
 
 	public sealed class BoxCollider : Collider
@@ -39,10 +34,6 @@ namespace UnityEngine
 				return new Bounds(transform.TransformPoint(center), new Vector3(r, r, r));
 			}
 		}
-	}
-
-	public sealed class PhysicMaterial : Object
-	{
 	}
 
 	public enum ForceMode
