@@ -43,12 +43,6 @@ public class BetterList<T> : IEnumerable<T>
         size = 0;
     }
 
-    public void Release()
-    {
-        size = 0;
-        buffer = null;
-    }
-
     public void Add(T item)
     {
         if (buffer == null || size == buffer.Length) AllocateMore();

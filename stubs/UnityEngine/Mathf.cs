@@ -27,7 +27,6 @@ namespace UnityEngine
 		}
 		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
-		public static float Exp(float power) { return (float)Math.Exp(power); }
 		public static float Floor(float f) { return (float)Math.Floor(f); }
 		public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }

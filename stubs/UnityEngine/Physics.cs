@@ -165,7 +165,6 @@ namespace UnityEngine
 		}
 
 		public void Play() { m_Playing = clip != null; m_Started = Time.time; m_StartFrame = Time.frameCount; }
-		public void Play(ulong delay) { Play(); }
 		public void Pause() { m_Playing = false; }
 		public void Stop() { m_Playing = false; }
 	}
@@ -291,7 +290,6 @@ namespace UnityEngine
 		}
 
 		public bool Play() { return clip != null ? Play(clip.name) : false; }
-		public bool Play(PlayMode mode) { return Play(); }
 		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
 		public bool Play(string animation, PlayMode mode)
 		{

@@ -239,17 +239,6 @@ namespace UnityEngine
 
 	public sealed class Sprite : Object
 	{
-		public Rect rect { get; set; }
-		public Texture2D texture { get; set; }
-		public Vector2 pivot { get; set; }
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
-		{
-			Sprite s = new Sprite();
-			s.texture = texture;
-			s.rect = rect;
-			s.pivot = pivot;
-			return s;
-		}
 	}
 
 	public sealed class Mesh : Object
