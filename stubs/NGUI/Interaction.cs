@@ -218,32 +218,15 @@ public class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
     public delegate void BoolDelegate(GameObject go, bool state);
-    public delegate void FloatDelegate(GameObject go, float delta);
     public delegate void VectorDelegate(GameObject go, Vector2 delta);
-    public delegate void ObjectDelegate(GameObject go, GameObject obj);
-    public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 
-    public VoidDelegate onSubmit;
     public VoidDelegate onClick;
-    public VoidDelegate onDoubleClick;
-    public BoolDelegate onHover;
     public BoolDelegate onPress;
-    public BoolDelegate onSelect;
-    public FloatDelegate onScroll;
     public VectorDelegate onDrag;
-    public ObjectDelegate onDrop;
-    public KeyCodeDelegate onKey;
 
-    void OnSubmit() { if (onSubmit != null) onSubmit(gameObject); }
     void OnClick() { if (onClick != null) onClick(gameObject); }
-    void OnDoubleClick() { if (onDoubleClick != null) onDoubleClick(gameObject); }
-    void OnHover(bool isOver) { if (onHover != null) onHover(gameObject, isOver); }
     void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
-    void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
-    void OnScroll(float delta) { if (onScroll != null) onScroll(gameObject, delta); }
     void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
-    void OnDrop(GameObject go) { if (onDrop != null) onDrop(gameObject, go); }
-    void OnKey(KeyCode key) { if (onKey != null) onKey(gameObject, key); }
 
     public static UIEventListener Get(GameObject go)
     {
@@ -515,25 +498,15 @@ public class UICamera : MonoBehaviour
     public class MouseOrTouch
     {
         public Vector2 pos;
-        public Vector2 lastPos;
-        public Vector2 delta;
-        public Vector2 totalDelta;
-        public Camera pressedCam;
-        public GameObject last;
-        public GameObject current;
         public GameObject pressed;
-        public GameObject dragged;
-        public float clickTime = 0f;
     }
 
     public delegate void OnScreenResize();
 
     public static OnScreenResize onScreenResize;
     public static MouseOrTouch currentTouch = new MouseOrTouch();
-    public static int currentTouchID = -100;
     public static Camera currentCamera;
     public static RaycastHit lastHit;
-    public static Vector2 lastTouchPosition = Vector2.zero;
 
     public static bool IsPressed(GameObject go)
     {
