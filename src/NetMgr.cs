@@ -1095,6 +1095,7 @@ public class NetMgr : BaseNetMgr
                 {
                     CCHandleActivityContentResponse response = CCHandleActivityContentResponse.ParseFrom(msg.content);
                     UpdatePlayer(response.Result, response.HasPlayer, response.Player);
+                    UIMgr2D.Instance().UpdateUI_Out();
                     SendToActivityModules("ResponseHandleActivityContent", response);
                 }
                 break;

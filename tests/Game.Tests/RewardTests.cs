@@ -119,6 +119,7 @@ public class RewardTests : IDisposable
         taskView._items[0].OnCollect();
         Assert.True(GameSession.RunUntil(() => taskView._items.Count == tasks - 1, 5f), Scenes.Show(null));
         Assert.Equal(coin + 1000, Player.coin);
+        Assert.True(GameSession.RunUntil(() => Menu.topGroupCtr.coin_UILabel.text == (coin + 1000).ToString(), 5f), Menu.topGroupCtr.coin_UILabel.text);
     }
 
     [Fact]
