@@ -350,6 +350,7 @@ public class OnlineMatchTests : IDisposable
             CCWinResponse otherWin = CCWinResponse.ParseFrom(other.Wait(ApiCode.API_WIN_RESPONSE).content);
             Assert.False(otherWin.IsWin);
             Assert.Equal(other.m_Player.Coin - otherMatch.EntryFee, otherWin.Player.Coin);
+            Assert.True(GameSession.RunUntil(() => GameServer.Server.Find(selfId).m_LastWin != null, 10f));
             CCWinResponse selfWin = GameServer.Server.Find(selfId).m_LastWin;
             Assert.Equal(reward, selfWin.RewardCoin);
             // besides the prize, a level up and the day's win reward may bring coins
