@@ -357,6 +357,13 @@ public class OnlineMatchTests : IDisposable
             foreach (CCItemEx item in selfWin.DailyWinReward.ItemsList) if (item.Type == 0) bonus += item.Num;
             long expected = selfCoin - otherMatch.EntryFee + reward + bonus;
             Assert.True(GameSession.RunUntil(() => pData.isWin && GameData.Instance().playerData.coin == expected, 10f), Scenes.Show(null));
+
+            // Back from the result page, the top bar shows the coins with the fee and the prize.
+            VSResultGroup1v1Ctr result = UIMgr2D.Instance().menuPanelCtr.vsResultGroup1v1Ctr;
+            Assert.True(GameSession.RunUntil(() => result.M_IsVisible, 30f), Scenes.Show(null));
+            result.OnBack();
+            UILabel topCoin = UIMgr2D.Instance().menuPanelCtr.topGroupCtr.coin_UILabel;
+            Assert.True(GameSession.RunUntil(() => topCoin.text == expected.ToString(), 5f), topCoin.text);
         }
     }
 }
