@@ -43,12 +43,6 @@ public class BetterList<T> : IEnumerable<T>
         size = 0;
     }
 
-    public void Release()
-    {
-        size = 0;
-        buffer = null;
-    }
-
     public void Add(T item)
     {
         if (buffer == null || size == buffer.Length) AllocateMore();
@@ -117,11 +111,6 @@ public static class NGUITools
     public static bool GetActive(GameObject go)
     {
         return go && go.activeInHierarchy;
-    }
-
-    public static void SetActive(GameObject go, bool state)
-    {
-        if (go) go.SetActive(state);
     }
 
     /// <summary>
