@@ -1155,6 +1155,7 @@ public class NetMgr : BaseNetMgr
                     GlobalNoticeDlgCtr dlg = FindDlg<GlobalNoticeDlgCtr>();
                     if (dlg != null)
                     {
+                        GameMgr.Instance().M_CurSceneCtr.AddPanel(dlg);
                         dlg.Show(notice.Title, notice.Dsp);
                     }
                 }

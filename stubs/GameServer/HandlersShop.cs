@@ -642,7 +642,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The day's offers: each promotion art row whose id is a pack, with its dialog served over HTTP. A pack is
+        /// The day's offers: each promotion art row whose id less one is a pack, with its dialog served over HTTP. A pack is
         /// priced as the first coin purchase that gives as many coins; the store sells it under "p_sku_PRICE_PACK".
         /// </summary>
         private static void SendPromotions(Session s)
@@ -650,7 +650,7 @@ namespace GameServer
             CCPromotionResponse.Builder b = CCPromotionResponse.CreateBuilder().SetResult(Result.OPERATION_OK);
             foreach (Dictionary<string, string> art in Table.Get("PromotionArt").m_Rows)
             {
-                int id = Table.Int(art, "m_Id");
+                int id = Table.Int(art, "m_Id") - 1;
                 Dictionary<string, string> pack = Table.Get("Pack").Find(id);
                 Dictionary<string, string> purchase = Table.Get("PurchaseItem").m_Rows.Find(r => Table.Int(r, "m_Type") == 0 && Table.Int(r, "m_Num") >= Table.Int(pack, "m_Num1"));
                 ResourceHost.Packed dlg = ResourceHost.g_Files.Find(f => f.m_Name == art["m_DlgName"]);
@@ -661,7 +661,7 @@ namespace GameServer
                 int price = Table.Int(purchase, "m_Price");
                 CCPromotionObject offer = CCPromotionObject.CreateBuilder().SetObjectId(id)
                     .SetPrice(price / 100 + "." + (price % 100).ToString("00")).SetBillPrice("p_sku_" + price + "_" + id).Build();
-                b.AddItems(CCPromotionItem.CreateBuilder().SetId(id).SetType(Table.Int(art, "m_Type")).AddSubItems(CCPromotionSubItem.CreateBuilder()
+                b.AddItems(CCPromotionItem.CreateBuilder().SetId(id + 1).SetType(Table.Int(art, "m_Type")).AddSubItems(CCPromotionSubItem.CreateBuilder()
                     .SetSubId(Table.Int(art, "m_SubId")).SetLeftTime(86400 - Server.Now() / 1000 % 86400).SetResourceName(dlg.m_Name)
                     .SetResourceUrl(ResourceHost.Url(dlg)).SetMd5(dlg.m_Md5).AddObjects(offer)));
             }

@@ -92,6 +92,7 @@ public class ShopTests : IDisposable
         Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().PromotPanelCtr.HasPromot(), 10f), "no promotion");
         Menu.topGroupCtr.PromotBtn.SendMessage("OnClick");
         GameSession.RunUntil(() => false, 1f);
+        Assert.Equal(2, UIMgr2D.Instance().PromotPanelCtr.promotionDlgCtrs.Count);
         PromotBuyBtn buy = UIMgr2D.Instance().PromotPanelCtr.GetComponentInChildren<PromotBuyBtn>();
         Assert.True(buy != null && buy.gameObject.activeInHierarchy, Scenes.Show(null));
         Assert.Equal("$ 4.99", buy.priceLabel.text);
