@@ -78,6 +78,7 @@ public class NetMgr : BaseNetMgr
     private NetMsgHandle_MenuScene m_NetMsgHandle_MenuScene;
     private NetMsgHandle_PlayScene m_NetMsgHandle_PlayScene;
     private NeMsgHandle_LoadingScene m_NeMsgHandle_LoadingScene;
+    private int m_ChargeCueId;
 
     public StateDelegate.Callback Callback_LoginSuccess;
     public StateDelegate.Callback Callback_ConnectSucess;
@@ -660,6 +661,7 @@ public class NetMgr : BaseNetMgr
 
     public void CueChargeRequest(int id, int operateType)
     {
+        m_ChargeCueId = id;
         Send(ApiCode.API_CUE_CHARGE_REQUEST, Item(operateType, id));
     }
 
@@ -952,12 +954,20 @@ public class NetMgr : BaseNetMgr
             case ApiCode.API_OPEN_BOX_RESPONSE:
                 {
                     CCOpenBoxResponse response = CCOpenBoxResponse.ParseFrom(msg.content);
-                    UpdatePlayer(response.Result, response.HasPlayer, response.Player);
+                    // a piece given as coins is a success too
+                    UpdatePlayer(response.Result == (int)OpenBoxResult.OPERATION_FRAGMENT_INSTEAD ? 0 : response.Result, response.HasPlayer, response.Player);
                     UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_OpenBox(response);
                 }
                 break;
             case ApiCode.API_COMPOSE_CUE_RESPONSE:
-                UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_ComposeCue(CCComposeCueResponse.ParseFrom(msg.content));
+                {
+                    CCComposeCueResponse response = CCComposeCueResponse.ParseFrom(msg.content);
+                    if (response.Result == 0)
+                    {
+                        GameData.Instance().assetData.AddCue(CueData.GetCueDataById(response.CueId));
+                    }
+                    UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_ComposeCue(response);
+                }
                 break;
             case ApiCode.API_SPIN_RESPONSE:
                 {
@@ -991,7 +1001,14 @@ public class NetMgr : BaseNetMgr
                 UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_FacebookUnlink(CCFacebookUnlinkResponse.ParseFrom(msg.content));
                 break;
             case ApiCode.API_CUE_CHARGE_RESPONSE:
-                UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_CueCharge(CCCueChargeResponse.ParseFrom(msg.content));
+                {
+                    CCCueChargeResponse response = CCCueChargeResponse.ParseFrom(msg.content);
+                    if (response.Result == 0 && response.OperateType != 0)
+                    {
+                        GameData.Instance().assetData.SetCueAutoCharge(CueData.GetCueDataById(m_ChargeCueId), response.OperateType == 1);
+                    }
+                    UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_CueCharge(response);
+                }
                 break;
             case ApiCode.API_GET_ROOM_MGR_STATE_RESPONSE:
                 NData.roomMgrData.Update(CCRoomMgrStateResponse.ParseFrom(msg.content));

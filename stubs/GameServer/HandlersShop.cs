@@ -225,19 +225,33 @@ namespace GameServer
             p.m_Coin += coins;
             CCItem coinItem = CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(coins).Build();
             b.AddItems(coinItem);
-            // pieces (fragments) of a cue the player does not have yet
+            // pieces (fragments) of a cue the player does not have yet; once all are owned, the Fragment row's
+            // m_instead* item in place of a piece
             List<int> cues = CueIds();
-            cues.RemoveAll(id => p.m_Cues.ContainsKey(id) || FragmentOf(id) < 0);
+            cues.RemoveAll(id => FragmentOf(id) < 0);
+            List<int> notOwned = cues.FindAll(id => !p.m_Cues.ContainsKey(id));
             CCItem main = coinItem;
-            if (cues.Count > 0)
+            int result = Result.OPERATION_OK;
+            if (notOwned.Count > 0)
             {
-                int fragmentId = FragmentOf(cues[Server.g_Random.Next(cues.Count)]);
+                int fragmentId = FragmentOf(notOwned[Server.g_Random.Next(notOwned.Count)]);
                 int pieces = 1 + Server.g_Random.Next(3);
                 p.AddItem(13, fragmentId, pieces);
                 main = CCItem.CreateBuilder().SetType(13).SetId(fragmentId).SetNum(pieces).Build();
                 b.AddItems(main);
             }
-            s.Send(ApiCode.API_OPEN_BOX_RESPONSE, b.SetResult(Result.OPERATION_OK).SetItem(main).SetPlayer(p.Build()).Build());
+            else if (cues.Count > 0)
+            {
+                int fragmentId = FragmentOf(cues[Server.g_Random.Next(cues.Count)]);
+                Dictionary<string, string> fragment = Table.Get("Fragment").Find(fragmentId);
+                int insteadMin = Table.Int(fragment, "m_insteadMin");
+                int instead = Server.g_Random.Next(insteadMin, Math.Max(insteadMin, Table.Int(fragment, "m_insteadMax")) + 1);
+                p.AddItem(Table.Int(fragment, "m_insteadType"), 0, instead);
+                main = CCItem.CreateBuilder().SetType(Table.Int(fragment, "m_insteadType")).SetId(fragmentId).SetNum(instead).Build();
+                result = (int)OpenBoxResult.OPERATION_FRAGMENT_INSTEAD;
+                b.AddItems(main);
+            }
+            s.Send(ApiCode.API_OPEN_BOX_RESPONSE, b.SetResult(result).SetItem(main).SetPlayer(p.Build()).Build());
         }
 
         private static List<int> CueIds()

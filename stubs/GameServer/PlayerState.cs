@@ -105,7 +105,7 @@ namespace GameServer
         public int m_Lv;
         public int m_UseTimes;
         public int m_WinTimes;
-        public int m_LeftUseTimes = 50;
+        public int m_LeftUseTimes;
         public bool m_AutoCharge;
     }
 
@@ -328,7 +328,7 @@ namespace GameServer
                 case 10:
                     if (!m_Cues.ContainsKey(id))
                     {
-                        m_Cues[id] = new Cue() { m_Id = id };
+                        m_Cues[id] = new Cue() { m_Id = id, m_LeftUseTimes = Table.Int(Table.Get("Cue").Find(id), "m_Durability", 50) };
                     }
                     break;
                 case 11:

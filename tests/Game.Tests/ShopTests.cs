@@ -170,14 +170,23 @@ public class ShopTests : IDisposable
         Assert.True(GameSession.RunUntil(() => GameData.Instance().assetData.GetBoxNum(box.id) == 1, 5f), Scenes.Show(null));
         Assert.Equal(coin - data.m_Price, Player.coin);
 
-        // Opened: the box plays and its reward, coins and a cue's pieces, is shown.
+        // Opened: the box plays and its reward, coins and a cue's pieces (three were had of each), is shown.
         UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnClose();
         GameSession.RunUntil(() => false, 1f);
         coin = Player.coin;
+        OnServer.AddItem(13, 0, 3);
+        OnServer.AddItem(13, 1, 3);
         box.OnBuy();
         Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.M_IsVisible, 15f), Scenes.Show(null));
         Assert.Equal(0, GameData.Instance().assetData.GetBoxNum(box.id));
         Assert.True(Player.coin >= coin + data.m_MinChips);
+
+        // Four pieces: the dialog's GET composes the cue, owned as soon as the reply comes.
+        int cues = GameData.Instance().assetData.CueCount();
+        GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.btnName_UILabel.text == "GET", 5f);
+        UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.OnDone();
+        Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.operation_UILabel.text == "Get Cue Successfully!", 10f), Scenes.Show(null));
+        Assert.Equal(cues + 1, GameData.Instance().assetData.CueCount());
     }
 
     [Fact]
