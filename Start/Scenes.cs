@@ -55,6 +55,10 @@ public static class Scenes
         // The shop's cue rows lie inside the cue list's scroll view and move with it.
         CueGroupCtr cueGroup = ui.shopPanelCtr.shopGroupCtr.cueGroupCtr;
         cueGroup.itemNodeTf.parent = cueGroup.uiScrollView.transform;
+        // So do the achievement list's rows, its placeholders and the real rows put on them.
+        AchGroupCtr achGroup = ui.infPanelCtr.achGroupCtr;
+        achGroup.itemsTf.parent = achGroup.uiScrollView.transform;
+        achGroup.itemHideNodeTf.parent = achGroup.uiScrollView.transform;
         ui.MailDlgCtr.inboxBtn.gameObject.AddComponent<UISprite>();
         ui.MailDlgCtr.giftBoxBtn.gameObject.AddComponent<UISprite>();
         BuildModeCards(ui.menuPanelCtr.MainGroupCtr.mainGroupDragCtr);

@@ -524,4 +524,16 @@ public class UICamera : MonoBehaviour
 /// </summary>
 public class UIDragScrollView : MonoBehaviour
 {
+    UIScrollView mScroll;
+
+    void OnPress(bool pressed)
+    {
+        mScroll = NGUITools.FindInParents<UIScrollView>(gameObject);
+        if (mScroll != null && enabled && NGUITools.GetActive(gameObject)) mScroll.Press(pressed);
+    }
+
+    void OnDrag(Vector2 delta)
+    {
+        if (mScroll != null && enabled && NGUITools.GetActive(gameObject)) mScroll.Drag(delta);
+    }
 }

@@ -91,8 +91,8 @@ public class UIGrid : UIWidgetContainer
 
 /// <summary>
 /// A panel whose content moves inside the clip region. Moving shifts the panel and its clip
-/// offset the opposite way, so the clip region stays where it is on the screen. Nothing is
-/// dragged by input here.
+/// offset the opposite way, so the clip region stays where it is on the screen. A row's
+/// UIDragScrollView drags it.
 /// </summary>
 [RequireComponent(typeof(UIPanel))]
 public class UIScrollView : MonoBehaviour
@@ -230,6 +230,32 @@ public class UIScrollView : MonoBehaviour
     {
         float last = to - (max - min);
         return Mathf.Clamp(min, Mathf.Min(from, last), Mathf.Max(from, last)) - min;
+    }
+
+    /// <summary>
+    /// A press starts a drag when the content is longer than the view; the release springs the
+    /// content back within the view and tells onDragFinished.
+    /// </summary>
+    public void Press(bool pressed)
+    {
+        mCalculatedBounds = false;
+        mShouldMove = canMoveHorizontally && shouldMoveHorizontally || canMoveVertically && shouldMoveVertically;
+        if (!mShouldMove) return;
+        mPressed = pressed;
+        mMomentum = Vector3.zero;
+        if (pressed)
+        {
+            DisableSpring();
+            return;
+        }
+        if (restrictWithinPanel) RestrictWithinBounds(false, canMoveHorizontally, canMoveVertically);
+        if (onDragFinished != null) onDragFinished();
+    }
+
+    // The drag's screen pixels, one a unit, along the ways the view moves.
+    public void Drag(Vector2 delta)
+    {
+        if (mPressed) MoveRelative(new Vector3(canMoveHorizontally ? delta.x : 0f, canMoveVertically ? delta.y : 0f, 0f));
     }
 
     public void DisableSpring()
