@@ -108,12 +108,17 @@ public class ShopTests : IDisposable
     {
         m_Session.StartInMenu();
         OpenShop(c => c.cuesButton);
-        // The first rows cost too much or need a higher level: the player drags the list up.
-        Shop.cueGroupCtr.uiScrollView.MoveRelative(new Vector3(0, 600, 0));
+        // The first rows cost too much or need a higher level: the player drags a row up.
+        GameObject row = ShownCue(d => true).gameObject;
+        row.SendMessage("OnPress", true);
+        row.SendMessage("OnDrag", new Vector2(0, 600));
+        row.SendMessage("OnPress", false);
         GameSession.RunUntil(() => false, 0.5f);
         CueItem item = ShownCue(d => d.m_PriceType == 0 && d.m_Price > 0 && d.m_Price <= Player.coin
             && d.m_UnlockLv <= Player.lv && !GameData.Instance().assetData.IsOwnCue(d));
         Assert.True(item != null, Scenes.Show(null));
+        // A row past the five bound on opening.
+        Assert.True(item.id >= 5, item.data.m_name);
         int cueId = item.data.m_Id;
         long coin = Player.coin;
 
