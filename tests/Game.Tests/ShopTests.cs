@@ -109,12 +109,17 @@ public class ShopTests : IDisposable
     {
         m_Session.StartInMenu();
         OpenShop(c => c.cuesButton);
-        // The first rows cost too much or need a higher level: the player drags the list up.
-        Shop.cueGroupCtr.uiScrollView.MoveRelative(new Vector3(0, 600, 0));
+        // The first rows cost too much or need a higher level: the player drags a row up.
+        GameObject row = ShownCue(d => true).gameObject;
+        row.SendMessage("OnPress", true);
+        row.SendMessage("OnDrag", new Vector2(0, 600));
+        row.SendMessage("OnPress", false);
         GameSession.RunUntil(() => false, 0.5f);
         CueItem item = ShownCue(d => d.m_PriceType == 0 && d.m_Price > 0 && d.m_Price <= Player.coin
             && d.m_UnlockLv <= Player.lv && !GameData.Instance().assetData.IsOwnCue(d));
         Assert.True(item != null, Scenes.Show(null));
+        // A row past the five bound on opening.
+        Assert.True(item.id >= 5, item.data.m_name);
         int cueId = item.data.m_Id;
         long coin = Player.coin;
 
@@ -171,14 +176,23 @@ public class ShopTests : IDisposable
         Assert.True(GameSession.RunUntil(() => GameData.Instance().assetData.GetBoxNum(box.id) == 1, 5f), Scenes.Show(null));
         Assert.Equal(coin - data.m_Price, Player.coin);
 
-        // Opened: the box plays and its reward, coins and a cue's pieces, is shown.
+        // Opened: the box plays and its reward, coins and a cue's pieces (three were had of each), is shown.
         UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnClose();
         GameSession.RunUntil(() => false, 1f);
         coin = Player.coin;
+        OnServer.AddItem(13, 0, 3);
+        OnServer.AddItem(13, 1, 3);
         box.OnBuy();
         Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.M_IsVisible, 15f), Scenes.Show(null));
         Assert.Equal(0, GameData.Instance().assetData.GetBoxNum(box.id));
         Assert.True(Player.coin >= coin + data.m_MinChips);
+
+        // Four pieces: the dialog's GET composes the cue, owned as soon as the reply comes.
+        int cues = GameData.Instance().assetData.CueCount();
+        GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.btnName_UILabel.text == "GET", 5f);
+        UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.OnDone();
+        Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.operation_UILabel.text == "Get Cue Successfully!", 10f), Scenes.Show(null));
+        Assert.Equal(cues + 1, GameData.Instance().assetData.CueCount());
     }
 
     [Fact]
