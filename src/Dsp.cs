@@ -65,7 +65,7 @@ public class Dsp
         "Welcome! Let's learn how to play.",
         "Drag on the table to aim.",
         "Pull the power bar to shoot.",
-        "Tap the cue ball to add spin.",
+        "Drag to aim the cue at the target ball.",
         "Pot all your balls, then the 8 ball to win!",
         "Switch to the top view to aim from above.",
     };
