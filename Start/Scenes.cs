@@ -155,6 +155,12 @@ public static class Scenes
         // The match's chat panel: its tab buttons come back with it.
         ChatGroupCtr chat = ui.playPanelCtr.chatGroupCtr;
         chat.basicObjs = new GameObject[] { chat.wordsBtn.gameObject, chat.emojiBtn.gameObject };
+        // Each player's talk bubble: its text and its back lie inside its content, hidden for an emoji.
+        foreach (PlayChatGroupCtr bubble in ui.playPanelCtr.GetComponentsInChildren<PlayChatGroupCtr>(true))
+        {
+            bubble.dsp.transform.parent = bubble.contentObj.transform;
+            bubble.bg.transform.parent = bubble.contentObj.transform;
+        }
         BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
         // The play page's five help tips (Var.HELP_* ids), shown one at a time until all are seen.
         HelpInfoGroupCtr help = ui.playPanelCtr.helpInfoGroupCtr;
