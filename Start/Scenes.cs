@@ -254,6 +254,10 @@ public static class Scenes
             rankTop.prizes_UISprite[i] = Child<UISprite>(rankTop, "prize" + i);
             rankTop.prizes_UILabel[i] = Child<UILabel>(rankTop.prizes_UISprite[i], "num");
         }
+        // The letter dialog's slots, one for each letter the festival sells (ActivityGoodsPrice, activity 2): A and C.
+        FestivalGetLetterDlgCtr getLetter = ui.dlgPanelCtr.FestivalGetLetterDlgCtr;
+        getLetter.letters = new LetterChangeableItem[] { Child<LetterChangeableItem>(getLetter.content.transform, "letterA"), Child<LetterChangeableItem>(getLetter.content.transform, "letterC") };
+        getLetter.letters[1].Id = 2;
         // The hamper's nine cards.
         FestivalUIHamperCtrl hamper = ui.FestivalUiHamperCtrl;
         hamper.cards = new FestivalHamperCard[9];

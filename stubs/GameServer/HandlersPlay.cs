@@ -558,6 +558,8 @@ namespace GameServer
             CCWinResponse response = b.Build();
             p.m_LastWin = response;
             s.Send(ApiCode.API_WIN_RESPONSE, response);
+            // the game counted for the activities' tasks (the festival's coins): their list is pushed again
+            SendActivities(s, 1);
             if (other != null)
             {
                 // the same game settled for the person on the other side
