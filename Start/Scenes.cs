@@ -101,6 +101,10 @@ public static class Scenes
         ChallengeFollowUpDlgCtr followUp = Child<ChallengeFollowUpDlgCtr>(ui.dlgPanelCtr, "challengeFollowUpDlgCtr");
         followUp.avatarNode.gameObject.AddComponent<UIWidget>();
         followUp.gameObject.SetActive(false);
+        // The dialog that a friend's answer to a request (504) opens; hidden until then.
+        FriendAddResultDlgCtr addResult = Child<FriendAddResultDlgCtr>(ui.dlgPanelCtr, "friendAddResultDlgCtr");
+        addResult.avatarNode.gameObject.AddComponent<UIWidget>();
+        addResult.gameObject.SetActive(false);
         // The notice dialog that a server's notice (501) opens; hidden until then.
         Child<GlobalNoticeDlgCtr>(ui.dlgPanelCtr, "globalNoticeDlgCtr").gameObject.SetActive(false);
         TourVsMatchGroupCtr tourVsMatch = ui.menuPanelCtr.tourVsMatchGroupCtr;

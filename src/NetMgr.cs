@@ -1098,7 +1098,7 @@ public class NetMgr : BaseNetMgr
                 break;
             case ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE:
                 {
-                    FriendAddResultDlgCtr dlg = UnityEngine.Object.FindObjectOfType(typeof(FriendAddResultDlgCtr)) as FriendAddResultDlgCtr;
+                    FriendAddResultDlgCtr dlg = FindDlg<FriendAddResultDlgCtr>();
                     if (dlg != null)
                     {
                         dlg.OnReceiveAddFriendResultResponse(CCFriendAddRequestsResultResponse.ParseFrom(msg.content));
