@@ -1287,13 +1287,10 @@ public class NetMgr : BaseNetMgr
         }
 
         PoolData poolData = PData;
-        if (poolData.vsModeData == null || poolData.contestType != response.ContestType)
+        VsModeData modeData = VsModeData.GetVsModeDataById(response.ContestType);
+        if (modeData != null)
         {
-            VsModeData modeData = VsModeData.GetVsModeDataById(response.ContestType);
-            if (modeData != null)
-            {
-                poolData.SetVsModeData(modeData);
-            }
+            poolData.SetVsModeData(modeData);
         }
         if (response.HasSelfInfo)
         {

@@ -286,6 +286,8 @@ public class OnlineMatchTests : IDisposable
             NetMgr.Instance().GetFriendsRequest((int)FriendType.GameFriend, null);
             Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().FriendDlgCtr.GetFriendDataById(otherId) != null, 5f));
             long selfCoin = GameServer.Server.Find(selfId).m_Coin;
+            // the pool type as the tutorial just played leaves it
+            GameData.Instance().poolData.poolType = PoolType.TUTORIAL;
 
             // The other person challenges; the player's challenge dialog accepts, and both are in one game.
             other.Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchRequest.CreateBuilder().SetFriendId(selfId).SetContestType(1).Build().ToByteArray());
@@ -309,6 +311,7 @@ public class OnlineMatchTests : IDisposable
             // The player's shots reach the other person as PVP messages, its live input then the shot,
             // and the table comes after each until the turn passes.
             PoolCtr poolCtr = GameMgr.Instance().M_PlaySceneCtr.poolCtr;
+            Assert.Equal(16, poolCtr.M_PoolTable.balls.Length);
             IList<CCBall> balls = otherMatch.BallPosList;
             CCSyncData sync = null;
             bool otherTurn = otherMatch.IsFirst;
