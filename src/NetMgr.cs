@@ -1098,7 +1098,7 @@ public class NetMgr : BaseNetMgr
                 break;
             case ApiCode.API_FRIEND_ADD_REQUESTS_RESULT_RESPONSE:
                 {
-                    FriendAddResultDlgCtr dlg = UnityEngine.Object.FindObjectOfType(typeof(FriendAddResultDlgCtr)) as FriendAddResultDlgCtr;
+                    FriendAddResultDlgCtr dlg = FindDlg<FriendAddResultDlgCtr>();
                     if (dlg != null)
                     {
                         dlg.OnReceiveAddFriendResultResponse(CCFriendAddRequestsResultResponse.ParseFrom(msg.content));
@@ -1287,13 +1287,10 @@ public class NetMgr : BaseNetMgr
         }
 
         PoolData poolData = PData;
-        if (poolData.vsModeData == null || poolData.contestType != response.ContestType)
+        VsModeData modeData = VsModeData.GetVsModeDataById(response.ContestType);
+        if (modeData != null)
         {
-            VsModeData modeData = VsModeData.GetVsModeDataById(response.ContestType);
-            if (modeData != null)
-            {
-                poolData.SetVsModeData(modeData);
-            }
+            poolData.SetVsModeData(modeData);
         }
         if (response.HasSelfInfo)
         {
