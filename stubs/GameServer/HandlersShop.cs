@@ -195,6 +195,12 @@ namespace GameServer
                     p.AddItem(request.Type, request.Id, num);
                     b.AddItems(CCItem.CreateBuilder().SetType(request.Type).SetId(request.Id).SetNum(num));
                     b.AddItems(CCItem.CreateBuilder().SetType(priceType).SetId(0).SetNum(-price * num));
+                    if (request.Type == 11)
+                    {
+                        // a table bought gives the coins its shop row shows (TableItem), kept by the client as Num
+                        p.AddItem(0, 0, 5000);
+                        b.SetNum(5000).AddItems(CCItem.CreateBuilder().SetType(0).SetId(0).SetNum(5000));
+                    }
                 }
             }
             s.Send(ApiCode.API_BUY_ITEM_RESPONSE, b.SetResult(result).SetPlayer(p.Build()).Build());

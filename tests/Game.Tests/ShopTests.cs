@@ -161,6 +161,13 @@ public class ShopTests : IDisposable
         Assert.Equal("Using", item.using_UISprite.spriteName);
         // The play table shows the chosen cloth.
         Assert.True(GameMgr.Instance().M_PlaySceneCtr.tableCtr.tables[TableData.GetTableDataById(item.id).m_IconId].activeSelf);
+
+        // A table bought adds its coins: Blue Table's 10000 paid, 5000 given.
+        OnServer.AddItem(0, 0, 10000);
+        Player.coin = OnServer.m_Coin;
+        long coin = Player.coin;
+        Array.Find(Shop.tableGroupCtr.items, t => t.id == 2).OnBuy();
+        Assert.True(GameSession.RunUntil(() => Player.coin == coin - 10000 + 5000, 5f), "coin " + Player.coin);
     }
 
     [Fact]
