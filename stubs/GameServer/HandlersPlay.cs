@@ -17,6 +17,8 @@ namespace GameServer
         public Player m_Ai;
         public int m_ContestType;
         public long m_EntryFee;
+        // the fee's share put in the piggy bank, taken back with a fee given back
+        public long m_Piggy;
         public int m_Reward;
         public int m_RewardExp;
         public bool m_IsFirst;
@@ -299,12 +301,14 @@ namespace GameServer
                     .SetContestType(contestType).SetEntryFee(fee).Build());
                 return;
             }
+            long piggy = 0;
             if (tour == null)
             {
                 p.m_Coin -= fee;
+                piggy = p.AddPiggy(fee);
             }
 
-            Match m = new Match() { m_ContestType = contestType, m_EntryFee = fee, m_Reward = reward, m_RewardExp = rewardExp };
+            Match m = new Match() { m_ContestType = contestType, m_EntryFee = fee, m_Piggy = piggy, m_Reward = reward, m_RewardExp = rewardExp };
             m.m_IsFirst = other != null ? !other.m_IsFirst : Server.g_Random.Next(2) == 0;
             m.m_Balls = other != null ? other.m_Balls : Rack(m.PoolType);
             m.m_Turn = m.m_IsFirst ? 0 : 1;
@@ -355,6 +359,7 @@ namespace GameServer
             if (m != null && !m.m_Played && (m.m_Tour == null || m.m_Tour.m_Turn == 0))
             {
                 p.m_Coin += m.m_Tour != null ? m.m_Tour.m_EntryFee : m.m_EntryFee;
+                p.m_PiggyCoin -= m.m_Piggy;
             }
             p.m_Match = null;
             p.m_Tour = null;

@@ -207,6 +207,9 @@ namespace GameServer
         public List<int> m_DailyBonusStates = new List<int>();
         public long m_LimitedTimeRestartTime;
         public int m_WatchVideoTimes;
+        // the piggy bank: its level (Piggy table's m_Level) and the coins in it; its break is a store purchase
+        public int m_PiggyLv = 1;
+        public long m_PiggyCoin;
 
         public Dictionary<int, Progress> m_Achievements = new Dictionary<int, Progress>();
         // activity id -> target id -> progress
@@ -311,6 +314,23 @@ namespace GameServer
                 }
                 return Math.Min(lv, exp.m_Rows.Count - 1);
             }
+        }
+
+        /// <summary>
+        /// The piggy bank's share of an entry fee paid: the level's m_EntryFeeP of it, up to m_EntryFeeMax, while
+        /// the bank holds less than the level's limit (m_Item); returns the coins it took.
+        /// </summary>
+        public long AddPiggy(long fee)
+        {
+            Dictionary<string, string> row = Table.Get("Piggy").m_Rows.Find(r => Table.Int(r, "m_Level") == m_PiggyLv);
+            if (row == null)
+            {
+                return 0;
+            }
+            long share = Math.Min((long)(fee * double.Parse(row["m_EntryFeeP"], System.Globalization.CultureInfo.InvariantCulture)), Table.Int(row, "m_EntryFeeMax"));
+            long added = Math.Max(0, Math.Min(share, Handlers.ParseItems(row["m_Item"])[0].Num - m_PiggyCoin));
+            m_PiggyCoin += added;
+            return added;
         }
 
         /// <summary>
@@ -491,7 +511,7 @@ namespace GameServer
                 .SetSpinBonusItemType(m_SpinCollected ? 2 : 1).SetSpinBonusItemSpinId(m_SpinId).SetPlayFreeSpinTimes(m_PlayFreeSpinTimes)
                 .SetPlayPaySpinTimes(m_PlayPaySpinTimes).SetPlayFestivalSpinTimes(m_PlayFestivalSpinTimes)
                 .SetLastPlaygameState(CCLastPlayGameState.CreateBuilder().SetState(1))
-                .AddRangeFestivalActivityDatas(m_Festivals);
+                .AddRangeFestivalActivityDatas(m_Festivals).SetPiggyLv(m_PiggyLv).SetPiggyCoin((int)m_PiggyCoin);
 
             return CCPlayer.CreateBuilder()
                 .SetId(m_Id).SetName(m_Name).SetToken(m_Token).SetCoin(m_Coin).SetGem(m_Gem)
