@@ -155,6 +155,12 @@ public static class Scenes
         // The match's chat panel: its tab buttons come back with it.
         ChatGroupCtr chat = ui.playPanelCtr.chatGroupCtr;
         chat.basicObjs = new GameObject[] { chat.wordsBtn.gameObject, chat.emojiBtn.gameObject };
+        // Each player's talk bubble: its text and its back lie inside its content, hidden for an emoji.
+        foreach (PlayChatGroupCtr bubble in ui.playPanelCtr.GetComponentsInChildren<PlayChatGroupCtr>(true))
+        {
+            bubble.dsp.transform.parent = bubble.contentObj.transform;
+            bubble.bg.transform.parent = bubble.contentObj.transform;
+        }
         BuildTutorialSteps(ui.infPanelCtr.tutorialGroupCtr);
         // The play page's five help tips (Var.HELP_* ids), shown one at a time until all are seen.
         HelpInfoGroupCtr help = ui.playPanelCtr.helpInfoGroupCtr;
@@ -248,6 +254,10 @@ public static class Scenes
             rankTop.prizes_UISprite[i] = Child<UISprite>(rankTop, "prize" + i);
             rankTop.prizes_UILabel[i] = Child<UILabel>(rankTop.prizes_UISprite[i], "num");
         }
+        // The letter dialog's slots, one for each letter the festival sells (ActivityGoodsPrice, activity 2): A and C.
+        FestivalGetLetterDlgCtr getLetter = ui.dlgPanelCtr.FestivalGetLetterDlgCtr;
+        getLetter.letters = new LetterChangeableItem[] { Child<LetterChangeableItem>(getLetter.content.transform, "letterA"), Child<LetterChangeableItem>(getLetter.content.transform, "letterC") };
+        getLetter.letters[1].Id = 2;
         // The hamper's nine cards.
         FestivalUIHamperCtrl hamper = ui.FestivalUiHamperCtrl;
         hamper.cards = new FestivalHamperCard[9];
