@@ -252,8 +252,9 @@ namespace GameServer
                 Dictionary<string, string> fragment = Table.Get("Fragment").Find(fragmentId);
                 int insteadMin = Table.Int(fragment, "m_insteadMin");
                 int instead = Server.g_Random.Next(insteadMin, Math.Max(insteadMin, Table.Int(fragment, "m_insteadMax")) + 1);
-                p.AddItem(Table.Int(fragment, "m_insteadType"), 0, instead);
-                main = CCItem.CreateBuilder().SetType(Table.Int(fragment, "m_insteadType")).SetId(fragmentId).SetNum(instead).Build();
+                int insteadType = Table.Int(fragment, "m_insteadType");
+                p.AddItem(insteadType, 0, instead);
+                main = CCItem.CreateBuilder().SetType(insteadType).SetId(fragmentId).SetNum(instead).Build();
                 result = (int)OpenBoxResult.OPERATION_FRAGMENT_INSTEAD;
                 b.AddItems(main);
             }
