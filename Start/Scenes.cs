@@ -352,6 +352,8 @@ public static class Scenes
         {
             tables.items[i] = Child<TableItem>(tables.tableScrollCtr.containerTf, "Table" + i);
             tables.items[i].id = i;
+            // The bonus label sits in the row's own bonus widget, hidden for an owned table.
+            tables.items[i].addCoin_UILabel.transform.parent = Child<UIWidget>(tables.items[i], "addCoin").transform;
         }
         tables.tableScrollCtr.tableGroupCtr = tables;
     }

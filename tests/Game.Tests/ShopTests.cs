@@ -153,6 +153,7 @@ public class ShopTests : IDisposable
         TableItem item = Array.Find(Shop.tableGroupCtr.items, t => t.id != Player.table_id && GameData.Instance().assetData.IsOwnTable(t.id));
         Assert.True(item != null, Scenes.Show(null));
         Assert.Equal("Use", item.using_UISprite.spriteName);
+        Assert.False(item.addCoin_UILabel.gameObject.activeInHierarchy);
 
         item.OnBuy();
         Assert.True(GameSession.RunUntil(() => OnServer.m_TableId == item.id, 5f));
