@@ -1003,9 +1003,9 @@ public class NetMgr : BaseNetMgr
             case ApiCode.API_CUE_CHARGE_RESPONSE:
                 {
                     CCCueChargeResponse response = CCCueChargeResponse.ParseFrom(msg.content);
-                    if (response.Result == 0 && response.OperateType != 0)
+                    if (response.Result == 0 && response.OperateType != (int)ChargeType.BEGAIN_CHARGE)
                     {
-                        GameData.Instance().assetData.SetCueAutoCharge(CueData.GetCueDataById(m_ChargeCueId), response.OperateType == 1);
+                        GameData.Instance().assetData.SetCueAutoCharge(CueData.GetCueDataById(m_ChargeCueId), response.OperateType == (int)ChargeType.OPEN_AUTOCHARGE);
                     }
                     UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnResponse_CueCharge(response);
                 }
