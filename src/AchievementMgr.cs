@@ -42,7 +42,7 @@ public class AchievementMgr
     /// </summary>
     public void ReInit()
     {
-        for (int i = 0; i < this.achs.Length; i++)
+        for (int i = 0; i < this.achs.Length && i < NUM; i++)
         {
             AchievementData data = AchievementData.GetAchivementData(i);
             achs[i].ReInit(data);
