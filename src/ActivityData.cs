@@ -21,6 +21,7 @@ public class ActivityData : ConfigData
 	public static int NUM = 20;
 	public override void LoadData()
 	{
+		bool fromExternal = IsExternalValid;
 		try
 		{
 			string[] text;
@@ -72,7 +73,7 @@ public class ActivityData : ConfigData
 			Debug.LogWarning(ex);
 			// On failure it retries once from the bundled copy by clearing IsExternalValid, but
 			// only when TRY_LOD is set.
-			if(!TRY_LOD) return;
+			if(!TRY_LOD || !fromExternal) return;
 			IsExternalValid = false;
 			LoadData();
 		}
