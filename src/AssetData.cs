@@ -346,8 +346,7 @@ public class AssetData : RWData
     #region CueBoxData
 
     /// <summary>
-    /// An existing box increments num. A new entry is created through DD_Box(int), which sets num
-    /// to 0.
+    /// An existing box increments num; a new entry is created with num 1.
     /// </summary>
     public void AddBox(int id) {
         string key = Key(id);
@@ -358,6 +357,7 @@ public class AssetData : RWData
         else
         {
             DD_Box box = new DD_Box(id);
+            box.num = 1;
             this.boxes.Add(key, box);
         }
     }
@@ -444,8 +444,7 @@ public class AssetData : RWData
 
     #region FragemntData
     /// <summary>
-    /// An existing fragment increments num. A new entry is created through DD_Fragment(int), which
-    /// sets num to 0.
+    /// An existing fragment increments num; a new entry is created with num 1.
     /// </summary>
     public void AddFragment(int id)
     {
@@ -457,6 +456,7 @@ public class AssetData : RWData
         else
         {
             DD_Fragment fragment = new DD_Fragment(id);
+            fragment.num = 1;
             this.framgents.Add(key, fragment);
         }
     }
