@@ -171,11 +171,18 @@ public class AssetUpdateManager : MonoBehaviour
         {
             yield return www;
 
-            // A network error retries at once and does not check the attempt limit, so an
-            // unreachable URL keeps retrying.
+            // A network error retries at once until the attempt limit is reached.
             if (www.error != null)
             {
-                StartCoroutine(DownloadFile(fileInfo));
+                if (fileInfo.DownloadTimes < 5)
+                {
+                    StartCoroutine(DownloadFile(fileInfo));
+                }
+                else
+                {
+                    UnityEngine.Debug.LogWarning("Download file failed: " + fileInfo.RemoteUrl);
+                    DownloadFileOver(fileInfo);
+                }
                 yield break;
             }
              
