@@ -76,6 +76,10 @@ public class BevNodeParallel<T> : BevNode<T>
                 {
                     mab_ChildNodeStatus[i] = o_Child.Tick(input, output);
                 }
+                else
+                {
+                    continue;
+                }
 
                 // The first finished child ends the node on that tick; later children are not
                 // ticked.
