@@ -136,15 +136,16 @@ public class CameraSmoothFollow : MonoBehaviour
     void RotateTargetToCameraDir()
     {
         float deltaTime = Mathf.Clamp(Time.deltaTime, 0, 0.05f);
-        // targetCenter must be set here. Each call turns the target by 30% of the measured angle,
+        // Turns about targetPosition. Each call turns the target by 30% of the measured angle,
         // so a 90° gap becomes 63° and then 44.1°.
-        target.transform.RotateAround(targetCenter.position, Vector3.up, rotationAngle * 0.3f);
+        target.transform.RotateAround(targetPosition, Vector3.up, rotationAngle * 0.3f);
     }
     
     public void SetInitCameraDir()
     {
         ComputerPosition_Imeditately(target.eulerAngles.y);
-        LookAtTarget();
+        LookAtTarget_Imeiditately();
+        lastLookAtPot = targetPosition;
     }
 
     /// <summary>
