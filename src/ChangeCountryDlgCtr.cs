@@ -144,7 +144,7 @@ public class ChangeCountryDlgCtr : DoTweenAnimationPanel {
 		if(!countryItem) return;
 
 		// Tapping the country that is already selected does nothing.
-		if(this.selectingCountryItem && this.selectingCountryItem.data.Id == countryItem.data.Id){
+		if(this.selectingItemId == countryItem.data.Id){
 			return;
 		}
 
