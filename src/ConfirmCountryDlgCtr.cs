@@ -116,7 +116,6 @@ public class ConfirmCountryDlgCtr : DoTweenAnimationPanel {
 				// hiding.
 				operationResponseDlgCtr.callBack_HideOver = this.OnClose;
 				operationResponseDlgCtr.OnClose();
-				this.OnClose();
 				UIMgr2D.Instance().dlgPanelCtr.ChangeCountryDlgCtr.CanResponseOk = false;
 				this.callBack_HideOver = UIMgr2D.Instance().dlgPanelCtr.ChangeCountryDlgCtr.OnClose;
 			break;
