@@ -296,7 +296,7 @@ public class CueData : ConfigData
         {
             return;
         }
-        if (datas == null && datas.Length - 1 < cue.id)
+        if (datas == null || datas.Length - 1 < cue.id)
         {
             return;
         }
