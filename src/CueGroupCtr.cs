@@ -352,7 +352,7 @@ public class CueGroupCtr : MonoBehaviour
 		
 		// This restores the pool size after a short category. For example, after owned with 2
 		// cues, switching to a category with 7 cues sets realItemNum back to 5.
-		if(showCueDatas.Length > realItemNum || showCueDatas.Length >= 5)
+		if(showCueDatas.Length >= realItemNum || showCueDatas.Length >= 5)
 		{
 			realItemNum = Mathf.Min(showCueDatas.Length, cueItems.Length);
 			for(int i=0; i<realItemNum; i++)
@@ -382,6 +382,8 @@ public class CueGroupCtr : MonoBehaviour
 		for(int i=0; i<showingVItems.Count; i++)
 		{
 			otherVItems.Add(showingVItems[i]);
+			Util3D.SetParent(itemNodeTf.parent, showingVItems[i].transform);
+			Util3D.SetItemVisible(showingVItems[i], false);
 		}
 		showingVItems.Clear();
 		
