@@ -197,16 +197,16 @@ public class CueItemCtr : MonoBehaviour {
 	/// </summary>
 	public void ReInit(){
 		CueData[] datas = CueData.datas;
-		SetShowCueDatas( datas.Length, datas, 0 );
 
 		int tmpLen = vItems.Length;
 		int dataLen=CueData.NUM;
-		if( tmpLen==dataLen ){
-			Debug.LogWarning("reinit cuedata no changed!");
+		if(tmpLen>dataLen || tmpLen>datas.Length){
+			Debug.LogError("reinit cuedata bad data!");
 			return ;
 		}
-		else if(tmpLen>dataLen){
-			Debug.LogError("reinit cuedata bad data!");
+		SetShowCueDatas( datas.Length, datas, 0 );
+		if( tmpLen==dataLen ){
+			Debug.LogWarning("reinit cuedata no changed!");
 			return ;
 		}
 
