@@ -227,7 +227,7 @@ public class CueUpgradeDlg : DlgPanel {
         particleEff.Stop(true);
         particleEff.Play(true);
 
-        StartCoroutine(AnimFlyFrags(flyInterval, flyOver));
+        StartCoroutine(AnimFlyFrags(flyInterval, null));
         // Every fragment starts flyInterval apart and flies for AnimDuration: with 3 sprites,
         // 0.3*2+0.5 = 1.1 s. The count tween runs 0.6 s.
         float animTime = flyInterval * (fragSprites.Length - 1) + AnimDuration;
