@@ -29,6 +29,7 @@ public class DailyBounsData : ConfigData
 
 	public override void LoadData()
 	{
+		bool fromExternal = this.IsExternalValid;
 		try
 		{
 			string[] array;
@@ -69,7 +70,7 @@ public class DailyBounsData : ConfigData
 			Debug.LogWarning(exception);
 			// On failure with retries on, the bundled copy is read instead and copied over the
 			// external one.
-			if (!ConfigData.TRY_LOD)
+			if (!ConfigData.TRY_LOD || !fromExternal)
 			{
 				return;
 			}
