@@ -104,9 +104,9 @@ public class DragPanel : MonoBehaviour {
         // The vector is multiplied each frame, so with 0.03 a velocity of 1000 falls to 30, then
         // 0.9, which ends a fling within a few frames.
         m_FlingVec *= flingAttenuation;
-        // The raw components are compared, so a negative velocity on either axis ends the fling on
-        // its first step.
-        if (m_FlingVec.x < flingEndThresholdVx && m_FlingVec.y < flingEndThresholdVy) {
+        // The magnitudes of the components are compared, so the fling ends once both axes fall
+        // below their end thresholds, whatever the direction.
+        if (Mathf.Abs(m_FlingVec.x) < flingEndThresholdVx && Mathf.Abs(m_FlingVec.y) < flingEndThresholdVy) {
             m_Fling = false;
             _FlingEnd();
         }
