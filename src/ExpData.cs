@@ -27,6 +27,7 @@ public class ExpData : ConfigData
 
 	public override void LoadData()
 	{
+		bool fromExternal = this.IsExternalValid;
 		try
 		{
 			string[] array;
@@ -63,7 +64,7 @@ public class ExpData : ConfigData
 		catch (Exception exception)
 		{
 			Debug.LogWarning(exception);
-			if (!ConfigData.TRY_LOD)
+			if (!ConfigData.TRY_LOD || !fromExternal)
 			{
 				return;
 			}
