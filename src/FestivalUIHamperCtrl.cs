@@ -456,6 +456,7 @@ public class FestivalUIHamperCtrl : DoTweenAnimationPanel
     private void OperationTimeOut()
     {
         _needSync = true;
+        _canReset = true;
     }
 
 
@@ -579,6 +580,8 @@ public class FestivalUIHamperCtrl : DoTweenAnimationPanel
                 UpdateCost();
                 if(realReward == null)
                 {
+                    _canOpenCard = true;
+                    _openingCard = null;
                     return;
                 }
 
