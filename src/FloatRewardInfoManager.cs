@@ -83,7 +83,7 @@ public class FloatRewardInfoManager
 		else if(finalPosX - width / 2f < -ScreenMaxX)
 		{
 			float deltaX = -ScreenMaxX - (finalPosX - width / 2f);
-			go_floatinginfo.localPosition -= new Vector3(deltaX, 0, 0);
+			go_floatinginfo.localPosition += new Vector3(deltaX, 0, 0);
 		}
 		
 		if(finalPosY + height / 2f > ScreenMaxY)
@@ -94,7 +94,7 @@ public class FloatRewardInfoManager
 		else if(finalPosY - height / 2f < -ScreenMaxY)
 		{
 			float deltaY = -ScreenMaxY - (finalPosY - height / 2f);
-			go_floatinginfo.localPosition -= new Vector3(0, deltaY, 0);
+			go_floatinginfo.localPosition += new Vector3(0, deltaY, 0);
 		}
 	}
 }
