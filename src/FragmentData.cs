@@ -42,6 +42,7 @@ public class FragmentData : ConfigData
 		}
 		// The map is cleared before loading so a reload starts empty.
 		FragmentData.dic_cueId_FragmentId.Clear();
+		bool fromExternal = this.IsExternalValid;
 		try
 		{
 			string[] array;
@@ -79,7 +80,7 @@ public class FragmentData : ConfigData
 		catch (Exception exception)
 		{
 			Debug.LogWarning(exception);
-			if (!ConfigData.TRY_LOD)
+			if (!ConfigData.TRY_LOD || !fromExternal)
 			{
 				return;
 			}
