@@ -217,6 +217,11 @@ public class FriendDlgCtr : DoTweenAnimationPanel
 		friendResponsed = true;
 		if(datasInited || res.ItemsList.Count == 0)
 		{
+			if(!datasInited)
+			{
+				waitingSprite.gameObject.active = false;
+				CheckEmpty();
+			}
 			return;
 		}
 
@@ -409,12 +414,17 @@ public class FriendDlgCtr : DoTweenAnimationPanel
 		{
 			return;
 		}
-		// Both lists are created together here, so friendItems is never null when datas was, and
-		// the Add below is safe.
+		// Both lists are created together here when no data exists yet, and friendItems is created
+		// after it if the rows were never built, so the Add below is safe.
+		bool rowsPending = datas != null && !itemsInited;
 		if(datas == null)
 		{
 			datas = new List<FriendData>(1);
 			friendItems = new List<FriendItem>(1);
+		}
+		if(friendItems == null)
+		{
+			friendItems = new List<FriendItem>(datas.Count + 1);
 		}
 		FriendData newData = FriendData.ConvertFrom(res.ItemsList[0]);
 		for(int a = 0; a < datas.Count; a++)
@@ -452,7 +462,10 @@ public class FriendDlgCtr : DoTweenAnimationPanel
 
 		if(datas.Count > 0)
 		{
-			itemsInited = true;
+			if(!rowsPending)
+			{
+				itemsInited = true;
+			}
 			datasInited = true;
 		}
 		CheckEmpty();
