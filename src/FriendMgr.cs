@@ -56,6 +56,7 @@ public class FriendMgr
         if (GameData.Instance().playerData.other_data.linkFacebookState)
         {
             Platform.GetFacebookFriends();
+            getFacebookFriendsTimer.Stop();
             getFacebookFriendsTimer = Timer.Start(10f, GetFacebookFriendsTimeOut, false);
         }
 
