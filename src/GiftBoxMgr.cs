@@ -225,7 +225,7 @@ public class GiftBoxMgr : MonoBehaviour
 
     /// <summary>
     /// Sorts newest first. For example, times 200 and 100 give the order 200, 100. Equal times
-    /// never return 0, and items without data keep their order.
+    /// return 0, and items without data keep their order.
     /// </summary>
     private int SortComparison(Transform left, Transform right)
     {
@@ -238,7 +238,7 @@ public class GiftBoxMgr : MonoBehaviour
         if (!l || !r || l.Data == null || r.Data == null) return 0;
 
         //让新加入的 找对数据的位置
-        if (l.Data.CreateTime < r.Data.CreateTime) { return 1; } else { return -1; }
+        if (l.Data.CreateTime < r.Data.CreateTime) { return 1; } else if (l.Data.CreateTime > r.Data.CreateTime) { return -1; } else { return 0; }
         
     }
 
@@ -358,8 +358,9 @@ public class GiftBoxMgr : MonoBehaviour
     {
         Debug.LogError("GiftBoxMgr--OnResponse");
 
-        // Returning here also skips stopping the timer, so a hidden box can still time out later.
-        if (!IsShowing || giftDatas.Count == 0) return;
+        // Replies are handled whether or not the box is showing, so accepted gifts are always
+        // recorded.
+        if (giftDatas == null || giftDatas.Count == 0) return;
 
         //停止超时定时器
         if (acceptGiftTimer.IsActive) acceptGiftTimer.Stop();
