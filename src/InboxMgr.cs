@@ -269,9 +269,9 @@ public class InboxMgr : MonoBehaviour
     public void OnMailOperateResponse(CCHandleMailsResponse res)
     {
         Debug.LogError("InboxMgr--OnResponse");
-        // Replies that arrive while the inbox is hidden are dropped. The data is not updated then,
-        // even if attachments were granted.
-        if (!IsShowing || mailDatas.Count == 0)
+        // Replies are handled whether or not the inbox is showing, so granted attachments are
+        // always recorded.
+        if (mailDatas == null || mailDatas.Count == 0)
             return;
 
         switch (res.Type)
@@ -289,6 +289,7 @@ public class InboxMgr : MonoBehaviour
                 {
                     GetAllMailAttach(res.ItemList);
                 }
+                mailDatasChanged = true;
                 // The player data from the reply is applied after the mail status, then the top
                 // bar redraws from it.
                 Debug.LogError(res.Player.Gem);
@@ -425,8 +426,8 @@ public class InboxMgr : MonoBehaviour
             {
                 if (data.Status == (int)MailData.StatusEnum.Received)  //已领取
                 {
-                    // Only the data is removed here. Rows, the empty label and the badge are not
-                    // refreshed in this method.
+                    // Only the data is removed in this loop. Rows, the empty label and the badge
+                    // are refreshed after it.
                     mailDatas.RemoveAt(i);
                     ids.Add(data.CreateTime);
                 }
@@ -443,6 +444,12 @@ public class InboxMgr : MonoBehaviour
         if (ids.Count > 0)
         {
             NetMgr.Instance().HandleMailsRequest(res_type.MAIL_DELETE, ids);
+            mailDatasChanged = true;
+            UIMgr2D.Instance().MailDlgCtr.OnMailListChanged();
+            if (IsShowing)
+            {
+                Show();
+            }
         }
 
     }
