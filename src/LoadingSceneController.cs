@@ -9,11 +9,12 @@ public class LoadingSceneController : SceneCtr {
     /// </summary>
     void Awake()
     {
-        // The destroy is called only when the static is unset, so a second instance replaces the
-        // reference without destroying the first.
-        if (!g_Instance)
+        // A duplicate from a reloaded scene destroys itself, so the managers are not initialised
+        // again.
+        if (g_Instance)
         {
-            DestroyImmediate(g_Instance);   
+            DestroyImmediate(gameObject);
+            return;
         }
 
         g_Instance = gameObject;
