@@ -177,6 +177,7 @@ public class MenuMainGroupCtr : DoTweenAnimationPanel
         if (isAnimation)
         {
             ShowIn(duration);
+            UpdateUI(cardId);
         }
         else
         {
