@@ -177,6 +177,7 @@ public class OperationResponseDlgCtr : DoTweenAnimationPanel
 			hideOverAction = null;
 		}
 
+		isCloseByEquip = false;
 		isClosing = false;
 	}
 
