@@ -41,6 +41,7 @@ public class PackData : ConfigData
 
 	public override void LoadData()
 	{
+		bool fromExternal = this.IsExternalValid;
 		try
 		{
 			string[] array;
@@ -76,7 +77,7 @@ public class PackData : ConfigData
 		catch (Exception exception)
 		{
 			Debug.LogWarning(exception);
-			if (!ConfigData.TRY_LOD)
+			if (!ConfigData.TRY_LOD || !fromExternal)
 			{
 				return;
 			}
