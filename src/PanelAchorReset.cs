@@ -15,7 +15,7 @@ public class PanelAchorReset : MonoBehaviour
     {
         A a = new A();
         a.c = null;
-        if (a.c==null)
+        if (a.c!=null)
         {
             Debug.LogWarning("ttt="+a.c.t);
         }
