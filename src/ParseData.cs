@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 
 /// <summary>
@@ -157,7 +158,7 @@ public class ParseData
         }
     }
     /// <summary>
-    /// Parsing uses the current culture. An empty or malformed cell throws FormatException. Types
+    /// Decimals are parsed with the invariant culture. An empty or malformed cell throws FormatException. Types
     /// other than these six give null.
     /// </summary>
     static object GetValue(string v, Type type)
@@ -172,7 +173,7 @@ public class ParseData
         }
         else if (typeof(float) == type)
         {
-            return float.Parse(v);
+            return float.Parse(v, CultureInfo.InvariantCulture);
         }
         else if (typeof(bool) == type)
         {
@@ -180,7 +181,7 @@ public class ParseData
         }
         else if (typeof(double) == type)
         {
-            return double.Parse(v);
+            return double.Parse(v, CultureInfo.InvariantCulture);
         }
         else if (typeof(long) == type)
         {
