@@ -874,7 +874,7 @@ public class PoolAIBase : PoolAI
                     }
                     // The mirrored component is flipped back so the angle aims at the real bounce
                     // point.
-                    angle = MathUtil.Atan2(dy2, dx2);
+                    targetAngle = MathUtil.Atan2(dy2, dx2);
                     balls[0].x = balldx;
                     balls[0].y = balldy;
                     continue;
