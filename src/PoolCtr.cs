@@ -191,8 +191,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		Init();
 		PoolData pData = GameData.Instance().poolData;
-		// Snooker (2) sets no AI, so m_PoolAI keeps whatever the previous type left. An unlisted
-		// type keeps the previous rule.
+		// Snooker (2) has no AI, so m_PoolAI is cleared. An unlisted type keeps the previous
+		// rule.
 		if (pData.lastPoolType != pData.poolType) {
 			switch (pData.poolType) {
 			case 0:
@@ -207,6 +207,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 				
 			case 2:
 				m_PoolRule = new SnookerVsRule();
+				m_PoolAI = null;
 				break;
 				
 			case 100:
@@ -384,7 +385,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	/// <summary>
 	/// Per-game reset. It unpauses the simulator, re-racks the table, snaps ball views, resets the
 	/// cue and UI, and reinitialises pool and net data. It also re-reads the opponent's cue and
-	/// levels into the AI. m_PoolAI must be non-null here, so the pool type must have set one.
+	/// levels into the AI, when the pool type has one.
 	/// </summary>
 	private void _Reset()
 	{
@@ -426,9 +427,11 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		ResetSmoothData();
 		m_PvpEventMgr.Reset();
 		pocketPickCtr._Reset();
-		m_PoolAI.Reset();
-		int cueId_opponent = PData.opponentData.cue_id;
-		m_PoolAI.SetAILv(PData.isNetVs, PData.selfData.lv,PData.GetCueStrength(cueId_opponent,1,0),PData.GetAILv());
+		if (m_PoolAI != null) {
+			m_PoolAI.Reset();
+			int cueId_opponent = PData.opponentData.cue_id;
+			m_PoolAI.SetAILv(PData.isNetVs, PData.selfData.lv,PData.GetCueStrength(cueId_opponent,1,0),PData.GetAILv());
+		}
 		
 		needShowTargetPocketTip = false;
 		ShowFlash_PickPocket(false);
@@ -1060,8 +1063,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		HandleTargetPocketPick();
 		// The AI restarts its plan every turn. It thinks only on its own turn against a local AI
 		// opponent.
-		m_PoolAI.Reset();
-		if (PData.isOpponentAI && !IsSelfTurn) {
+		if (m_PoolAI != null) {
+			m_PoolAI.Reset();
+		}
+		if (m_PoolAI != null && PData.isOpponentAI && !IsSelfTurn) {
 			m_PoolAI.m_AIStateMgr.ChangeState(AIStateMgr.g_ThinkState);
             UnityEngine.Debug.Log(" AI start........");
 		}
@@ -1196,7 +1201,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		Update_Smooth();
 		UpdateAimTarget();
 		HandleRoundTime();
-		if (PData.isOpponentAI && !IsSelfTurn) {
+		if (m_PoolAI != null && PData.isOpponentAI && !IsSelfTurn) {
 			m_PoolAI.Update();
 		}
 		// While the cue ball is held, it follows the touch every frame.
