@@ -128,13 +128,9 @@ public class PotEffectView : MonoBehaviour
             this.selfUiParticle = null;
         }
 
-        if (uiParticleEff && cueAb)
+        if (uiParticleEff && cueAb && cueAb.Contains(cueName + "_Eff_UI"))
         {
             string effectName = cueName + "_Eff_UI";
-            // Returning here also skips the hole particle and the audio assignment, and leaves the
-            // bundle loaded.
-            if (!cueAb.Contains(effectName))
-                return;
 
             GameObject particleGo = GameObject.Instantiate(cueAb.Load(effectName) as GameObject) as GameObject;
             if (particleGo)
@@ -159,11 +155,9 @@ public class PotEffectView : MonoBehaviour
             this.selfInHoleParticle = null;
         }
 
-        if (inHoleParticleEff && cueAb)
+        if (inHoleParticleEff && cueAb && cueAb.Contains(cueName + "_Eff_Hole"))
         {
             string effectName = cueName + "_Eff_Hole";
-            if (!cueAb.Contains(effectName))
-                return;
 
             GameObject particleGo = GameObject.Instantiate(cueAb.Load(effectName) as GameObject) as GameObject;
             if (particleGo)
@@ -223,11 +217,9 @@ public class PotEffectView : MonoBehaviour
             this.oppoUiParticle = null;
         }
 
-        if (uiParticleEff && cueAb)
+        if (uiParticleEff && cueAb && cueAb.Contains(cueName + "_Eff_UI"))
         {
             string effectName = cueName + "_Eff_UI";
-            if (!cueAb.Contains(effectName))
-                return;
 
             GameObject particleGo = GameObject.Instantiate(cueAb.Load(effectName) as GameObject) as GameObject;
             if (particleGo)
@@ -250,11 +242,9 @@ public class PotEffectView : MonoBehaviour
             this.oppoInHoleParticle = null;
         }
 
-        if (inHoleParticleEff && cueAb)
+        if (inHoleParticleEff && cueAb && cueAb.Contains(cueName + "_Eff_Hole"))
         {
             string effectName = cueName + "_Eff_Hole";
-            if (!cueAb.Contains(effectName))
-                return;
 
             GameObject particleGo = GameObject.Instantiate(cueAb.Load(effectName) as GameObject) as GameObject;
             if (particleGo)
