@@ -105,6 +105,8 @@ public class PreLoadingCtr : MonoBehaviour
 		// Clears the download callback so a download finishing late cannot start a second online
 		// load over the offline one.
 		ResourcesCtr.Instance.DownloadOverCallback = null;
+		connectOverTimeTimer.Stop();
+		rsDownloadOverTriggered = true;
 		BeginLoading();
 		currStatus = Status.OfflineLoading;
 	}
