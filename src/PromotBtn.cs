@@ -209,6 +209,7 @@ public class PromotBtn : MonoBehaviour
 	    if (info.TimeLeft < 0)
 	    {
 			// An expired current offer restarts the rotation timer and moves on at once.
+			goNextTimer.Stop();
 			goNextTimer = Timer.Start(changeCurrPromotInterval, GoNext, true);
 	        GoNext();
 	    }
