@@ -136,5 +136,6 @@ public class PromotionDlgCtr : MonoBehaviour
 	public virtual void BeforeDestroy() 
 	{
 		Debug.LogWarning(GetType().FullName + ": BeforeDestroy");
+		updateLeftTimeTimer.Stop();
 	}
 }
