@@ -337,7 +337,10 @@ public class PromotionPanelCtr : DoTweenAnimationPanel
                 {//Loop
                     currPromtIdx = 0;
                 }
-                CenterOnCurr();
+                if (promotionDlgCtrs.Count > 0)
+                {
+                    CenterOnCurr();
+                }
             }
         }
         else
