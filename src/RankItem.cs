@@ -51,8 +51,8 @@ public class RankItem : ScrollItem
             Util3D.SetItemVisible(rankId_UILabel, false);
             Util3D.SetItemVisible(rankId_UISprite, true);
 
-            // Rows 0 to 2 show medal icons. Row 0 maps to "no3_Icon" and row 2 maps to "no1_Icon".
-            rankId_UISprite.spriteName = "no" + (3 - id) + "_Icon";
+            // Rows 0 to 2 show medal icons. Row 0 maps to "no1_Icon" and row 2 maps to "no3_Icon".
+            rankId_UISprite.spriteName = "no" + (id + 1) + "_Icon";
         }
         else
         {
