@@ -110,10 +110,10 @@ namespace RenvoRa
             {
 
                 IPEndPoint ipe = new IPEndPoint(ip, m_Port);
-                // The socket is always IPv4, so an IPv6 address from DNS or Parse fails in the
-                // connect callback.
-                m_Socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, m_ProtocolType);
-                m_Socket.BeginConnect(ipe, new AsyncCallback(ConnectCallback), this);
+                // The socket takes the family of the chosen address, so IPv4 and IPv6 addresses
+                // from DNS or Parse both connect.
+                m_Socket = new Socket(ip.AddressFamily, SocketType.Stream, m_ProtocolType);
+                m_Socket.BeginConnect(ipe, new AsyncCallback(ConnectCallback), m_Socket);
 
                 // True means the connect was started, not that it succeeded; the result arrives in
                 // ConnectCallback.
@@ -171,12 +171,16 @@ namespace RenvoRa
             try
             {
                 m_HostEntry = Dns.EndGetHostEntry(ar);
-                this.StartConnectByHostEntry();
+                if (!this.StartConnectByHostEntry())
+                {
+                    m_BaseNetMgr.ConnectFailed();
+                }
             }
             catch (Exception e)
             {
                 m_HostEntry = null;
                 this.Log("[ *** NetSocketMgr *** ]:**** connect error **** e:" + e.ToString());
+                m_BaseNetMgr.ConnectFailed();
             }
         }
 
@@ -206,7 +210,7 @@ namespace RenvoRa
                 }
                 IPEndPoint ipe = new IPEndPoint(ipAddress, m_Port);
                 m_Socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, m_ProtocolType);
-                m_Socket.BeginConnect(ipe, new AsyncCallback(ConnectCallback), this);
+                m_Socket.BeginConnect(ipe, new AsyncCallback(ConnectCallback), m_Socket);
                 this.LogWarning("[ *** NetSocketMgr **** ]:  start connect ip=" + m_Server + " ****");
                 return true;
             }
@@ -223,6 +227,22 @@ namespace RenvoRa
         /// </summary>
         private void ConnectCallback(IAsyncResult ar)
         {
+            Socket socket = ar.AsyncState as Socket;
+            if (socket != m_Socket)
+            {
+                // A connect begun on a socket that has since been closed or replaced is ignored.
+                try
+                {
+                    if (socket != null)
+                    {
+                        socket.EndConnect(ar);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                return;
+            }
             try
             {
                 this.LogWarning(" *** close thread  IsConnectedSuccess ***" + IsConnectedSuccess);
@@ -274,6 +294,7 @@ namespace RenvoRa
             if (m_Socket != null)
             {
                 m_Socket.Close();
+                m_Socket = null;
             }
             // The queues are kept, so pending outgoing messages survive Close and a reconnect;
             // Dispose clears them.
