@@ -83,9 +83,9 @@ namespace RenvoRa
                         break;
                     }
                     int cmd = NetUtils.byteArrayToInt(bytelength);
-                    // Commands outside 0 to 999 are dropped, but their body bytes are not read and
-                    // stay in the stream.
-                    if (cmd < 0 || cmd >= 1000) continue;
+                    // Commands outside 0 to 999 are dropped once their body bytes have been read
+                    // from the stream.
+                    bool dropCmd = cmd < 0 || cmd >= 1000;
 
                     //没有内容
                     if (length > 0)
@@ -120,13 +120,18 @@ namespace RenvoRa
                         {
                             break;
                         }
+                        if (receivedLength < length)
+                        {
+                            throw new IOException("connection closed before the message body was complete");
+                        }
+                        if (dropCmd) continue;
                         // The lock guards the queue shared with NetSocketMgr.OnMessage.
                         lock (m_Messages)
                         {
                             m_Messages.Enqueue(new NetMessage(cmd, content));
                         }
                     }
-                    else
+                    else if (!dropCmd)
                     {
                         lock (m_Messages)
                         {
