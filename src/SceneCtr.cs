@@ -51,7 +51,7 @@ public class SceneCtr : MonoBehaviour {
             return null;
         }
         this.hidePanel = panels[panels.Count - 1];
-        panels.Remove(this.hidePanel);
+        panels.RemoveAt(panels.Count - 1);
         return hidePanel;
     }
 
