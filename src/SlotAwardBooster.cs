@@ -113,9 +113,9 @@ public class SlotAwardBooster : DoTweenAnimationPanel
         }
         bonusLabel.text = item.AwardNum.ToString();
         boosterLabel.text = "[i]" + booster.ToString("F1");
-        // The shown total is rounded up, e.g. 7 coins at 1.5 shows 11, while GetFinalAwardNum
-        // truncates the same product to 10.
-        totalNumLabel.text = Mathf.CeilToInt(item.AwardNum * booster).ToString();
+        // The shown total is truncated the same way as GetFinalAwardNum, e.g. 7 coins at 1.5
+        // shows 10.
+        totalNumLabel.text = ((int)(item.AwardNum * booster)).ToString();
         UpdateBtnAndTipUI();
     }
 
@@ -287,8 +287,7 @@ public class SlotAwardBooster : DoTweenAnimationPanel
     }
 
     /// <summary>
-    /// Truncates toward zero, so the amount granted can be one below the rounded-up total on
-    /// screen.
+    /// Truncates toward zero, matching the total on screen.
     /// </summary>
     public int GetFinalAwardNum()
     {
