@@ -660,8 +660,10 @@ public class SlotGroupCtrEx : DoTweenAnimationPanel
         switch (awardItem.Type)
         {
             case SlotItemEx.ItemType.Box:
+                bonusCollected = true;
                 break;
             case SlotItemEx.ItemType.Cue:
+                bonusCollected = true;
                 break;
             default:
                 UpdateUILeftTimes();
