@@ -380,6 +380,12 @@ public class SlotGroupPayCtr : DoTweenAnimationPanel
 			targetId= response.Id;
 			responseSpin = response;
 
+			// The spin already ended on a timeout, so no slowdown will run; show the prize now.
+			if(!isSpinning)
+			{
+				ShowReward();
+			}
+
 			Platform.FlurryLog_SpinPayGetBonus(response.Id);
 			break;
 		};
