@@ -39,7 +39,7 @@ public class TcpThreadReceiving
 				while ((resultLength = bufferedReader.Read(lengthByte, size, 4 - size)) > 0) {
 					size+=resultLength;
 				}
-				if(quit)break;
+				if(quit || size < 4)break;
 				int contentLength = NetUtils.byteArrayToInt(lengthByte);
 				contentLength -= 4;
 				if(contentLength<0)continue;
