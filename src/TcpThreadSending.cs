@@ -39,7 +39,12 @@ public class TcpThreadSending
 					{ running = false; }
 
 					
-					TRequestMessage request = nm.request_queue.Peek();
+					if (nm.request_queue.Count == 0)
+					{
+						Thread.Sleep(SOCKET_RESTART_TIME);
+						continue;
+					}
+					TRequestMessage request = nm.request_queue.Dequeue();
 					if(request.call_back_listener != null)
 					{
 						nm.setCallFilters(request.api + 100);
@@ -66,8 +71,10 @@ public class TcpThreadSending
 				}
 			}
 		} 
-		catch (Exception)
-		{ }
+		catch (Exception e)
+		{
+			UnityEngine.Debug.LogException(e);
+		}
 	}
 	
 	private void tryReconnect() 
