@@ -26,6 +26,7 @@ public class TipDlgCtr : DoTweenAnimationPanel
         this.dsp_UILabel.text = tip;
         Util3D.SetItemVisible(this, true);
         // The plain tip shows only the done button; ShowAsk does not set m_IsVisible.
+        Util3D.SetItemVisible(done_Btn, true);
         Util3D.SetItemVisible(try_Btn, false);
         Util3D.SetItemVisible(cancle_Btn, false);
         m_IsVisible = true;
@@ -35,8 +36,9 @@ public class TipDlgCtr : DoTweenAnimationPanel
     {
         this.dsp_UILabel.text = tip;
         Util3D.SetItemVisible(this, true);
-        // The try and cancel buttons are not turned back on here, so they stay hidden after a Show
-        // until something else shows them.
+        // The ask dialog shows the try and cancel buttons and hides the done button.
+        Util3D.SetItemVisible(try_Btn, true);
+        Util3D.SetItemVisible(cancle_Btn, true);
         Util3D.SetItemVisible(done_Btn, false);
     }
 
