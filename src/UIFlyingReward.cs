@@ -41,6 +41,7 @@ public class UIFlyingReward : MonoBehaviour, IPoolable
         // Cleared before adding so a reused pooled icon calls OnHide only once per flight.
         posTweener.onFinished.Clear();
         EventDelegate.Add(posTweener.onFinished, OnHide);
+		posTweener.from = this._from;
 		posTweener.to = this._to;
         posTweener.PlayForward();
         scaleTweener.PlayForward();
