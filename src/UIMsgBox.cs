@@ -105,10 +105,11 @@ public class UIMsgBox : DoTweenAnimationPanel {
 		
 		if (onClose != null)
 		{
-			onClose(arg);
+			CloseEvent handler = onClose;
 			// Handlers fire once and are then dropped, so each Show needs onClose subscribed
 			// again.
 			onClose = null;
+			handler(arg);
 		}
 	}
 	
