@@ -145,7 +145,7 @@ public class UIScrollBarForBetterGrid : MonoBehaviour
 		}
 		else if (ScrollView.movement == UIScrollView.Movement.Horizontal)
 		{
-			curPos.x = ScrollBar.value * (mScrollLegth - ScrollViewPanel.GetViewSize().x) + mStartLocalPos.x;
+			curPos.x = mStartLocalPos.x - ScrollBar.value * (mScrollLegth - ScrollViewPanel.GetViewSize().x);
 		}
 
 		// SpringPanel eases the panel to the target at strength 8. The collider width is reapplied
@@ -167,7 +167,7 @@ public class UIScrollBarForBetterGrid : MonoBehaviour
 		}
 		else if (ScrollView.movement == UIScrollView.Movement.Horizontal)
 		{
-			curPos.x = ScrollBar.value * (mScrollLegth - ScrollViewPanel.GetViewSize().x) + mStartLocalPos.x;
+			curPos.x = mStartLocalPos.x - ScrollBar.value * (mScrollLegth - ScrollViewPanel.GetViewSize().x);
 		}
 		
 		Vector3 currentpos=ScrollView.panel.cachedGameObject.transform.localPosition;
