@@ -33,6 +33,7 @@ public class UITierItemOfEvent : MonoBehaviour
         if (_splitterObjs.Count == 0)
         {
             _splitterObjs.Add(splitterObj);
+            splitterObj.SetActive(true);
         }
 
         var cnt = _model.MidRewards.Count - _splitterObjs.Count;
@@ -52,7 +53,7 @@ public class UITierItemOfEvent : MonoBehaviour
             {
                 var go = _splitterObjs[_splitterObjs.Count - 1];
                 _splitterObjs.RemoveAt(_splitterObjs.Count - 1);
-                Destroy(go);
+                if (go == splitterObj) go.SetActive(false); else Destroy(go);
             }
         }
 
