@@ -82,7 +82,10 @@ public class UnlockModeDlgCtr : DoTweenAnimationPanel
         {
             for (int i = 0; i < this.modeSprites.Length; i++)
             {
-                UnityEngine.Object.Destroy(this.modeSprites[i].gameObject);
+                if (this.modeSprites[i] != null)
+                {
+                    UnityEngine.Object.Destroy(this.modeSprites[i].gameObject);
+                }
             }
             this.modeSprites = null;
         }
