@@ -625,6 +625,9 @@ public class VSResultGroup1v1Ctr: DoTweenAnimationPanel {
 			NetMgr.Instance().AcceptChallenge(false);
 		}else{
 			NData.rematchState = ReMatchState.RUNNING;
+			if(isAllAnimationOver){
+				UpdateUI_RematchBtn(PData.isWin);
+			}
 		}
 	}
 	
