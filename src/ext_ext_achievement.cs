@@ -119,6 +119,7 @@ public class WeekScoreStatis
 			// For players inside the top 50, the self item is inserted into the displayed list at
 			// their rank. Without the clamp, Insert would throw when the rank is past the end of
 			// the list.
+			this.items.Remove(this.selfItem);
 			int index = Mathf.Clamp(this.selfRank, 0, this.items.Count);
 			this.items.Insert(index, this.selfItem);
 		}
