@@ -24,6 +24,7 @@ public class WeekRankRewardData : ConfigData
     private static int NUM = 27;
     public override void LoadData()
     {
+        bool fromExternal = IsExternalValid;
         try
         {
             string[] sa;
@@ -63,7 +64,7 @@ public class WeekRankRewardData : ConfigData
         {
             Debug.LogWarning(e);
 
-            if (TRY_LOD)
+            if (TRY_LOD && fromExternal)
             {
                 IsExternalValid = false;
                 LoadData();
