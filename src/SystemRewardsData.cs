@@ -20,6 +20,7 @@ public class SystemRewardsData : ConfigData
     public static  int NUM = 6;
     public override void LoadData()
     {
+        bool fromExternal = IsExternalValid;
         try
         {
             // Loads the external copy when one is marked valid; otherwise reads the bundled
@@ -67,7 +68,7 @@ public class SystemRewardsData : ConfigData
             Debug.LogWarning(e);
 
             // On failure it retries once from the bundled resource by clearing the external flag.
-            if (TRY_LOD)
+            if (TRY_LOD && fromExternal)
             {
                 IsExternalValid = false;
                 LoadData();
