@@ -59,6 +59,7 @@ public class ShareData : ConfigData
 
 	public override void LoadData()
 	{
+		bool fromExternal = this.IsExternalValid;
 		try
 		{
 			string[] array;
@@ -93,7 +94,7 @@ public class ShareData : ConfigData
 		catch (Exception exception)
 		{
 			Debug.LogWarning(exception);
-			if (!ConfigData.TRY_LOD)
+			if (!ConfigData.TRY_LOD || !fromExternal)
 			{
 				return;
 			}
