@@ -30,6 +30,7 @@ public class TableData : ConfigData
     private static int NUM = 5;
     public override void LoadData()
     {
+        bool fromExternal = IsExternalValid;
         try
         {
             string[] sa;
@@ -73,7 +74,7 @@ public class TableData : ConfigData
         {
             Debug.LogWarning(e);
 
-            if (TRY_LOD)
+            if (TRY_LOD && fromExternal)
             {
                 IsExternalValid = false;
                 LoadData();
