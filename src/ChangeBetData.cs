@@ -30,6 +30,7 @@ public class ChangeBetData : ConfigData
 
     public override void LoadData()
 	{
+		bool fromExternal = IsExternalValid;
 		try
 		{
 			string[] text;
@@ -87,7 +88,7 @@ public class ChangeBetData : ConfigData
 		catch (System.Exception ex)
 		{
 			Debug.LogWarning(ex);
-			if(!TRY_LOD) return;
+			if(!TRY_LOD || !fromExternal) return;
 			IsExternalValid = false;
 			LoadData();
 		}
