@@ -30,6 +30,7 @@ public class AchievementData : ConfigData
     }
     public override void LoadData()
     {
+        bool fromExternal = IsExternalValid;
         try
         {
             string[] datalines;
@@ -76,9 +77,9 @@ public class AchievementData : ConfigData
         }
         catch (Exception)
         {
-            // Any read or parse failure retries from the bundled resource when TRY_LOD is set,
-            // which copies it out again.
-            if (TRY_LOD)
+            // A failed read or parse of the external copy retries from the bundled resource when
+            // TRY_LOD is set, which copies it out again.
+            if (TRY_LOD && fromExternal)
             {
                 IsExternalValid = false;
                 LoadData();
