@@ -21,6 +21,7 @@ public class BoxData : ConfigData
 	public static int NUM = 3;
 	public override void LoadData()
 	{
+		bool fromExternal = IsExternalValid;
 		try
 		{
 			string[] text;
@@ -55,7 +56,7 @@ public class BoxData : ConfigData
 		catch (System.Exception ex)
 		{
 			Debug.LogWarning(ex);
-			if(!TRY_LOD) return;
+			if(!TRY_LOD || !fromExternal) return;
 			IsExternalValid = false;
 			LoadData();
 		}
