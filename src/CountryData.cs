@@ -18,6 +18,7 @@ public class CountryData : ConfigData
 	private static int NUM = 240;
 	public override void LoadData()
 	{
+		bool fromExternal = IsExternalValid;
 		try
 		{
             string[] text = TxtReadUtil.ReadFromFileInResourcesBySplit(InternalPath, TxtReadUtil.SPS);
@@ -47,7 +48,7 @@ public class CountryData : ConfigData
 		catch(Exception ex)
 		{
 			Debug.LogWarning(ex);
-			if(!TRY_LOD) return;
+			if(!TRY_LOD || !fromExternal) return;
 
 			IsExternalValid = false;
 			LoadData();
