@@ -17,6 +17,7 @@ public class AvatarIconData : ConfigData
 
 	public override void LoadData()
 	{
+		bool fromExternal = IsExternalValid;
 		try
 		{
 			string[] text;
@@ -51,7 +52,7 @@ public class AvatarIconData : ConfigData
 		catch (System.Exception ex)
 		{
 			Debug.LogWarning(ex);
-			if(!TRY_LOD) return;
+			if(!TRY_LOD || !fromExternal) return;
 			IsExternalValid = false;
 			LoadData();
 		}
