@@ -31,6 +31,7 @@ public class PurchaseItemData : ConfigData
 
 	public override void LoadData()
 	{
+		bool fromExternal = this.IsExternalValid;
 		try
 		{
 			string[] array;
@@ -67,7 +68,7 @@ public class PurchaseItemData : ConfigData
 		catch (Exception exception)
 		{
 			Debug.LogWarning(exception);
-			if (!ConfigData.TRY_LOD)
+			if (!ConfigData.TRY_LOD || !fromExternal)
 			{
 				return;
 			}
