@@ -42,6 +42,7 @@ public class VsModeData : ConfigData
     private static int NUM = 19;
     public override void LoadData()
     {
+        bool fromExternal = IsExternalValid;
         try
         {
             string[] sa;
@@ -90,7 +91,7 @@ public class VsModeData : ConfigData
         {
             Debug.LogWarning(e);
 
-            if (TRY_LOD)
+            if (TRY_LOD && fromExternal)
             {
                 IsExternalValid = false;
                 LoadData();
