@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -49,6 +50,37 @@ public class GameDataTests
         }
         finally
         {
+            Environment.SetEnvironmentVariable("POOL_DATA_DIR", oldDir);
+            UnityEngine.Engine.Reset();
+            if (Directory.Exists(dir))
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+
+    [Fact]
+    public void ConfigTablesReadTheirDecimalsOnACommaDecimalDevice()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "pool_gamedata_" + Guid.NewGuid().ToString("N"));
+        string oldDir = Environment.GetEnvironmentVariable("POOL_DATA_DIR");
+        CultureInfo oldCulture = CultureInfo.CurrentCulture;
+        Environment.SetEnvironmentVariable("POOL_DATA_DIR", dir);
+        try
+        {
+            // A German device writes 0,4 for 0.4; the tables write 0.4.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            UnityEngine.Engine.Reset();
+            GameData.Load();
+
+            // Bet row 1: 1..5 at 40%, 30%, 15%, 10%, 5%, so the likeliest bet is 1.
+            ChangeBetData bet = ChangeBetData.GetBetData(1);
+            Assert.Equal(0.004f, bet.m_BetPro1, 5);
+            Assert.Equal(1f, bet.BetOfMaxProb);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = oldCulture;
             Environment.SetEnvironmentVariable("POOL_DATA_DIR", oldDir);
             UnityEngine.Engine.Reset();
             if (Directory.Exists(dir))
