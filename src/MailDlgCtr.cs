@@ -133,15 +133,9 @@ public class MailDlgCtr : DoTweenAnimationPanel
     public void OnMailOperateResponse(CCHandleMailsResponse res)
     {
         Debug.LogError("MailDlgCtr--OnResponse");
-        // Replies go to whichever tab is showing; if neither is, nobody gets them.
-        if (InboxMgr.IsShowing)
-        {
-            InboxMgr.OnMailOperateResponse(res);
-        }
-        else if (GiftBoxMgr.IsShowing)
-        {
-            GiftBoxMgr.OnMailOperateResponse(res);
-        }
+        // Both tabs take every reply, so claims are recorded even while a tab is hidden.
+        InboxMgr.OnMailOperateResponse(res);
+        GiftBoxMgr.OnMailOperateResponse(res);
     }
     /// <summary>
     /// 邮件列表改变，检查是否有未读邮件，显示红点
