@@ -53,6 +53,30 @@ public class SocialTests : IDisposable
     }
 
     [Fact]
+    public void MailClaimRepliedAfterLeavingTheInboxIsStillRecorded()
+    {
+        m_Session.StartInMenu();
+        MailDlgCtr mailDlg = UIMgr2D.Instance().MailDlgCtr;
+        long coin = GameData.Instance().playerData.coin;
+
+        UIMgr2D.Instance().menuPanelCtr.bottomGroupCtr.mailBtn.SendMessage("OnClick");
+        Engine.Step(FRAME);
+        MailItem row = mailDlg.InboxMgr.mailItemGrid.GetComponentInChildren<MailItem>();
+        Assert.True(row != null, Scenes.Show(null));
+        row.SendMessage("OnClick");
+        MailContentMgr content = mailDlg.InboxMgr.MailContentMgr;
+        MailData mail = content.Data;
+        int attached = mail.Attaches[0].Num;
+
+        // The receive button, then the gift tab before the reply arrives.
+        content.GetAttaches();
+        mailDlg.giftBoxBtn.SendMessage("OnClick");
+        Assert.False(mailDlg.InboxMgr.IsShowing);
+        Assert.True(GameSession.RunUntil(() => GameData.Instance().playerData.coin == coin + attached, 5f), "coin " + GameData.Instance().playerData.coin);
+        Assert.Equal((int)MailData.StatusEnum.Received, mail.Status);
+    }
+
+    [Fact]
     public void SupportReportIsSentAndThanked()
     {
         m_Session.StartInMenu();
