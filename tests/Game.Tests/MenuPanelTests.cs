@@ -42,4 +42,28 @@ public class MenuPanelTests : IDisposable
         Assert.False(coinDlg.M_IsVisible);
         Assert.Same(below, scene.CurPanel());
     }
+
+    [Fact]
+    public void BackFromAPanelOpenedAgainShowsThePanelBeneath()
+    {
+        m_Session.StartInMenu();
+        MenuPanelCtr menu = UIMgr2D.Instance().menuPanelCtr;
+        MenuSceneCtr scene = GameMgr.Instance().M_MenuSceneCtr;
+        RankGroupCtr rank = UIMgr2D.Instance().infPanelCtr.rankGroupCtr;
+        AchGroupCtr ach = UIMgr2D.Instance().infPanelCtr.achGroupCtr;
+
+        // The bottom bar's rank, achievement and rank buttons in turn.
+        foreach (UIButton btn in new UIButton[] { menu.bottomGroupCtr.rank_Btn, menu.bottomGroupCtr.ach_Btn, menu.bottomGroupCtr.rank_Btn })
+        {
+            Assert.True(btn.gameObject.activeInHierarchy && btn.isEnabled, Scenes.Show(null));
+            btn.SendMessage("OnClick");
+            GameSession.RunUntil(() => false, 1f);
+        }
+        Assert.Same(rank, scene.CurPanel());
+
+        // Back leaves the rank page for the achievements opened before it.
+        scene.OnBack();
+        Assert.True(GameSession.RunUntil(() => ach.M_IsVisible && !rank.M_IsVisible, 5f), Scenes.Show(null));
+        Assert.Same(ach, scene.CurPanel());
+    }
 }
