@@ -33,6 +33,7 @@ public class ChipPromotDlgCtr : PromotionDlgCtr
 	public override void BeforeDestroy() 
 	{
 		Debug.LogWarning(GetType().FullName + ": OnDestroy");
+		updateLeftTimeTimer.Stop();
 		ChipPromotPrefsData cppd = GameData.Instance().playerData.chipPromotPrefsData;
 		// The saved offer is cleared only when it belongs to this dialog, so a newer offer is
 		// kept.
