@@ -228,6 +228,22 @@ public class RewardTests : IDisposable
     }
 
     [Fact]
+    public void RankPageGivesTheTopThreeTheirOwnMedals()
+    {
+        m_Session.StartInMenu();
+        Menu.bottomGroupCtr.rank_Btn.SendMessage("OnClick");
+        Engine.Step(FRAME);
+        RankGroupCtr rank = UIMgr2D.Instance().infPanelCtr.rankGroupCtr;
+        RankItem[] rows = Array.FindAll(rank.grid.GetComponentsInChildren<RankItem>(), x => x.gameObject.activeInHierarchy);
+        Assert.True(rows.Length >= 3, Scenes.Show(null));
+
+        // Row 0 is the week's best player, so it wears the first-place medal.
+        Assert.Equal("no1_Icon", rows[0].rankId_UISprite.spriteName);
+        Assert.Equal("no2_Icon", rows[1].rankId_UISprite.spriteName);
+        Assert.Equal("no3_Icon", rows[2].rankId_UISprite.spriteName);
+    }
+
+    [Fact]
     public void ProfileChangeNameIsKeptByTheServer()
     {
         m_Session.StartInMenu();
