@@ -204,6 +204,33 @@ public class ShopTests : IDisposable
     }
 
     [Fact]
+    public void ACueFromABoxIsNotEquippedWhenItsDialogIsClosed()
+    {
+        m_Session.StartInMenu();
+        OpenShop(c => c.itemButton);
+        CueBoxItem box = Shop.itemGroupCtr.items[0];
+        box.OnBuy();
+        Assert.True(GameSession.RunUntil(() => GameData.Instance().assetData.GetBoxNum(box.id) == 1, 5f), Scenes.Show(null));
+        UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr.OnClose();
+        GameSession.RunUntil(() => false, 1f);
+        OnServer.AddItem(13, 0, 3);
+        OnServer.AddItem(13, 1, 3);
+        box.OnBuy();
+        Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.M_IsVisible, 15f), Scenes.Show(null));
+        GameSession.RunUntil(() => UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.btnName_UILabel.text == "GET", 5f);
+        UIMgr2D.Instance().dlgPanelCtr.CueDlgCtr.OnDone();
+        OperationResponseDlgCtr dlg = UIMgr2D.Instance().dlgPanelCtr.operationResponseDlgCtr;
+        Assert.True(GameSession.RunUntil(() => dlg.operation_UILabel.text == "Get Cue Successfully!", 10f), Scenes.Show(null));
+        int cueId = Player.cue_id;
+
+        // Closed without its Equip button: the cue in use stays.
+        dlg.OnClose();
+        GameSession.RunUntil(() => false, 2f);
+        Assert.Equal(cueId, Player.cue_id);
+        Assert.Equal(cueId, OnServer.m_CueId);
+    }
+
+    [Fact]
     public void FreeSpinAddsTheReward()
     {
         m_Session.StartInMenu();
