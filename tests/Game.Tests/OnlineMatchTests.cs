@@ -370,4 +370,39 @@ public class OnlineMatchTests : IDisposable
             Assert.True(GameSession.RunUntil(() => topCoin.text == expected.ToString(), 5f), topCoin.text);
         }
     }
+
+    [Fact]
+    public void RematchAskedAfterTheResultIsShownCanBeAnswered()
+    {
+        StartInMenu();
+        using (OtherPerson other = new OtherPerson())
+        {
+            string selfId = GameData.Instance().playerData.id, otherId = other.m_Player.Id;
+            lock (GameServer.Server.g_Lock)
+            {
+                GameServer.Server.Find(selfId).m_Friends[otherId] = GameServer.Server.Now();
+                GameServer.Server.Find(otherId).m_Friends[selfId] = GameServer.Server.Now();
+            }
+            NetMgr.Instance().GetFriendsRequest((int)FriendType.GameFriend, null);
+            Assert.True(GameSession.RunUntil(() => UIMgr2D.Instance().FriendDlgCtr.GetFriendDataById(otherId) != null, 5f));
+
+            // A game between the two from the other person's challenge, which the other person then gives up.
+            other.Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchRequest.CreateBuilder().SetFriendId(selfId).SetContestType(1).Build().ToByteArray());
+            ChallengeByFriendDlgCtr challenge = null;
+            Assert.True(GameSession.RunUntil(() => (challenge = UnityEngine.Object.FindObjectOfType<ChallengeByFriendDlgCtr>()) != null && challenge.M_IsVisible, 10f), Scenes.Show(null));
+            challenge.OnYes();
+            other.Wait(ApiCode.API_FRIEND_MATCH_RESPONSE);
+            other.Send(ApiCode.API_FRIEND_MATCH_REQUEST, CCFriendMatchResponse.CreateBuilder().SetFriendId(selfId).SetContestType(1).SetResult(0).Build().ToByteArray());
+            other.Wait(ApiCode.API_MATCH_RESPONSE);
+            Assert.True(GameSession.RunUntil(() => GameMgr.Instance().IsInPlay(), 30f), Scenes.Show(null));
+            other.Send(ApiCode.API_WIN_REQUEST, CCWinRequest.CreateBuilder().SetUserId(otherId).SetWin(1).Build().ToByteArray());
+            other.Wait(ApiCode.API_WIN_RESPONSE);
+
+            // The result page has played all its animations (its back button is up) when the other person asks.
+            VSResultGroup1v1Ctr result = UIMgr2D.Instance().menuPanelCtr.vsResultGroup1v1Ctr;
+            Assert.True(GameSession.RunUntil(() => result.M_IsVisible && result.back_Btn.gameObject.activeSelf, 60f), Scenes.Show(null));
+            other.Send(ApiCode.API_REMATCH_REQUEST, CCMatchRequest.CreateBuilder().SetUserId(otherId).SetFriendId(selfId).SetContestType(1).Build().ToByteArray());
+            Assert.True(GameSession.RunUntil(() => result.accept_Btn.gameObject.activeInHierarchy && result.reject_Btn.gameObject.activeInHierarchy, 10f), Scenes.Show(null));
+        }
+    }
 }
