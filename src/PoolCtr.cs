@@ -928,15 +928,15 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		if (!IsCampConfirmed()) {
 			return;
 		}
-		bool tt = IsCampConfirmed_Player1Color();
+		bool playerHasSolids = PlayerHasSolids();
 		// campstate 2 gives the local player balls 1 to 7 and the opponent 9 to 15; campstate 3 is
 		// the reverse. The flag holds for whoever is shooting now.
-		bool colorIsStrip = tt && IsSelfTurn || !tt && !IsSelfTurn;
+		bool shooterHasSolids = playerHasSolids && IsSelfTurn || !playerHasSolids && !IsSelfTurn;
 		int id = 0;
 		int count = 0;
 		bool isAvalid = false;
 		for (int i = 0; i < 7; i++) {
-			id = colorIsStrip ? (i + 1) : (i + 9);
+			id = shooterHasSolids ? (i + 1) : (i + 9);
 			isAvalid = m_PoolTable.balls[id].isAvailable;
 			if (isAvalid) {
 				m_BallLight[id].transform.localPosition = m_BallCtr[id].BottomPot;
@@ -2080,7 +2080,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		
 		
 		if (isCampConfirmed) {
-			UpdateBallSlot(IsCampConfirmed_Player1Color());
+			UpdateBallSlot(PlayerHasSolids());
 			playSceneCtr.PPanelCtr.UpdateUI_FillBallColor(CurPlayId);
 		}
 	}
@@ -2089,26 +2089,26 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		VSRule.GameRoundState state = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = state.campstate;
-		bool c1 = camp == 2;
-		bool c2 = camp == 3;
-		return c1 || c2;
+		bool playerHasSolids = camp == 2;
+		bool playerHasStripes = camp == 3;
+		return playerHasSolids || playerHasStripes;
 	}
 	
 	/// show strip or solid 
-	private bool IsCampConfirmed_Player1Color()
+	private bool PlayerHasSolids()
 	{
 		VSRule.GameRoundState state = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = state.campstate;
-		bool c1 = camp == 2;
-		return c1;
+		bool playerHasSolids = camp == 2;
+		return playerHasSolids;
 	}
 	
 	/// <summary>
-	/// tt true means the player has balls 1 to 7. The first row is the player's group and the
+	/// playerHasSolids true means the player has balls 1 to 7. The first row is the player's group and the
 	/// second, starting at 7, the opponent's. Once all seven of a group are potted, that row's
 	/// first slot shows the 8 ball, or -1 once it is potted too.
 	/// </summary>
-	private void UpdateBallSlot(bool tt)
+	private void UpdateBallSlot(bool playerHasSolids)
 	{
         UnityEngine.Debug.Log(" update ball slot");
 		int id = 0;
@@ -2116,7 +2116,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		bool isAvalid = false;
 		int nextSlotOffset = 0;
 		for (int i = 0; i < 7; i++) {
-			id = tt ? (i + 1) : (i + 9);
+			id = playerHasSolids ? (i + 1) : (i + 9);
 			isAvalid = m_PoolTable.balls[id].isAvailable;
 			if (isAvalid) {
 				playSceneCtr.PPanelCtr.FillBall(nextSlotOffset, id);
@@ -2137,7 +2137,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		nonPottedBallCount = 0;
 		nextSlotOffset = 0;
 		for (int i = 0; i < 7; i++) {
-			id = tt ? (i + 9) : (i + 1);
+			id = playerHasSolids ? (i + 9) : (i + 1);
 			isAvalid = m_PoolTable.balls[id].isAvailable;
 			
 			if (isAvalid) {
@@ -2413,9 +2413,9 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		string result = string.Empty;
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
-		bool b1 = camp == 2;
+		bool playerHasSolids = camp == 2;
 		// campstate 2 gives solids to the player. The shooter flag is not used.
-		result = b1 ? "You are solids" : "You are stripes";
+		result = playerHasSolids ? "You are solids" : "You are stripes";
 		return result;
 	}
 	
@@ -2424,9 +2424,9 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		string result = string.Empty;
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
-		bool b1 = camp == 2;
+		bool playerHasSolids = camp == 2;
 		// Local two-player version: the text names the group of whoever is shooting.
-		if (b1) {
+		if (playerHasSolids) {
 			result = selfTurn ? "You are solids" : "You are stripes";
 		} else {
 			result = selfTurn ? "You are stripes" : "You are solids";
@@ -2447,7 +2447,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
-		bool b1 = camp == 2;
+		bool playerHasSolids = camp == 2;
 		if (IsNet) {
 			if (IsSelfTurn) {
 				NetMgr.Instance().Camp(gameState.campstate);
