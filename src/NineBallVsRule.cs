@@ -249,14 +249,14 @@ public class NineBallVsRule : VSRule
 
         // campstate 0 is the break and 1 the open table. A true return means the game has been
         // decided, so the turn handling below is skipped.
-        if (relState.campstate == 0)
+        if (relState.campstate == VSRule.CAMP_STATE_BREAKOFF)
         {
             if (OnRoundOver_BreakOff(relState, balls))
             {
                 return;
             }
         }
-        else if (relState.campstate == 1)
+        else if (relState.campstate == VSRule.CAMP_STATE_OPEN)
         {
             if (OnRoundOver_OpenCamp(relState, balls))
             {

@@ -1133,7 +1133,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		}
 		// campstate 0 means the break has not been played; tip 1 is the break tip. Tip 100 shows
 		// only when the shooter changed.
-		bool isIntState = (((VSRule.GameRoundState)m_PoolTable.getRoundState()).campstate == 0);
+		bool isIntState = (((VSRule.GameRoundState)m_PoolTable.getRoundState()).campstate == VSRule.CAMP_STATE_BREAKOFF);
 		if (isIntState) {
 			((VSRule)m_PoolRule).OnTip(1, CurPlayId);
 		} else {
@@ -1331,7 +1331,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	private bool IsShowBreakOffArea()
 	{
 		VSRule.GameRoundState state = (VSRule.GameRoundState)m_PoolTable.getRoundState();
-		return state.campstate == 0;
+		return state.campstate == VSRule.CAMP_STATE_BREAKOFF;
 	}
 	
 	public bool IsFreeBall()
@@ -1995,10 +1995,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 			}
 			// Before groups are set (campstate 0 or 1), both sides list every object ball, even
 			// potted ones.
-			if (state == 0 || state == 1) {
+			if (state == VSRule.CAMP_STATE_BREAKOFF || state == VSRule.CAMP_STATE_OPEN) {
 				selfLeftBalls.Add(ball.id);
 				oppoLeftBalls.Add(ball.id);
-			} else if (state == 2) {
+			} else if (state == VSRule.CAMP_STATE_SOLIDE_COLOR) {
 				// With campstate 2 the player owns ids up to 8 and the opponent ids from 8. The 8
 				// ball is in both lists, so "one left" means only the 8 remains.
 				if (ball.id <= 8 && ball.isAvailable) {
@@ -2007,7 +2007,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 				if (ball.id >= 8 && ball.isAvailable) {
 					oppoLeftBalls.Add(ball.id);
 				}
-			} else if (state == 3) {
+			} else if (state == VSRule.CAMP_STATE_STRIP_COLOR) {
 				if (ball.id <= 8 && ball.isAvailable) {
 					oppoLeftBalls.Add(ball.id);
 				}
@@ -2089,8 +2089,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		VSRule.GameRoundState state = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = state.campstate;
-		bool playerHasSolids = camp == 2;
-		bool playerHasStripes = camp == 3;
+		bool playerHasSolids = camp == VSRule.CAMP_STATE_SOLIDE_COLOR;
+		bool playerHasStripes = camp == VSRule.CAMP_STATE_STRIP_COLOR;
 		return playerHasSolids || playerHasStripes;
 	}
 	
@@ -2099,7 +2099,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		VSRule.GameRoundState state = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = state.campstate;
-		bool playerHasSolids = camp == 2;
+		bool playerHasSolids = camp == VSRule.CAMP_STATE_SOLIDE_COLOR;
 		return playerHasSolids;
 	}
 	
@@ -2413,7 +2413,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		string result = string.Empty;
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
-		bool playerHasSolids = camp == 2;
+		bool playerHasSolids = camp == VSRule.CAMP_STATE_SOLIDE_COLOR;
 		// campstate 2 gives solids to the player. The shooter flag is not used.
 		result = playerHasSolids ? "You are solids" : "You are stripes";
 		return result;
@@ -2424,7 +2424,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		string result = string.Empty;
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
-		bool playerHasSolids = camp == 2;
+		bool playerHasSolids = camp == VSRule.CAMP_STATE_SOLIDE_COLOR;
 		// Local two-player version: the text names the group of whoever is shooting.
 		if (playerHasSolids) {
 			result = selfTurn ? "You are solids" : "You are stripes";
@@ -2447,7 +2447,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
-		bool playerHasSolids = camp == 2;
+		bool playerHasSolids = camp == VSRule.CAMP_STATE_SOLIDE_COLOR;
 		if (IsNet) {
 			if (IsSelfTurn) {
 				NetMgr.Instance().Camp(gameState.campstate);
@@ -3119,7 +3119,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 			return;
 		}
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
-		if (camp == 3 || camp == 2) {
+		if (camp == VSRule.CAMP_STATE_STRIP_COLOR || camp == VSRule.CAMP_STATE_SOLIDE_COLOR) {
 			gameState.campstate = camp;
 		}
 	}
@@ -3133,10 +3133,10 @@ public class PoolCtr : MonoBehaviour, RuleListener
 			return;
 		}
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
-		if (camp == 3 || camp == 2) {
+		if (camp == VSRule.CAMP_STATE_STRIP_COLOR || camp == VSRule.CAMP_STATE_SOLIDE_COLOR) {
 			gameState.campstate = camp;
 		} else {
-			gameState.campstate = 1;
+			gameState.campstate = VSRule.CAMP_STATE_OPEN;
 		}
 	}
 	
@@ -3448,7 +3448,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	public void OnNetResponse_SetCamp(int camp)
 	{
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
-		if (camp == 3 || camp == 2) {
+		if (camp == VSRule.CAMP_STATE_STRIP_COLOR || camp == VSRule.CAMP_STATE_SOLIDE_COLOR) {
 			gameState.campstate = camp;
 		}
 	}
