@@ -195,22 +195,22 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		// rule.
 		if (pData.lastPoolType != pData.poolType) {
 			switch (pData.poolType) {
-			case 0:
+			case PoolType.EIGHTBALL:
 				m_PoolRule = new EightBallVsRule();
 				m_PoolAI = new PoolAI8Ball(this);
 				break;
 				
-			case 1:
+			case PoolType.NINEBALL:
 				m_PoolRule = new NineBallVsRule();
 				m_PoolAI = new PoolAI9Ball(this);
 				break;
 				
-			case 2:
+			case PoolType.SNOOKER:
 				m_PoolRule = new SnookerVsRule();
 				m_PoolAI = null;
 				break;
 				
-			case 100:
+			case PoolType.TUTORIAL:
 				m_PoolRule = new TutorialRule();
 				m_PoolAI = new PoolAI8Ball(this);
 				break;
@@ -909,11 +909,11 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	private void ShowBallLight()
 	{
 		switch (PData.poolType) {
-		case 0:
+		case PoolType.EIGHTBALL:
 			ShowBallLight_8Ball();
 			break;
 			
-		case 1:
+		case PoolType.NINEBALL:
 			ShowBallLight_9Ball();
 			break;
 		}
@@ -1089,7 +1089,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		if (HelpInfoGroupCtr.ShowInRoundStart()) {
 			// The help tip is hidden for the tutorial (type 100), for ball in hand and during the
 			// intro animation.
-			bool isValid = IsSelfTurn && PData.poolType != 100 && !IsFreeBall() && !playSceneAnimationing;
+			bool isValid = IsSelfTurn && PData.poolType != PoolType.TUTORIAL && !IsFreeBall() && !playSceneAnimationing;
 			if (isValid) {
 				UIMgr2D.Instance().playPanelCtr.ShowHelpTip();
 			} else {
@@ -1104,7 +1104,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	private void HandleHelpTipOnSelfExchangeTurn()
 	{
 		if (!HelpInfoGroupCtr.ShowInRoundStart()) {
-			bool isValid = IsSelfTurn && PData.poolType != 100 && !playSceneAnimationing;
+			bool isValid = IsSelfTurn && PData.poolType != PoolType.TUTORIAL && !playSceneAnimationing;
 			if (isValid) {
 				UIMgr2D.Instance().playPanelCtr.ShowHelpTip();
 			} else {
@@ -1128,7 +1128,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	
 	private void ShowRoundStartTip()
 	{
-		if (PData.poolType == 100) {
+		if (PData.poolType == PoolType.TUTORIAL) {
 			return;
 		}
 		// campstate 0 means the break has not been played; tip 1 is the break tip. Tip 100 shows
@@ -1975,11 +1975,11 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		selfLeftBalls.Clear();
 		oppoLeftBalls.Clear();
 		switch (PData.poolType) {
-		case 0:
+		case PoolType.EIGHTBALL:
 			UpdateLeftBalls_8Ball();
 			break;
 			
-		case 1:
+		case PoolType.NINEBALL:
 			UpdateLeftBalls_9Ball();
 			break;
 		}
@@ -2033,11 +2033,11 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	public void UpdateBallSlot()
 	{
 		switch (PData.poolType) {
-		case 0:
+		case PoolType.EIGHTBALL:
 			UpdateBallslot_8Ball();
 			break;
 			
-		case 1:
+		case PoolType.NINEBALL:
 			UpdateBallSlot_9Ball();
 			break;
 		}
@@ -2560,7 +2560,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	
 	public bool IsTutorial {
 		get {
-			return PData.poolType == 100;
+			return PData.poolType == PoolType.TUTORIAL;
 		}
 	}
 	
@@ -2569,7 +2569,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	/// </summary>
 	public void OnRoundOver()
 	{
-		if (PData.poolType == 100) {
+		if (PData.poolType == PoolType.TUTORIAL) {
 			OnTutorial_Over();
 		}
 	}
@@ -2587,7 +2587,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		if (GameMgr.Instance().IsInPlay()) {
 			SoundManager.Instance().PlaySound2D(9, 1f);
 		}
-		if (PData.poolType == 100) {
+		if (PData.poolType == PoolType.TUTORIAL) {
 			ChangeState(g_Round_WaittingState);
 			OnTutorial_PotFail();
 			return;
@@ -2595,9 +2595,9 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		VSRule.GameRoundState state = GameRoundState;
         UnityEngine.Debug.LogWarning("potCnt: " + state.potCnt);
         UnityEngine.Debug.LogWarning("validPotCnt: " + state.validPotCnt);
-		if (PData.poolType == 0) {
+		if (PData.poolType == PoolType.EIGHTBALL) {
 			potEffectMgr.MakeDecision8Ball(state);
-		} else if (PData.poolType == 1) {
+		} else if (PData.poolType == PoolType.NINEBALL) {
 			potEffectMgr.MakeDecision9Ball(state);
 		}
 		
@@ -3115,7 +3115,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	/// </summary>
 	public void SetCamp(int camp)
 	{
-		if (PData.poolType == 1) {
+		if (PData.poolType == PoolType.NINEBALL) {
 			return;
 		}
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
@@ -3129,7 +3129,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	/// </summary>
 	public void SetCampOnResume(int camp)
 	{
-		if (PData.poolType == 1) {
+		if (PData.poolType == PoolType.NINEBALL) {
 			return;
 		}
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
@@ -3531,7 +3531,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		int tourIdAdjust = 0;
 		int tourId = PData.vsModeData.m_Id;
 		switch (pooltype) {
-		case 0:
+		case PoolType.EIGHTBALL:
 			if (isTour) {
 				if(!isWin || (isWin && isChampion)) {
 					AchievementMgr.Instance().CheckUnlock(1, 1);
@@ -3552,7 +3552,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 			}
 			break;
 			
-		case 1:
+		case PoolType.NINEBALL:
 			if (isTour) {
 				if (!isWin || (isWin && isChampion)) {
 					tourIdAdjust = tourId - 300;
@@ -3796,7 +3796,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	public void CheckShowPushOut()
 	{
 		UIMgr2D.Instance().playPanelCtr.pushOutCtr.UpdateUI(-1);
-		if (PData.poolType == 1) {
+		if (PData.poolType == PoolType.NINEBALL) {
 			VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 			if (gameState.canPushout) {
 				UIMgr2D.Instance().playPanelCtr.pushOutCtr.UpdateUI(1);
@@ -3828,7 +3828,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		if (CanResponsePlayUIEvent()) {
 			_OnPushOut();
 			// Only a human net opponent needs the message. A local AI is handled on this client.
-			if (PData.isNetVs && PData.poolType == 1 && !PData.isOpponentAI) {
+			if (PData.isNetVs && PData.poolType == PoolType.NINEBALL && !PData.isOpponentAI) {
 				NetMgr.Instance().Pvp(33, 1);
 			}
 		}
@@ -3845,7 +3845,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	{
 		if (CanResponsePlayUIEvent()) {
 			_OnGiveUp();
-			if (PData.isNetVs && PData.poolType == 1 && !PData.isOpponentAI) {
+			if (PData.isNetVs && PData.poolType == PoolType.NINEBALL && !PData.isOpponentAI) {
 				NetMgr.Instance().Pvp(34, 1);
 			}
 		}
