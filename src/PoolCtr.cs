@@ -2585,7 +2585,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 			return;
 		}
 		if (GameMgr.Instance().IsInPlay()) {
-			SoundManager.Instance().PlaySound2D(9, 1f);
+			SoundManager.Instance().PlaySound2D(SoundManager.newTurn_ID, 1f);
 		}
 		if (PData.poolType == PoolType.TUTORIAL) {
 			ChangeState(g_Round_WaittingState);
@@ -2678,7 +2678,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		}
 		
 		if (GameMgr.Instance().IsInPlay()) {
-			SoundManager.Instance().PlaySound2D(9, 1f);
+			SoundManager.Instance().PlaySound2D(SoundManager.newTurn_ID, 1f);
 		}
 		
         UnityEngine.Debug.Log(" ----- on switch player -------");
