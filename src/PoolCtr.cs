@@ -2302,7 +2302,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	
 	public void UpdateCameraFollowTarget_VirtualTarget()
 	{
-		TTT();
+		ComputeGroupedVirtualTargetPot();
 		Vector3 followTargetPot = cameraFollowTarget.position;
 		// The camera target eases 1×deltaTime of the way toward the moving balls each frame, so it
 		// trails rather than snaps.
@@ -2352,7 +2352,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	/// left out. At most six groups count, so a cluster does not pull the camera more than a lone
 	/// ball.
 	/// </summary>
-	private void TTT()
+	private void ComputeGroupedVirtualTargetPot()
 	{
 		for (int i = 0; i < viewPoolBalls.Length; i++) {
 			viewPoolBalls [i] = null;
