@@ -733,11 +733,11 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		HideCue();
 		m_PoolTable.click(shootData.strength, shootData.spx, shootData.spy, shootData.aimAngle);
 		long curTime = TimeUtil.CurrentTimeMills();
-		long sts = shootData.shootTime;
+		long shootTime = shootData.shootTime;
 		// Milliseconds converted to seconds. For example, a shot recorded 10,000 ms ago gives 10
 		// s, which is within the 25 s window and is resent. A shot from 30 s ago is only replayed
 		// locally.
-		float dtime = (curTime - sts) / 1000.0F;
+		float dtime = (curTime - shootTime) / 1000.0F;
 		
 		bool isValidForReplay = (dtime < 25);
 		
@@ -1435,8 +1435,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		cueDir.Normalize();
 		ComputeAngle();
 		// Fixed break strength for the intro animation, with no spin.
-		float ss = 2000;
-		m_PoolTable.click(ss, 0, 0, aimAngle);
+		float strength = 2000;
+		m_PoolTable.click(strength, 0, 0, aimAngle);
 	}
 	
 	/// <summary>
@@ -1455,26 +1455,26 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		}
 		
 		int cueLevel = GameData.Instance().assetData.Get_DDCue(PData.selfData.cue_id).level;
-		float ss = PData.GetCueStrength(cueId, strength, cueLevel);
+		float cueStrength = PData.GetCueStrength(cueId, strength, cueLevel);
 		if (IsTutorial) {
 			// The tutorial forces a minimum power, so its scripted pot can succeed.
-			ss = Mathf.Clamp(ss, 4000, 100000);
+			cueStrength = Mathf.Clamp(cueStrength, 4000, 100000);
 		}
-		_shoot(cueId, ss, aimAngle, true);
+		_shoot(cueId, cueStrength, aimAngle, true);
 	}
 	
 	/// <summary>
 	/// Fires the stroke, then sends it to the server when online. addShootId is false when a stroke
 	/// is re-fired after a reconnect, so the server does not see a new id.
 	/// </summary>
-	private void _shoot(int cueId, float ss, float aimAngle, bool addShootId = true)
+	private void _shoot(int cueId, float strength, float aimAngle, bool addShootId = true)
 	{
 		// Spin is scaled by the cue's stats; the opponent's cue level is unknown locally and
 		// counts as 0.
 		int cueLevel = (IsSelfTurn ? GameData.Instance().assetData.Get_DDCue(cueId).level : 0);
 		float spx_loc = PData.GetCueSpin(cueId, spx, cueLevel);   
 		float spy_loc = PData.GetCueSpin(cueId, spy, cueLevel);
-		m_PoolTable.click(ss, spx_loc, spy_loc, aimAngle);
+		m_PoolTable.click(strength, spx_loc, spy_loc, aimAngle);
 		if (IsNet) {
 			if (IsSelfTurn) {
 				PData.UseDurability(cueId);
@@ -1483,8 +1483,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
 					lastId = ++GameData.Instance().poolData.selfShootData.shootId;
 				}
 				DebugerExtension.LogWarning(this, "self shoot id=" + lastId);
-				NetMgr.Instance().Shoot(m_PoolTable.roundstate.state, spx_loc, spy_loc, ss, aimAngle, m_PoolTable.balls, lastId);
-				RecordLastShootData(ss, spx_loc, spy_loc, aimAngle);
+				NetMgr.Instance().Shoot(m_PoolTable.roundstate.state, spx_loc, spy_loc, strength, aimAngle, m_PoolTable.balls, lastId);
+				RecordLastShootData(strength, spx_loc, spy_loc, aimAngle);
 			} else {
 				// A local AI's shots in a net game are sent by this client. They use the player's
 				// shot counter and are flagged as AI.
@@ -1494,8 +1494,8 @@ public class PoolCtr : MonoBehaviour, RuleListener
 						lastId = ++GameData.Instance().poolData.selfShootData.shootId;
 					}
 					DebugerExtension.LogWarning(this, " ai shoot id=" + lastId);
-					NetMgr.Instance().Shoot(m_PoolTable.roundstate.state, spx_loc, spy_loc, ss, aimAngle, m_PoolTable.balls, lastId, -1, true);
-					RecordLastShootData(ss, spx_loc, spy_loc, aimAngle);
+					NetMgr.Instance().Shoot(m_PoolTable.roundstate.state, spx_loc, spy_loc, strength, aimAngle, m_PoolTable.balls, lastId, -1, true);
+					RecordLastShootData(strength, spx_loc, spy_loc, aimAngle);
 					
 				}
 			}
@@ -3759,13 +3759,13 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	
 	public void AIShoot()
 	{
-		float ss = m_PoolAI.getStrength();
+		float strength = m_PoolAI.getStrength();
 		float spx_loc = 0;
 		float spy_loc = 0;
 		float aimAngle = m_PoolAI.getAngle();
 		HideCue();
 		// The AI shoots with no spin and does not send its shot from here.
-		m_PoolTable.click(ss, spx_loc, spy_loc, aimAngle);
+		m_PoolTable.click(strength, spx_loc, spy_loc, aimAngle);
 		ChangeState(g_Round_RunningState);
 		DOTween.To(() =>
 				{
@@ -3776,7 +3776,7 @@ public class PoolCtr : MonoBehaviour, RuleListener
 		},
 		50f,
 		4.0f).SetEase(Ease.InSine);
-		RecordLastShootData(ss, spx_loc, spy_loc, aimAngle);
+		RecordLastShootData(strength, spx_loc, spy_loc, aimAngle);
 	}
 	
 	public void AI_PushOut()
