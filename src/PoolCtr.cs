@@ -2410,13 +2410,11 @@ public class PoolCtr : MonoBehaviour, RuleListener
 	
 	private string GetConfirmCampDsp(bool selfTurn)
 	{
-		string result = string.Empty;
 		VSRule.GameRoundState gameState = (VSRule.GameRoundState)m_PoolTable.getRoundState();
 		int camp = gameState.campstate;
 		bool playerHasSolids = camp == VSRule.CAMP_STATE_SOLIDE_COLOR;
 		// campstate 2 gives solids to the player. The shooter flag is not used.
-		result = playerHasSolids ? "You are solids" : "You are stripes";
-		return result;
+		return playerHasSolids ? "You are solids" : "You are stripes";
 	}
 	
 	private string GetConfirmCampDsp_WithLocalPeople(bool selfTurn)
