@@ -327,9 +327,9 @@ public class PoolAIBase : PoolAI
         // beat the best so far.
         maxlevel = -1;
 
-        float tbc = 0f;
-        float tss = 0f;
-        float taa = 0f;
+        float bestCosda = 0f;
+        float bestStrength = 0f;
+        float bestAngle = 0f;
 
          
         float oldtarx = balls[0].x;
@@ -376,7 +376,7 @@ public class PoolAIBase : PoolAI
             {
                 // Ties: level 2 keeps the larger cosda (straighter cut), level 1 keeps the shorter
                 // score. No other level updates on a tie.
-                if(level == 2 && cosda > tbc)
+                if(level == 2 && cosda > bestCosda)
                 {
                     isUpdate = true;
                 }
@@ -390,10 +390,10 @@ public class PoolAIBase : PoolAI
                 // Reset to true so the tie comparison above keeps working on later rounds.
                 b_firstShoot = true;
                 maxlevel = level;
-                tbc = cosda;
+                bestCosda = cosda;
                 minShootDis = score;
-                tss = strength;
-                taa = angle;
+                bestStrength = strength;
+                bestAngle = angle;
                 firstShootBallInd = target;
                 tarx = newx;
                 tary = newy;
@@ -407,8 +407,8 @@ public class PoolAIBase : PoolAI
        
         // Placed shots are struck 25% harder than the stored strength. getStrength still caps the
         // result at maxStrength.
-        strength = tss * 1.25f;
-        angle = taa;
+        strength = bestStrength * 1.25f;
+        angle = bestAngle;
        
         //recover
         balls[0].x = oldtarx;
@@ -417,7 +417,7 @@ public class PoolAIBase : PoolAI
         maxlevel = -1;
         // Falls back to random only when no spot ever updated. b_firstShoot is false only after a
         // direct behind-the-line pot.
-        if(taa == 0 && !b_firstShoot)
+        if(bestAngle == 0 && !b_firstShoot)
         {//没有任何方法
             RandomShoot(roundstate,balls,isTargetPocketPicked);
         }
@@ -660,20 +660,20 @@ public class PoolAIBase : PoolAI
             float dx2 = x2 - x1;
             float dy2 = y2 - y1;
             float dis2 = Mathf.Sqrt(dx2 * dx2 + dy2 * dy2);
-            float ccc = dx2 / dis2;
-            float sss = dy2 / dis2;
+            float segCos = dx2 / dis2;
+            float segSin = dy2 / dis2;
 
-            float rai = sss * rSum;
-            float raii = -ccc * rSum;
-            if (rai * cos + raii * sin < 0f)
+            float offsetX = segSin * rSum;
+            float offsetY = -segCos * rSum;
+            if (offsetX * cos + offsetY * sin < 0f)
             {
-                rai = -rai;
-                raii = -raii;
+                offsetX = -offsetX;
+                offsetY = -offsetY;
             }
 
-            float xxx = balls[ind].x + rai;
-            float yyy = balls[ind].y + raii;
-            float dis1 = workout(x1 - xxx, y1 - yyy, ccc, sss, cos, sin, dis2);
+            float edgeX = balls[ind].x + offsetX;
+            float edgeY = balls[ind].y + offsetY;
+            float dis1 = workout(x1 - edgeX, y1 - edgeY, segCos, segSin, cos, sin, dis2);
             if (dis1 > 0f)
             {
                 if (minHitDis < 0f || dis1 < minHitDis)
@@ -736,13 +736,13 @@ public class PoolAIBase : PoolAI
             float tblockerx = balls[blocker].x - balls[0].x;
             float tblockery = balls[blocker].y - balls[0].y;
             //观察blocker和目标的方向 如果为逆时针则为-1.0f 否则顺时针
-            float mmm = tarx * tblockery - tary * tblockerx;
-            float fff = mmm > 0 ? -0.1f : 0.1f;
+            float cross = tarx * tblockery - tary * tblockerx;
+            float angleStep = cross > 0 ? -0.1f : 0.1f;
 
             float rSum = balls[0].scale * 2;//白球要打击的数值
             while (true)
             {
-                targetAngle += fff;
+                targetAngle += angleStep;
                 float cos = MathUtil.Cos(targetAngle);
                 float sin = MathUtil.Sin(targetAngle);
                 float dis = calcAimTargetWith(cos, sin, balls[ind].x - balls[0].x, balls[ind].y - balls[0].y, rSum);
@@ -846,8 +846,8 @@ public class PoolAIBase : PoolAI
                 continue;
             }
             //两球不要关联判断碰撞 只需管好5球以及被撞击的球方向反射后的路线是正确路线
-            float odo = Mathf.Sqrt(dx2 * dx2 + dy2 * dy2);
-            if (!checkRoad(balls, targetx, targety, -1, odo))
+            float bankLen = Mathf.Sqrt(dx2 * dx2 + dy2 * dy2);
+            if (!checkRoad(balls, targetx, targety, -1, bankLen))
             {//首先要求被撞的球能r -> Blocking球 -> l 直接撞击球  是正确路线
                 continue;
             }
@@ -855,12 +855,12 @@ public class PoolAIBase : PoolAI
             // path out.
             balls[0].x = boundx;
             balls[0].y = boundy;
-            if (checkRoad(balls, balls[ind].x, balls[ind].y, ind, odo))
+            if (checkRoad(balls, balls[ind].x, balls[ind].y, ind, bankLen))
             {
-                if (!ok || odo < min)
+                if (!ok || bankLen < min)
                 {
                     ok = true;
-                    min = odo;
+                    min = bankLen;
                     switch (i)
                     {
                         case 0:
@@ -1317,20 +1317,20 @@ public class PoolAIBase : PoolAI
                 {
                     l = Mathf.Min(l, dis1);
                 }
-                float distemp = Mathf.Sqrt(dx2 * dx2 + dy2 * dy2);
-                float ccc = dx2 / distemp;
-                float sss = dy2 / distemp;
+                float segLen = Mathf.Sqrt(dx2 * dx2 + dy2 * dy2);
+                float segCos = dx2 / segLen;
+                float segSin = dy2 / segLen;
 
-                float rai = sss * rSum;
-                float raii = -ccc * rSum;
+                float offsetX = segSin * rSum;
+                float offsetY = -segCos * rSum;
 
-                float xxx = balls[ind].x - rai;
-                float yyy = balls[ind].y - raii;
-                float xxx2 = balls[ind].x + rai;
-                float yyy2 = balls[ind].y + raii;
+                float edgeX = balls[ind].x - offsetX;
+                float edgeY = balls[ind].y - offsetY;
+                float edgeX2 = balls[ind].x + offsetX;
+                float edgeY2 = balls[ind].y + offsetY;
 
-                float dis3 = workout(x1 - xxx, y1 - yyy, ccc, sss, cos, sin, distemp);
-				float dis4 = workout(x1 - xxx2, y1 - yyy2, ccc, sss, cos, sin, distemp);
+                float dis3 = workout(x1 - edgeX, y1 - edgeY, segCos, segSin, cos, sin, segLen);
+				float dis4 = workout(x1 - edgeX2, y1 - edgeY2, segCos, segSin, cos, sin, segLen);
                 if (dis3 > 0f)
                 {
                     l = Mathf.Min(l, dis3);
