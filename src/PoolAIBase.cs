@@ -612,7 +612,7 @@ public class PoolAIBase : PoolAI
         float dy = holey - b.y;
         float dis = Mathf.Sqrt(dx * dx + dy * dy);
         //判断直接路线是否有障碍物
-        if (!checkRoad1(balls, holex, holey, ind, dis))
+        if (!checkObjectBallRoad(balls, holex, holey, ind, dis))
         {//有障碍物
             return -1f;
         }
@@ -902,7 +902,7 @@ public class PoolAIBase : PoolAI
         float dy = holey - b.y;
         float dis = Mathf.Sqrt(dx * dx + dy * dy);
         //判断直接路线是否有障碍物
-        if (!checkRoad1(balls, holex, holey, ind, dis))
+        if (!checkObjectBallRoad(balls, holex, holey, ind, dis))
         {//有障碍物
             return -1f;
         }
@@ -951,7 +951,7 @@ public class PoolAIBase : PoolAI
         float dy = holey - b.y;
         float dis = Mathf.Sqrt(dx * dx + dy * dy);
         //判断直接路线是否有障碍物
-        if (!checkRoad1(balls, holex, holey, ind, dis))
+        if (!checkObjectBallRoad(balls, holex, holey, ind, dis))
         {//有障碍物
             return -1f;
         }
@@ -1085,7 +1085,7 @@ public class PoolAIBase : PoolAI
     /// Checks that the object ball's path from balls[ind] to the point is clear of other balls and
     /// of the cushion-point segments.
     /// </summary>
-    protected bool checkRoad1(PoolBall[] balls, float tarx, float tary, int ind, float len)
+    protected bool checkObjectBallRoad(PoolBall[] balls, float tarx, float tary, int ind, float len)
     {
         float dx = tarx - balls[ind].x;
         float dy = tary - balls[ind].y;
@@ -1115,7 +1115,7 @@ public class PoolAIBase : PoolAI
     }
 
     /// <summary>
-    /// Same as checkRoad1 but starts from the cue ball. When a ball is in the way, its index goes
+    /// Same as checkObjectBallRoad but starts from the cue ball. When a ball is in the way, its index goes
     /// into blocker.
     /// </summary>
     protected bool checkRoad(PoolBall[] balls, float tarx, float tary, int ind, float len)
