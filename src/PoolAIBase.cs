@@ -673,7 +673,7 @@ public class PoolAIBase : PoolAI
 
             float edgeX = balls[ind].x + offsetX;
             float edgeY = balls[ind].y + offsetY;
-            float dis1 = workout(x1 - edgeX, y1 - edgeY, segCos, segSin, cos, sin, dis2);
+            float dis1 = raySegmentHitDistance(x1 - edgeX, y1 - edgeY, segCos, segSin, cos, sin, dis2);
             if (dis1 > 0f)
             {
                 if (minHitDis < 0f || dis1 < minHitDis)
@@ -1265,8 +1265,8 @@ public class PoolAIBase : PoolAI
             float xxx2 = ballx + rai;
             float yyy2 = bally + raii;
 
-            float dis3 = workout(x1 - xxx, y1 - yyy, ccc, sss, cos, sin, dis2);
-            float dis4 = workout(x1 - xxx2, y1 - yyy2, ccc, sss, cos, sin, dis2);
+            float dis3 = raySegmentHitDistance(x1 - xxx, y1 - yyy, ccc, sss, cos, sin, dis2);
+            float dis4 = raySegmentHitDistance(x1 - xxx2, y1 - yyy2, ccc, sss, cos, sin, dis2);
 			if (dis3 > 0f){
                 l = Mathf.Min(l, dis3);
 			}
@@ -1329,8 +1329,8 @@ public class PoolAIBase : PoolAI
                 float edgeX2 = balls[ind].x + offsetX;
                 float edgeY2 = balls[ind].y + offsetY;
 
-                float dis3 = workout(x1 - edgeX, y1 - edgeY, segCos, segSin, cos, sin, segLen);
-				float dis4 = workout(x1 - edgeX2, y1 - edgeY2, segCos, segSin, cos, sin, segLen);
+                float dis3 = raySegmentHitDistance(x1 - edgeX, y1 - edgeY, segCos, segSin, cos, sin, segLen);
+				float dis4 = raySegmentHitDistance(x1 - edgeX2, y1 - edgeY2, segCos, segSin, cos, sin, segLen);
                 if (dis3 > 0f)
                 {
                     l = Mathf.Min(l, dis3);
@@ -1376,7 +1376,7 @@ public class PoolAIBase : PoolAI
     /// Distance t along ray v at which it crosses the segment starting at -(x0,y0) with direction d
     /// and length t. Returns -1 when near parallel or off the segment.
     /// </summary>
-    private static float workout(float x0, float y0, float dx, float dy, float vx, float vy, float t)
+    private static float raySegmentHitDistance(float x0, float y0, float dx, float dy, float vx, float vy, float t)
     {
         float d22 = dy * vx - dx * vy;
         float num = x0 * dy - y0 * dx;
