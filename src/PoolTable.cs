@@ -691,7 +691,7 @@ public class PoolTable : PoolObject
         {
             return MAX_TIME;
         }
-        return workout(px, py, vx, vy, halfWidth);
+        return circleHitTime(px, py, vx, vy, halfWidth);
     }
 
     /// <summary>
@@ -706,10 +706,10 @@ public class PoolTable : PoolObject
         float x2 = blocker.getX1();
         float y2 = blocker.getY1();
 
-        float tempMinTime = workout(ball.x - x1, ball.y - y1, ball.vx, ball.vy, ball.scale);
+        float tempMinTime = circleHitTime(ball.x - x1, ball.y - y1, ball.vx, ball.vy, ball.scale);
         hitx0 = x1;
         hity0 = y1;
-        float tempF = workout(ball.x - x2, ball.y - y2, ball.vx, ball.vy, ball.scale);
+        float tempF = circleHitTime(ball.x - x2, ball.y - y2, ball.vx, ball.vy, ball.scale);
         if (tempF < tempMinTime)
         {
             tempMinTime = tempF;
@@ -733,7 +733,7 @@ public class PoolTable : PoolObject
         }
         float p3 = ball.x + dx;
         float p4 = ball.y + dy;
-        tempF = workout(x1 - p3, y1 - p4, k1, k2, ball.vx, ball.vy, dl);
+        tempF = raySegmentHitTime(x1 - p3, y1 - p4, k1, k2, ball.vx, ball.vy, dl);
         if (tempF < tempMinTime)
         {
             tempMinTime = tempF;
@@ -748,7 +748,7 @@ public class PoolTable : PoolObject
     /// crosses the line through the segment start with unit direction (dx, dy), provided the
     /// crossing lies within length t of the start. Returns MAX_TIME for parallel or missed cases.
     /// </summary>
-    float workout(float x0, float y0, float dx, float dy, float vx, float vy, float t)
+    float raySegmentHitTime(float x0, float y0, float dx, float dy, float vx, float vy, float t)
     {
         float _f = dy * vx - dx * vy;
         float _f2 = x0 * dy - y0 * dx;
@@ -778,7 +778,7 @@ public class PoolTable : PoolObject
     /// touching and still approaching (c ≤ 0, b &gt; 0) returns 0, so an overlap is resolved
     /// immediately rather than passed through.
     /// </summary>
-    float workout(float x, float y, float vx, float vy, float r)
+    float circleHitTime(float x, float y, float vx, float vy, float r)
     {
         float a = vx * vx + vy * vy;
         float b = -2f * (x * vx + y * vy);
@@ -821,7 +821,7 @@ public class PoolTable : PoolObject
         float vx = ball.vx - other.vx;
         float vy = ball.vy - other.vy;
         float r = ball.scale + other.scale;
-        return workout(dx, dy, vx, vy, r);
+        return circleHitTime(dx, dy, vx, vy, r);
     }
 
     static int hittype = 0;
