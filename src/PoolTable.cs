@@ -337,20 +337,20 @@ public class PoolTable : PoolObject
     /// </summary>
     void ProcessFircetion(float t, PoolBall ball)
     {
-        float _f;
+        float speed;
         bool isRolling = false;
 
         float vx_cut = ball.rvx + ball.vx;
         float vy_cut = ball.rvy + ball.vy;
 
-        _f = UnityEngine.Mathf.Sqrt(vx_cut * vx_cut + vy_cut * vy_cut);
+        speed = UnityEngine.Mathf.Sqrt(vx_cut * vx_cut + vy_cut * vy_cut);
         // The threshold is scaled by ROLL_K so that the larger rolling update cannot overshoot
         // past zero slip in one step.
-        if(_f > ROLL_K * PoolRule.SLIDING_FORCE * t)
+        if(speed > ROLL_K * PoolRule.SLIDING_FORCE * t)
         {
-            float _k2 = PoolRule.SLIDING_FORCE / _f;
-            vx_cut = vx_cut * _k2;
-            vy_cut = vy_cut * _k2;
+            float frictionScale = PoolRule.SLIDING_FORCE / speed;
+            vx_cut = vx_cut * frictionScale;
+            vy_cut = vy_cut * frictionScale;
             ball.vx -= vx_cut * t;
             ball.vy -= vy_cut * t;
             ball.rvx -= vx_cut * t * ROLL_K;
@@ -383,14 +383,14 @@ public class PoolTable : PoolObject
 
         if (isRolling)
         {
-            _f = UnityEngine.Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);
+            speed = UnityEngine.Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);
             // Rolling friction moves speed from v to rv in equal amounts, which keeps rvx = -vx
             // while the ball slows.
-            if (_f > PoolRule.ROLLING_FORCE * t)
+            if (speed > PoolRule.ROLLING_FORCE * t)
             {
-                float _k2 = PoolRule.ROLLING_FORCE / _f;
-                float dx = ball.vx * _k2 * t;
-                float dy = ball.vy * _k2 * t;
+                float frictionScale = PoolRule.ROLLING_FORCE / speed;
+                float dx = ball.vx * frictionScale * t;
+                float dy = ball.vy * frictionScale * t;
                 ball.vx -= dx;
                 ball.vy -= dy;
                 ball.rvx += dx;
@@ -409,29 +409,29 @@ public class PoolTable : PoolObject
 
     void Test_ProcessFirction(float t,PoolBall ball)
     {
-        float _f;
-        float _cx = ball.vx - ball.rvx;
-        float _cy = ball.vy - ball.rvy;
-        float _k1 = ROLL_K * rule.getForce() * t;
-        _f = Mathf.Sqrt(_cx * _cx + _cy * _cy);
+        float speed;
+        float slipX = ball.vx - ball.rvx;
+        float slipY = ball.vy - ball.rvy;
+        float slipLimit = ROLL_K * rule.getForce() * t;
+        speed = Mathf.Sqrt(slipX * slipX + slipY * slipY);
 
-        if (_f > _k1)
+        if (speed > slipLimit)
         {
-            float _k2 = rule.getForce() / _f;
-            _cx = _cx * _k2;
-            _cy = _cy * _k2;
-            ball.vx -= _cx * t;
-            ball.vy -= _cy * t;
-            ball.rvx += _cx * t * ROLL_K;
-            ball.rvy += _cy * t * ROLL_K;
+            float frictionScale = rule.getForce() / speed;
+            slipX = slipX * frictionScale;
+            slipY = slipY * frictionScale;
+            ball.vx -= slipX * t;
+            ball.vy -= slipY * t;
+            ball.rvx += slipX * t * ROLL_K;
+            ball.rvy += slipY * t * ROLL_K;
             stillRunning = true;
         }
-        _f = Mathf.Sqrt(ball.rvx * ball.rvx + ball.rvy * ball.rvy);
-        if (_f > rule.getRollForce() * t)
+        speed = Mathf.Sqrt(ball.rvx * ball.rvx + ball.rvy * ball.rvy);
+        if (speed > rule.getRollForce() * t)
         {
-            float k2 = rule.getRollForce() / _f;
-            float dx = k2 * t;
-            float dy = k2 * t;
+            float frictionScale = rule.getRollForce() / speed;
+            float dx = frictionScale * t;
+            float dy = frictionScale * t;
             ball.rvx -= dx;
             ball.rvy -= dy;
             stillRunning = true;
@@ -750,23 +750,23 @@ public class PoolTable : PoolObject
     /// </summary>
     float raySegmentHitTime(float x0, float y0, float dx, float dy, float vx, float vy, float t)
     {
-        float _f = dy * vx - dx * vy;
-        float _f2 = x0 * dy - y0 * dx;
-        if (UnityEngine.Mathf.Abs(_f) < 0.0001)
+        float denom = dy * vx - dx * vy;
+        float numer = x0 * dy - y0 * dx;
+        if (UnityEngine.Mathf.Abs(denom) < 0.0001)
         {
             return MAX_TIME;
         }
         else
         {
-            float _f3 = _f2 / _f;
-            if (_f3 > 0f)
+            float hitTime = numer / denom;
+            if (hitTime > 0f)
             {
-                float p7 = -x0 + _f3 * vx;
-                float p8 = -y0 + _f3 * vy;
-                float _f4 = p7 * dx + p8 * dy;
-                if (0f <= _f4 && _f4 <= t)
+                float relX = -x0 + hitTime * vx;
+                float relY = -y0 + hitTime * vy;
+                float alongSeg = relX * dx + relY * dy;
+                if (0f <= alongSeg && alongSeg <= t)
                 {
-                    return _f3;
+                    return hitTime;
                 }
             }
         }
@@ -928,18 +928,18 @@ public class PoolTable : PoolObject
         float _len = UnityEngine.Mathf.Sqrt(_p0 * _p0 + _p1 * _p1);
         _p0 /= _len;
         _p1 /= _len;
-        float _f = _p0 * ball.vx + _p1 * ball.vy;
-        if (_f < 0f)
+        float normalSpeed = _p0 * ball.vx + _p1 * ball.vy;
+        if (normalSpeed < 0f)
         {
-            float _f2 = _f;
-            _f2 = -2f * _f2;
-            ball.vx = ball.vx + _p0 * _f2;
-            ball.vy = ball.vy + _p1 * _f2;
+            float bounce = normalSpeed;
+            bounce = -2f * bounce;
+            ball.vx = ball.vx + _p0 * bounce;
+            ball.vy = ball.vy + _p1 * bounce;
             if (UnityEngine.Mathf.Abs(ball.w) > 0f)
             {
-                float _f3 = ROLL_K * rule.getBallRadius() * ball.w * 0.5f * 0.1f;
-                ball.vx = ball.vx - _f3 * _p1;
-                ball.vy = ball.vy + _f3 * _p0;
+                float spinKick = ROLL_K * rule.getBallRadius() * ball.w * 0.5f * 0.1f;
+                ball.vx = ball.vx - spinKick * _p1;
+                ball.vy = ball.vy + spinKick * _p0;
             }
             ball.vx = ball.vx * BLOCK_HIT_LOST;
             ball.vy = ball.vy * BLOCK_HIT_LOST;
@@ -947,9 +947,9 @@ public class PoolTable : PoolObject
             ball.rvx = (ball.rvx - ball.vx) * 0.5f;
             ball.rvy = (ball.rvy - ball.vy) * 0.5f;
         }
-        float _f_s = UnityEngine.Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);//球的速度大小
-        float _v = UnityEngine.Mathf.Clamp(_f_s * 0.001f * 0.5f, 0.2f, 1f);//声音大小
-        SoundManager.Instance().PlaySound2D((int)PoolAudio.hitline, _v);
+        float speed = UnityEngine.Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);//球的速度大小
+        float volume = UnityEngine.Mathf.Clamp(speed * 0.001f * 0.5f, 0.2f, 1f);//声音大小
+        SoundManager.Instance().PlaySound2D((int)PoolAudio.hitline, volume);
     }
 
     /// <summary>
@@ -960,40 +960,40 @@ public class PoolTable : PoolObject
     {
         float p0 = other.x - ball.x;
         float p1 = other.y - ball.y;
-        float _f = p0 * p0 + p1 * p1;
-        float _f2 = UnityEngine.Mathf.Atan2(ball.vx, ball.vy);
-        float _f3 = UnityEngine.Mathf.Sin(_f2);
-        float _f4 = UnityEngine.Mathf.Cos(_f2);
-        float _f5 = 2f * ball.scale - UnityEngine.Mathf.Sqrt(_f);
-        if (_f5 > 0f)
+        float distSqr = p0 * p0 + p1 * p1;
+        float moveAngle = UnityEngine.Mathf.Atan2(ball.vx, ball.vy);
+        float dirX = UnityEngine.Mathf.Sin(moveAngle);
+        float dirY = UnityEngine.Mathf.Cos(moveAngle);
+        float overlap = 2f * ball.scale - UnityEngine.Mathf.Sqrt(distSqr);
+        if (overlap > 0f)
         {
-            ball.x = ball.x - _f5 * _f3;
-            ball.y = ball.y - _f5 * _f4;
+            ball.x = ball.x - overlap * dirX;
+            ball.y = ball.y - overlap * dirY;
             p0 = other.x - ball.x;
             p1 = other.y - ball.y;
-            _f = p0 * p0 + p1 * p1;
+            distSqr = p0 * p0 + p1 * p1;
         }
-        float _f6 = UnityEngine.Mathf.Sqrt(_f);
-        p0 = p0 / _f6;
-        p1 = p1 / _f6;
-        float _f7 = ball.vx * p0 + ball.vy * p1;
-        float _f8 = other.vx * p0 + other.vy * p1;
-        float _f9 = _f7 - _f8;
-        float _f10 = _f9 * p0;
-        float _f11 = _f9 * p1;
-        ball.vx = ball.vx - _f10;
-        ball.vy = ball.vy - _f11;
-        other.vx = other.vx + _f10;
-        other.vy = other.vy + _f11;
+        float dist = UnityEngine.Mathf.Sqrt(distSqr);
+        p0 = p0 / dist;
+        p1 = p1 / dist;
+        float ballNormalSpeed = ball.vx * p0 + ball.vy * p1;
+        float otherNormalSpeed = other.vx * p0 + other.vy * p1;
+        float closingSpeed = ballNormalSpeed - otherNormalSpeed;
+        float impulseX = closingSpeed * p0;
+        float impulseY = closingSpeed * p1;
+        ball.vx = ball.vx - impulseX;
+        ball.vy = ball.vy - impulseY;
+        other.vx = other.vx + impulseX;
+        other.vy = other.vy + impulseY;
         ball.vx = ball.vx * 0.95f;
         ball.vy = ball.vy * 0.95f;
         ball.rvx = ball.rvx * 0.8f;
         ball.rvy = ball.rvy * 0.8f;
 
 
-        float _f_s = UnityEngine.Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);//球的速度大小
-        float _v = UnityEngine.Mathf.Clamp(_f_s * 0.001f * 0.2f, 0.02f, 1f);//声音大小
-        SoundManager.Instance().PlaySound2D((int)PoolAudio.hitball, _v);
+        float speed = UnityEngine.Mathf.Sqrt(ball.vx * ball.vx + ball.vy * ball.vy);//球的速度大小
+        float volume = UnityEngine.Mathf.Clamp(speed * 0.001f * 0.2f, 0.02f, 1f);//声音大小
+        SoundManager.Instance().PlaySound2D((int)PoolAudio.hitball, volume);
     }
     
     int lastAimBallIndex;
@@ -1145,23 +1145,23 @@ public class PoolTable : PoolObject
     /// </summary>
     float calcAimTargetWith(float x0, float y0, float dx, float dy, float cos, float sin, float len)
     {
-        float _f = dy * cos - dx * sin;
-        float _f2 = x0 * dy - y0 * dx;
-        if (UnityEngine.Mathf.Abs(_f) < 0.001)
+        float denom = dy * cos - dx * sin;
+        float numer = x0 * dy - y0 * dx;
+        if (UnityEngine.Mathf.Abs(denom) < 0.001)
         {
             return 0f;
         }
-        float _f3 = _f2 / _f;
-        if (_f3 > 0f)
+        float hitDis = numer / denom;
+        if (hitDis > 0f)
         {
-            float p7 = -x0 + _f3 * cos;
-            float p8 = -y0 + _f3 * sin;
-            float d = p7 * dx + p8 * dy;
+            float relX = -x0 + hitDis * cos;
+            float relY = -y0 + hitDis * sin;
+            float d = relX * dx + relY * dy;
             if (d < 0f || d > len)
             {
                 return 0f;
             }
         }
-        return _f3;
+        return hitDis;
     }
 }
