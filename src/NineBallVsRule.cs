@@ -314,7 +314,7 @@ public class NineBallVsRule : VSRule
 
         // The foul check must run first, because CheckOver reads rs.fouled to decide whether a
         // potted 9 is respotted.
-        CheckFoul1(rs, balls);
+        CheckNineBallFoul(rs, balls);
 
         if (CheckOver(rs, balls))
             return true;
@@ -396,7 +396,7 @@ public class NineBallVsRule : VSRule
 		return false;
 	}
 
-    private void CheckFoul1(GameRoundState rs, PoolBall[] balls)
+    private void CheckNineBallFoul(GameRoundState rs, PoolBall[] balls)
     {
 
 		if(!IsValidPushOut(rs))
