@@ -97,7 +97,7 @@ public class TutorialRule : EightBallVsRule
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
         // With campstate 1 there is an open table and no group is set, so showTargetSign stays
         // off.
-        gameRoundState.campstate = 1;
+        gameRoundState.campstate = PoolRule.CAMP_STATE_OPEN;
         gameRoundState.fouled = false;
     }
 

@@ -88,7 +88,7 @@ public class VSRule : PoolRule
     {
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
         // Target markers are shown only after groups are set (campstate 2 or 3).
-        return gameRoundState.campstate != 0 && gameRoundState.campstate != 1;
+        return gameRoundState.campstate != PoolRule.CAMP_STATE_BREAKOFF && gameRoundState.campstate != PoolRule.CAMP_STATE_OPEN;
     }
 
     public override int getBallCount()
@@ -104,12 +104,12 @@ public class VSRule : PoolRule
     {
         VSRule.GameRoundState rs = (VSRule.GameRoundState)state;
         bool flag = false;
-        if (rs.campstate == 0)
+        if (rs.campstate == PoolRule.CAMP_STATE_BREAKOFF)
         {
             // On the break, any object ball is a legal target.
             return id != 0;
         }
-        if (rs.campstate == 1)
+        if (rs.campstate == PoolRule.CAMP_STATE_OPEN)
         {
             if (id == 8)
             {
@@ -128,13 +128,13 @@ public class VSRule : PoolRule
         }
         else
         {
-            if (rs.campstate == 2)
+            if (rs.campstate == PoolRule.CAMP_STATE_SOLIDE_COLOR)
             {
                 // flag is true when the current player owns the solids (1-7). Example: with
                 // campstate 3 and currentPlayer 1, flag is true.
                 flag = (rs.currentPlayer == 0);
             }
-            else if (rs.campstate == 3)
+            else if (rs.campstate == PoolRule.CAMP_STATE_STRIP_COLOR)
             {
                 flag = (rs.currentPlayer == 1);
             }
@@ -321,7 +321,7 @@ public class VSRule : PoolRule
         else
         {
             // A legal break opens the table. Groups are never assigned on the break itself.
-            rs.campstate = 1;
+            rs.campstate = PoolRule.CAMP_STATE_OPEN;
         }
         CheckSwitchPlayer(rs, balls);
         return false;
@@ -432,14 +432,14 @@ public class VSRule : PoolRule
         state.state = 1;
         this.HandDestage(balls);
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
-        if (gameRoundState.campstate == 0)
+        if (gameRoundState.campstate == PoolRule.CAMP_STATE_BREAKOFF)
         {
             if (this.OnRoundOver_BreakOff(gameRoundState, balls))
             {
                 return;
             }
         }
-        else if (gameRoundState.campstate == 1)
+        else if (gameRoundState.campstate == PoolRule.CAMP_STATE_OPEN)
         {
             if (this.OnRoundOver_OpenCamp(gameRoundState, balls))
             {
@@ -567,10 +567,10 @@ public class VSRule : PoolRule
     public override void onPutFreeball(RoundState state, PoolBall[] balls, int ballid)
     {
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
-        if (gameRoundState.campstate == 0)
+        if (gameRoundState.campstate == PoolRule.CAMP_STATE_BREAKOFF)
         {
             // Placing the cue ball during the break phase opens the table.
-            gameRoundState.campstate = 1;
+            gameRoundState.campstate = PoolRule.CAMP_STATE_OPEN;
         }
         Debug.LogError(" on put free ball");
     }
@@ -583,7 +583,7 @@ public class VSRule : PoolRule
         float x = ball0.x;
         float y = ball0.y;
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
-        if (gameRoundState.campstate == 0)
+        if (gameRoundState.campstate == PoolRule.CAMP_STATE_BREAKOFF)
         {
             if (x - bALL_RADIUS < freeAreaCorners[0] || x + bALL_RADIUS > freeAreaCorners[1] || y + bALL_RADIUS > freeAreaCorners[2] || y - bALL_RADIUS < freeAreaCorners[3])
             {
@@ -719,14 +719,14 @@ public class VSRule : PoolRule
             if (!this.isAvailableTarget(state, balls, num))
             {
                 gameRoundState.fouled = true;
-                if (gameRoundState.campstate == 2)
+                if (gameRoundState.campstate == PoolRule.CAMP_STATE_SOLIDE_COLOR)
                 {
                     // The tip names the group the shooter should have hit: solids for the owner of
                     // 1-7.
                     this.foulTipId = (gameRoundState.currentPlayer == 0 ? VSRule.TIP_FOUL_BADHIT_SLOID : VSRule.TIP_FOUL_BADHIT_STRIP);
                     return;
                 }
-                if (gameRoundState.campstate == 3)
+                if (gameRoundState.campstate == PoolRule.CAMP_STATE_STRIP_COLOR)
                 {
                     this.foulTipId = (gameRoundState.currentPlayer == 1 ? VSRule.TIP_FOUL_BADHIT_SLOID : VSRule.TIP_FOUL_BADHIT_STRIP);
                     return;
@@ -759,7 +759,7 @@ public class VSRule : PoolRule
     public bool isUnderlineFreeball(RoundState state)
     {
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
-        return gameRoundState.campstate == 0;
+        return gameRoundState.campstate == PoolRule.CAMP_STATE_BREAKOFF;
     }
 
     public override void onClick(RoundState state, PoolBall[] balls)
@@ -772,7 +772,7 @@ public class VSRule : PoolRule
     {
         VSRule.GameRoundState gameRoundState = (VSRule.GameRoundState)state;
         this.OnTip(VSRule.TIP_FOUL_TIMEOVER, state.currentPlayer);
-        if (gameRoundState.campstate == 0)
+        if (gameRoundState.campstate == PoolRule.CAMP_STATE_BREAKOFF)
         {
             this.OnTip(VSRule.TIP_BREAKING, 1 - state.currentPlayer);
         }
@@ -900,7 +900,7 @@ public class VSRule : PoolRule
         public void Reset()
         {
             Debug.LogWarning("GameRoundState Reset");
-            this.campstate = 0;
+            this.campstate = PoolRule.CAMP_STATE_BREAKOFF;
             this.fouled = false;
             this.firsthit = -1;
             this.firstpot = -1;
