@@ -103,7 +103,7 @@ public class VSRule : PoolRule
     public override bool isAvailableTarget(RoundState state, PoolBall[] balls, int id)
     {
         VSRule.GameRoundState rs = (VSRule.GameRoundState)state;
-        bool flag = false;
+        bool ownsSolids = false;
         if (rs.campstate == PoolRule.CAMP_STATE_BREAKOFF)
         {
             // On the break, any object ball is a legal target.
@@ -130,19 +130,19 @@ public class VSRule : PoolRule
         {
             if (rs.campstate == PoolRule.CAMP_STATE_SOLIDE_COLOR)
             {
-                // flag is true when the current player owns the solids (1-7). Example: with
-                // campstate 3 and currentPlayer 1, flag is true.
-                flag = (rs.currentPlayer == 0);
+                // ownsSolids is true when the current player owns the solids (1-7). Example: with
+                // campstate 3 and currentPlayer 1, ownsSolids is true.
+                ownsSolids = (rs.currentPlayer == 0);
             }
             else if (rs.campstate == PoolRule.CAMP_STATE_STRIP_COLOR)
             {
-                flag = (rs.currentPlayer == 1);
+                ownsSolids = (rs.currentPlayer == 1);
             }
             if (id == 8)
             {
                 // The own group starts at 1 or 9, and balls num..num+6 are checked. The 8 becomes
                 // legal only when all seven are off the table.
-                int num = flag ? 1 : 9;
+                int num = ownsSolids ? 1 : 9;
                 for (int j = 0; j < 7; j++)
                 {
                     if (balls[num + j].isAvailable)
@@ -151,7 +151,7 @@ public class VSRule : PoolRule
                     }
                 }
             }
-            else if (flag)
+            else if (ownsSolids)
             {
                 return id >= 1 && id <= 7;
             }
