@@ -140,12 +140,12 @@ public class VSRule : PoolRule
             }
             if (id == 8)
             {
-                // The own group starts at 1 or 9, and balls num..num+6 are checked. The 8 becomes
-                // legal only when all seven are off the table.
-                int num = ownsSolids ? 1 : 9;
+                // The own group starts at firstOwnBall (1 or 9), and its seven balls are checked.
+                // The 8 becomes legal only when all seven are off the table.
+                int firstOwnBall = ownsSolids ? 1 : 9;
                 for (int j = 0; j < 7; j++)
                 {
-                    if (balls[num + j].isAvailable)
+                    if (balls[firstOwnBall + j].isAvailable)
                     {
                         return false;
                     }
