@@ -473,7 +473,7 @@ public class PlaySceneCtr : SceneCtr {
 		} else {
 			tTipTimes = true;
 		}
-		bool tTourSateTrue = PData.tourState == 2;
+		bool tTourSateTrue = PData.tourState == PoolData.TOURSTATE_RUNNING;
 		if ((tTipTimes && !tTourSateTrue) && !NData.playOnOffline) {
 			GameData.Instance ().settingData.gameInterruptTimes = 0;
 			Platform.ShowFullScreenSmall();

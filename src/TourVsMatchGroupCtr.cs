@@ -173,7 +173,7 @@ public class TourVsMatchGroupCtr : DoTweenAnimationPanel {
 
     public void ExitTourMatch() {
         PData.tourTurn = 0;
-        PData.tourState = 0;
+        PData.tourState = PoolData.TOURSTATE_NONE;
         NData.tourData.InitAll();
         //无论任何时候退出，发送退出赛事-海选请求
         NetMgr.Instance().MatchQuit();
@@ -181,14 +181,14 @@ public class TourVsMatchGroupCtr : DoTweenAnimationPanel {
 
     public void ExitTourContest() {
         PData.tourTurn = 0;
-        PData.tourState = 0;
+        PData.tourState = PoolData.TOURSTATE_NONE;
         NData.tourData.InitAll();
          //无论任何时候退出，发送退出赛事-八强请求
         NetMgr.Instance().MatchQuit();
     }
 
     public void StartGame() {
-        PData.tourState = 3;
+        PData.tourState = PoolData.TOURSTATE_PAUSE;
         GameMgr.Instance().StartPlay_Online();
     }
 
@@ -227,7 +227,7 @@ public class TourVsMatchGroupCtr : DoTweenAnimationPanel {
         
         // A first entry always starts at round 0 and state 2, which lets Up refresh the rooms.
         PData.tourTurn = 0;
-        PData.tourState = 2;
+        PData.tourState = PoolData.TOURSTATE_RUNNING;
         UpdateUI_Enter();
 
         HandleEnterOnTurn(PData.tourTurn,PData.isWin);
@@ -239,7 +239,7 @@ public class TourVsMatchGroupCtr : DoTweenAnimationPanel {
         ResetAllRoom();
         // Coming back from a match moves on one round before the win or lose animation is chosen.
         PData.tourTurn++;
-        PData.tourState = 2;
+        PData.tourState = PoolData.TOURSTATE_RUNNING;
         UpdateUI_BackEnter();
         HandleEnterOnTurn(PData.tourTurn, PData.isWin);
 
@@ -248,7 +248,7 @@ public class TourVsMatchGroupCtr : DoTweenAnimationPanel {
     public void ResumeEnter(bool isWin) {
         ResetAllRoom();
         Init_Var();
-        PData.tourState = 2;
+        PData.tourState = PoolData.TOURSTATE_RUNNING;
         UpdateUI_ResumeEnter();
         HandleEnterOnTurn(PData.tourTurn, isWin);
 
@@ -262,7 +262,7 @@ public class TourVsMatchGroupCtr : DoTweenAnimationPanel {
 	
     public void Up() {
         // Nothing is refreshed except in state 2; StartGame sets state 3, which stops this loop.
-        if (PData.tourState == 2) {
+        if (PData.tourState == PoolData.TOURSTATE_RUNNING) {
             UpdateRoom_New();
 
 
