@@ -162,7 +162,7 @@ public class ForceCtr : MonoBehaviour
 
         
         // 新手引导中打球结束
-        if(GameData.Instance().poolData.poolType == 100)
+        if(GameData.Instance().poolData.poolType == PoolType.TUTORIAL)
         {
             UIMgr2D.Instance().infPanelCtr.tutorialGroupCtr.OnUpdateUI();
         }

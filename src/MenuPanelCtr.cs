@@ -232,13 +232,13 @@ public class MenuPanelCtr : MonoBehaviour
 
     public void OnPlayeMode_Offline_8Ball()
     {
-        GameData.Instance().poolData.poolType = 0;
+        GameData.Instance().poolData.poolType = PoolType.EIGHTBALL;
         HideCurAndShow(ShowOfflineModesPanel);
     }
 
     public void OnPlayMode_Offline_9Ball()
     {
-        GameData.Instance().poolData.poolType = 1;
+        GameData.Instance().poolData.poolType = PoolType.NINEBALL;
         HideCurAndShow(ShowOfflineModesPanel);
     }
 

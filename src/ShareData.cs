@@ -188,7 +188,7 @@ public class ShareData : ConfigData
 			}
 		}
 		// Pool type 0 needs 8 balls potted in one turn, other types need 9.
-		int num = (data.poolType != 0) ? 9 : 8;
+		int num = (data.poolType != PoolType.EIGHTBALL) ? 9 : 8;
 		if (data.vsStatisData.pottedCountInOneTurn >= num)
 		{
 			if (ShareData.sharedIds[0] == -1)

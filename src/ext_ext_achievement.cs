@@ -676,29 +676,29 @@ public class PoolData
 		// and above is an 8-ball tour.
 		if (m_Id < 100)
 		{
-			this.poolType = 0;
+			this.poolType = PoolType.EIGHTBALL;
 			this.isTour = false;
 		}
 		else if (m_Id < 200)
 		{
-			this.poolType = 1;
+			this.poolType = PoolType.NINEBALL;
 			this.isTour = false;
 		}
 		else
 		{
-			this.poolType = 0;
+			this.poolType = PoolType.EIGHTBALL;
 			this.isTour = true;
 		}
 	}
 
 	public bool Is8BallMode()
 	{
-		return this.poolType == 0;
+		return this.poolType == PoolType.EIGHTBALL;
 	}
 
 	public bool Is9BallMode()
 	{
-		return this.poolType == 1;
+		return this.poolType == PoolType.NINEBALL;
 	}
 
 	public string GetGameReasultReasonDsp()
@@ -769,7 +769,7 @@ public class PoolData
 		{
 			return -1;
 		}
-		if (this.poolType == 0)
+		if (this.poolType == PoolType.EIGHTBALL)
 		{
 			if (this.isTour)
 			{
@@ -779,7 +779,7 @@ public class PoolData
 		}
 		else
 		{
-			if (this.poolType == 1)
+			if (this.poolType == PoolType.NINEBALL)
 			{
 				return this.vsModeData.m_Id - 100;
 			}
@@ -791,18 +791,18 @@ public class PoolData
 	{
 		if (modeId < 100)
 		{
-			return 0;
+			return PoolType.EIGHTBALL;
 		}
 		if (modeId < 200)
 		{
-			return 1;
+			return PoolType.NINEBALL;
 		}
-		return 0;
+		return PoolType.EIGHTBALL;
 	}
 
 	public static bool IsEightBall(int modeId)
 	{
-		return PoolData.GetPoolType(modeId) == 0;
+		return PoolData.GetPoolType(modeId) == PoolType.EIGHTBALL;
 	}
 
 	public bool IsAllInMode()
