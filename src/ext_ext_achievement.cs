@@ -111,7 +111,7 @@ public class WeekScoreStatis
 			// int.MaxValue rather than shown as negative.
 			if (this.selfRank < 0)
 			{
-				this.selfRank = 2147483647;
+				this.selfRank = int.MaxValue;
 			}
 		}
 		else
@@ -200,7 +200,7 @@ public class WeekScoreStatis
 			this.selfRank = num + (int)(num5 * (float)(playerNum - (long)num));
 			if (this.selfRank < 0)
 			{
-				this.selfRank = 2147483647;
+				this.selfRank = int.MaxValue;
 			}
 		}
 		else
