@@ -565,7 +565,7 @@ public class PoolData
 		this.playGameStartReloginState.Init();
 		if (!this.isNetVs)
 		{
-			this.viewState = 0;
+			this.viewState = ViewState.NONE;
 		}
 	}
 
