@@ -77,14 +77,14 @@ public class WeekScoreStatis
 			this.selfItem = new WeekScoreItem(id, playerData.name, playerData.lv - 1, score, playerData.region);
 		}
 		Debug.Log(" count=" + this.items.Count + "  selfRank=" + this.selfRank + " score=" + score + " playNum=" + playerNum);
-		int num = 50;
-		if (this.selfRank > num - 1)
+		int topCount = 50;
+		if (this.selfRank > topCount - 1)
 		{
-			if (playerNum <= num)
+			if (playerNum <= topCount)
 			{
 				// This forces playerNum past 50, so the rank spread (playerNum - 50) is at least 1
 				// and ranks never come out below 50.
-				playerNum = num + 1;
+				playerNum = topCount + 1;
 			}
 			if (this.minScore == 0L)
 			{
@@ -99,14 +99,14 @@ public class WeekScoreStatis
 			// The estimate only runs when the player sits outside the top 50. minScore is at least
 			// 1 here, so there is no division by zero. The ratio is the player's score over the
 			// lowest listed score, clamped to [0,1].
-			float num2 = Mathf.Clamp((float)((double)score / this.minScore), 0f, 1f);
-			float num3 = Mathf.Clamp(1f - num2, 0f, 1f);
-			float num4 = 1000f;
+			float scoreRatio = Mathf.Clamp((float)((double)score / this.minScore), 0f, 1f);
+			float scoreGap = Mathf.Clamp(1f - scoreRatio, 0f, 1f);
+			float curveBase = 1000f;
 			// f(x) = 1000^x * x / 1000 maps the score gap x to a rank fraction. It is 0 at x=0 and
 			// 1 at x=1, and stays very small until x nears 1. For example, x=0.5 gives about
 			// 0.016, so with playerNum=10050 the rank is 50 + (int)(0.016*10000) = 208.
-			float num5 = Mathf.Pow(num4, num3) * num3 / num4;
-			this.selfRank = num + (int)(num5 * (float)(playerNum - num));
+			float rankFraction = Mathf.Pow(curveBase, scoreGap) * scoreGap / curveBase;
+			this.selfRank = topCount + (int)(rankFraction * (float)(playerNum - topCount));
 			// If the float-to-int cast overflows into a negative number, the rank is pushed to
 			// int.MaxValue rather than shown as negative.
 			if (this.selfRank < 0)
@@ -178,12 +178,12 @@ public class WeekScoreStatis
 			this.selfItem = new WeekScoreItem(id, playerData.name, playerData.lv - 1, score, playerData.region);
 		}
 		Debug.Log(" count=" + this.items.Count + "  selfRank=" + this.selfRank + " score=" + score + " playNum=" + playerNum);
-		int num = 50;
-		if (this.selfRank > num - 1)
+		int topCount = 50;
+		if (this.selfRank > topCount - 1)
 		{
-			if (playerNum <= num)
+			if (playerNum <= topCount)
 			{
-				playerNum = num + 1;
+				playerNum = topCount + 1;
 			}
 			if (this.minScore == 0L)
 			{
@@ -193,11 +193,11 @@ public class WeekScoreStatis
 			{
 				this.minScore = score;
 			}
-			float num2 = Mathf.Clamp((float)((double)score / this.minScore), 0f, 1f);
-			float num3 = Mathf.Clamp(1f - num2, 0f, 1f);
-			float num4 = 1000f;
-			float num5 = Mathf.Pow(num4, num3) * num3 / num4;
-			this.selfRank = num + (int)(num5 * (float)(playerNum - num));
+			float scoreRatio = Mathf.Clamp((float)((double)score / this.minScore), 0f, 1f);
+			float scoreGap = Mathf.Clamp(1f - scoreRatio, 0f, 1f);
+			float curveBase = 1000f;
+			float rankFraction = Mathf.Pow(curveBase, scoreGap) * scoreGap / curveBase;
+			this.selfRank = topCount + (int)(rankFraction * (float)(playerNum - topCount));
 			if (this.selfRank < 0)
 			{
 				this.selfRank = int.MaxValue;
