@@ -363,7 +363,7 @@ public class VsModeCardBtn : ScrollItem
                 {
                         // Looked up by raw id, not ItemId; missing or invalid room data counts as
                         // 0 players.
-                        RoomMgrState roomMgrState = roomMgrData.GetRoomMgrState2(this.id);
+                        RoomMgrState roomMgrState = roomMgrData.FindRoomMgrState(this.id);
                         if (roomMgrState != null)
                         {
                                 return roomMgrState.playerNum;

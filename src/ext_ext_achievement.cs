@@ -257,7 +257,7 @@ public class RoomMgrData
 	/// <summary>
 	/// This is a lookup only. It returns null for an unknown id and never adds an entry.
 	/// </summary>
-	public RoomMgrState GetRoomMgrState2(int typeId)
+	public RoomMgrState FindRoomMgrState(int typeId)
 	{
 		for (int i = 0; i < this.states.Count; i++)
 		{
