@@ -703,7 +703,7 @@ public class PoolData
 
 	public string GetGameReasultReasonDsp()
 	{
-		if (this.winReason == 4)
+		if (this.winReason == PvpWinReson.OTHER)
 		{
 			return string.Empty;
 		}
@@ -711,11 +711,11 @@ public class PoolData
 		{
 			return "The game was over!";
 		}
-		if (this.winReason == 1)
+		if (this.winReason == PvpWinReson.OPPO_LEAVE)
 		{
 			return "XXX quitted the game..".Replace("XXX", Dsp.PLAY_OPPO);
 		}
-		if (this.winReason == 0)
+		if (this.winReason == PvpWinReson.BEAT_OPPO)
 		{
 			if (this.isWin)
 			{
@@ -736,7 +736,7 @@ public class PoolData
 		}
 		else
 		{
-			if (this.winReason != 2)
+			if (this.winReason != PvpWinReson.FAIL_BEAT_OPPO)
 			{
 				return "XXX quitted the game..".Replace("XXX", Dsp.PLAY_OPPO);
 			}
