@@ -80,10 +80,10 @@ public class VsModeCardBtn : ScrollItem
 
         private void UpdateSize()
         {
-                float num = base.transform.localPosition.x - this.vsGroupDragCtr.GetOffset().x;
-                float num2 = Mathf.Abs(num) / 800f;
-                float num3 = Mathf.Clamp(1.1f - num2, 0.2f, 2f);
-                this.scaleVec.Set(num3, num3, num3);
+                float offsetX = base.transform.localPosition.x - this.vsGroupDragCtr.GetOffset().x;
+                float shrink = Mathf.Abs(offsetX) / 800f;
+                float scale = Mathf.Clamp(1.1f - shrink, 0.2f, 2f);
+                this.scaleVec.Set(scale, scale, scale);
                 base.transform.localScale = this.scaleVec;
         }
 
@@ -152,30 +152,30 @@ public class VsModeCardBtn : ScrollItem
                 UnityEngine.Debug.LogError("Type: " + type);
                 UnityEngine.Debug.LogError("vsGroupDragCtr.M_CurSelectedId: " + vsGroupDragCtr.M_CurSelectedId);
 
-                int num = 0;
+                int itemId = 0;
                 // A game starts only when the tapped card is already selected; the first tap just
                 // selects it by scrolling.
                 switch (this.type)
                 {
                         case 0:
-                                num = this.id;
-                                if (this.vsGroupDragCtr.M_CurSelectedId == num)
+                                itemId = this.id;
+                                if (this.vsGroupDragCtr.M_CurSelectedId == itemId)
                                 {
                                         GameData.Instance().poolData.SetVsModeData(this.m_Data);
                                         UIMgr2D.Instance().menuPanelCtr.OnPlay8Ball_1v1();
                                 }
                                 break;
                         case 1:
-                                num = this.id - 200;
-                                if (this.vsGroupDragCtr.M_CurSelectedId == num)
+                                itemId = this.id - 200;
+                                if (this.vsGroupDragCtr.M_CurSelectedId == itemId)
                                 {
                                         GameData.Instance().poolData.SetVsModeData(this.m_Data);
                                         UIMgr2D.Instance().menuPanelCtr.OnPlay8Ball_Tour();
                                 }
                             break;
                         case 2:
-                                num = this.id - 100;
-                                if (this.vsGroupDragCtr.M_CurSelectedId == num)
+                                itemId = this.id - 100;
+                                if (this.vsGroupDragCtr.M_CurSelectedId == itemId)
                                 {
                                         GameData.Instance().poolData.SetVsModeData(this.m_Data);
                                         UIMgr2D.Instance().menuPanelCtr.OnPlay9Ball_1v1();
@@ -185,7 +185,7 @@ public class VsModeCardBtn : ScrollItem
                                 break;
                 }
 
-                UnityEngine.Debug.LogError("ItemId: " + num);
+                UnityEngine.Debug.LogError("ItemId: " + itemId);
                 UnityEngine.Debug.LogWarning("CartBtn onclick");
                 // Any tap during the tutorial ends it, even one that did not start a game.
                 if (this.isTutoraling)
@@ -379,32 +379,32 @@ public class VsModeCardBtn : ScrollItem
         private void SetSgin()
         {
                 int m_Rule = this.m_Data.m_Rule;
-                bool b = VSRule.IsOnlyIn3dView(m_Rule);
-                bool b2 = !VSRule.IsHasGuidLine(m_Rule);
-                Util3D.SetItemVisible(this.noGuidelines_UISprite, b2);
-                Util3D.SetItemVisible(this.view3d_UISprite, b);
-                int num = 0;
+                bool onlyIn3d = VSRule.IsOnlyIn3dView(m_Rule);
+                bool noGuideline = !VSRule.IsHasGuidLine(m_Rule);
+                Util3D.SetItemVisible(this.noGuidelines_UISprite, noGuideline);
+                Util3D.SetItemVisible(this.view3d_UISprite, onlyIn3d);
+                int shownBadges = 0;
                 // Badges stack from y 51: the first shown takes 51, the 3D-view badge drops to 29
                 // when no-guidelines already takes the top.
-                if (b2)
+                if (noGuideline)
                 {
                         Vector3 localPosition = this.noGuidelines_UISprite.transform.localPosition;
                         localPosition.y = 51f;
                         this.noGuidelines_UISprite.transform.localPosition = localPosition;
-                        num++;
+                        shownBadges++;
                 }
-                if (b)
+                if (onlyIn3d)
                 {
                         Vector3 localPosition2 = this.view3d_UISprite.transform.localPosition;
-                        localPosition2.y = ((num == 0) ? 51 : 29);
+                        localPosition2.y = ((shownBadges == 0) ? 51 : 29);
                         this.view3d_UISprite.transform.localPosition = localPosition2;
                 }
         }
 
         private void SetTName()
         {
-                bool b = this.type == 1;
-                Util3D.SetItemVisible(this.tName_UISprite, b);
+                bool isTourCard = this.type == 1;
+                Util3D.SetItemVisible(this.tName_UISprite, isTourCard);
                 // The sprite name is set even when hidden; only tournament cards (type 1) show it.
                 this.tName_UISprite.spriteName = "T8_Name" + this.ItemId;
         }
