@@ -194,8 +194,8 @@ public class VsFriendMatchGroupCtr : DoTweenAnimationPanel
 
     private void FindOpponent()
     {
-        bool flag = GameData.Instance().netData.matchState == MatchState.SUCCESS;
-        if (!flag)
+        bool matched = GameData.Instance().netData.matchState == MatchState.SUCCESS;
+        if (!matched)
         {
             this.RollEmptyAvatars(5f);
             this.l += 5;
