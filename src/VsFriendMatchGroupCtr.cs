@@ -235,33 +235,33 @@ public class VsFriendMatchGroupCtr : DoTweenAnimationPanel
 
     public void WrapContent()
     {
-        float num = this.itemSize;
+        float size = this.itemSize;
         Vector3[] worldCorners = this.mPanel.worldCorners;
         for (int i = 0; i < 4; i++)
         {
-            Vector3 vector = worldCorners[i];
+            Vector3 corner = worldCorners[i];
             // Panel corners are converted into this transform's local space so they compare with
             // children's localPosition.
-            vector = base.transform.InverseTransformPoint(vector);
-            worldCorners[i] = vector;
+            corner = base.transform.InverseTransformPoint(corner);
+            worldCorners[i] = corner;
         }
         // Midpoint of bottom-left and top-right corners is the panel centre.
-        Vector3 vector2 = Vector3.Lerp(worldCorners[0], worldCorners[2], 0.5f);
+        Vector3 center = Vector3.Lerp(worldCorners[0], worldCorners[2], 0.5f);
         for (int j = 0; j < this.mChildren.Length; j++)
         {
-            Transform transform = this.mChildren[j];
-            float num2 = transform.localPosition.y - vector2.y;
-            if (num2 < -num)
+            Transform child = this.mChildren[j];
+            float offsetY = child.localPosition.y - center.y;
+            if (offsetY < -size)
             {
-                transform.localPosition += new Vector3(0f, num * 2f, 0f);
-                num2 = transform.localPosition.y - vector2.y;
+                child.localPosition += new Vector3(0f, size * 2f, 0f);
+                offsetY = child.localPosition.y - center.y;
             }
             else
             {
-                if (num2 > num)
+                if (offsetY > size)
                 {
-                    transform.localPosition -= new Vector3(0f, num * 2f, 0f);
-                    num2 = transform.localPosition.y - vector2.y;
+                    child.localPosition -= new Vector3(0f, size * 2f, 0f);
+                    offsetY = child.localPosition.y - center.y;
                 }
             }
             
