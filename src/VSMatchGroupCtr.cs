@@ -283,9 +283,9 @@ public class VSMatchGroupCtr : DoTweenAnimationPanel
     /// </summary>
     public void WrapContent()
     {
-        // Despite its name this holds the full itemSize, so the wrap band is two item heights
-        // wide, one each side of the centre.
-        float itemSize_Half = itemSize;
+        // This holds the full itemSize, so the wrap band is two item heights wide, one each side
+        // of the centre.
+        float size = itemSize;
 
         // Panel corners are turned into this object's local space so the centre can be compared
         // directly with the children's localPosition.
@@ -306,14 +306,14 @@ public class VSMatchGroupCtr : DoTweenAnimationPanel
 
             float distance = t.localPosition.y - center.y;
 
-            if (distance < -itemSize_Half)
+            if (distance < -size)
             {
-                t.localPosition += new Vector3(0, itemSize_Half * 2, 0f);
+                t.localPosition += new Vector3(0, size * 2, 0f);
                 distance = t.localPosition.y - center.y;
             }
-            else if (distance > itemSize_Half)
+            else if (distance > size)
             {
-                t.localPosition -= new Vector3(0, itemSize_Half * 2, 0f);
+                t.localPosition -= new Vector3(0, size * 2, 0f);
                 distance = t.localPosition.y - center.y;
             }
         }
