@@ -156,7 +156,7 @@ public class AchGroupCtr : DoTweenAnimationPanel
         m_IsVisible = true;
 
         this.showInIng = true;
-        SoundManager.Instance().PlaySound2D(13, 1f);
+        SoundManager.Instance().PlaySound2D(SoundManager.pop_up_ID, 1f);
     }
 
     public void HideOut(float duration)

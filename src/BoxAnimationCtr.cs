@@ -68,7 +68,7 @@ public class BoxAnimationCtr : MonoBehaviour
             gameObject.active = true;
         }
 
-        SoundManager.Instance().PlaySound2D(10, 1);
+        SoundManager.Instance().PlaySound2D(SoundManager.open_box_ID, 1);
 
         playId = id;
 

@@ -112,7 +112,7 @@ public class CueDlgCtr : DoTweenAnimationPanel
 
 
         // 播放获得声音
-        SoundManager.Instance().PlaySound2D(13, 1);
+        SoundManager.Instance().PlaySound2D(SoundManager.pop_up_ID, 1);
     }
 
     /// <summary>

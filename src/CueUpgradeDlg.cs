@@ -223,7 +223,7 @@ public class CueUpgradeDlg : DlgPanel {
 
     private void AnimFlyFrags(System.Action flyOver)
     {
-        SoundManager.Instance().PlaySound2D(35, 1.0f);
+        SoundManager.Instance().PlaySound2D(SoundManager.upgradeCue, 1.0f);
         particleEff.Stop(true);
         particleEff.Play(true);
 
@@ -244,7 +244,7 @@ public class CueUpgradeDlg : DlgPanel {
         Timer.Start(
                 cueScaleBigTime + cueScaleSmallTime - boomTime, 
                 delegate() {
-                    SoundManager.Instance().PlaySound2D(36, 1.0f);
+                    SoundManager.Instance().PlaySound2D(SoundManager.upgradeCueOver, 1.0f);
                 });
         UiUtil.TweenScale(cueSprite, 1.3f, cueScaleBigTime, Ease.Unset).OnComplete(delegate ()
         {

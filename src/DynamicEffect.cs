@@ -56,7 +56,7 @@ public class DynamicEffect
 				dynamicObjects.Remove (dynamicObj);
 				i--; 
 				// One sound plays per coin that arrives.
-				SoundManager.Instance().PlaySound2D(23, 0.8f);
+				SoundManager.Instance().PlaySound2D(SoundManager.coinLight_ID, 0.8f);
 			}
 		}
 		

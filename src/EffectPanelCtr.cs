@@ -51,7 +51,7 @@ public class EffectPanelCtr : MonoBehaviour
 
         // The effect is hidden after 10 seconds, but HideCoinEffect has an empty body.
         DOVirtual.DelayedCall(10f, HideCoinEffect);
-        SoundManager.Instance().PlaySound2D(22, 1f);
+        SoundManager.Instance().PlaySound2D(SoundManager.coinSplash_ID, 1f);
     }
 
     private void HideCoinEffect()

@@ -560,13 +560,13 @@ public class FestivalUIHamperCtrl : DoTweenAnimationPanel
             switch(_openingCard.Level)
             {
                 case 0:
-                    SoundManager.Instance().PlaySound2D(31, 1f);
+                    SoundManager.Instance().PlaySound2D(SoundManager.uncover1, 1f);
                     break;
                 case 1:
-                    SoundManager.Instance().PlaySound2D(32, 1f);
+                    SoundManager.Instance().PlaySound2D(SoundManager.uncover2, 1f);
                     break;
                 case 2:
-                    SoundManager.Instance().PlaySound2D(33, 1f);
+                    SoundManager.Instance().PlaySound2D(SoundManager.uncover3, 1f);
                     break;
             }
 

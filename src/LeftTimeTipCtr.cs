@@ -88,7 +88,7 @@ public class LeftTimeTipCtr : MonoBehaviour
 
 			--this.leftNum;
             
-            SoundManager.Instance().PlaySound2D(21 ,v);
+            SoundManager.Instance().PlaySound2D(SoundManager.timeLeft_ID ,v);
 		}else
 		{
 			Hide();

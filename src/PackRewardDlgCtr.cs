@@ -57,7 +57,7 @@ public class PackRewardDlgCtr : DoTweenAnimationPanel
         m_IsVisible = true;
         isHiding = false;
 
-        SoundManager.Instance().PlaySound2D(8, 1);
+        SoundManager.Instance().PlaySound2D(SoundManager.newCue_ID, 1);
     }
 
     public void HideOut(float duration)

@@ -67,7 +67,7 @@ public class RewardDlgCtr : DoTweenAnimationPanel
         m_IsVisible = true;
         if (playSound)
         {
-            SoundManager.Instance().PlaySound2D(8, 1.0f);
+            SoundManager.Instance().PlaySound2D(SoundManager.newCue_ID, 1.0f);
         }
     }
 
@@ -180,7 +180,7 @@ public class RewardDlgCtr : DoTweenAnimationPanel
             RewardDlgData.Instance().pool.Free(rdgData);
             if (playSound)
             {
-                SoundManager.Instance().PlaySound2D(8, 1.0f);
+                SoundManager.Instance().PlaySound2D(SoundManager.newCue_ID, 1.0f);
             }
         }
         else

@@ -37,7 +37,7 @@ public class ShopPanelCtr : DoTweenAnimationPanel
         UpdateUI_Label();
         ShowIn(duration);
         shopGroupCtr.Show(showCue);
-        SoundManager.Instance().PlaySound2D(13, 1.0f);
+        SoundManager.Instance().PlaySound2D(SoundManager.pop_up_ID, 1.0f);
     }
 
     public void ShowPack(float duration)

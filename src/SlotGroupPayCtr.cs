@@ -540,7 +540,7 @@ public class SlotGroupPayCtr : DoTweenAnimationPanel
 		//防止移动过快-音效太快
 		if(oldLoc != curLocId)
 		{
-			SoundManager.Instance().PlaySound2D(7,1);
+			SoundManager.Instance().PlaySound2D(SoundManager.matching_ID,1);
 			oldLoc = curLocId;
 		}
 	}

@@ -199,7 +199,7 @@ public class VSResultGroup1v1Ctr: DoTweenAnimationPanel {
 		CoinDynamicEffectMgr coinDynamicEffectMgr = UIMgr2D.Instance().effectPanelCtr.coinDynamicEffectMgr;
 		coinDynamicEffectMgr.Start1v1WinEffect(effectCoinNum, min_EffectCoinVelocity, max_EffectCoinVelocity, effectCoinSpanOverVy, effectCoinStartTf.position,effectCoinEndTf.position, 0)
 								.SetOnComplete(effectCoinAimationOver);
-		SoundManager.Instance().PlaySound2D(22, 0.8f);
+		SoundManager.Instance().PlaySound2D(SoundManager.coinSplash_ID, 0.8f);
 	}
 	
 	public void UpdateUI_Mark(int type,int startId,bool isTour){

@@ -153,7 +153,7 @@ public class VsResultOfEvent : MonoBehaviour
             .Append(ballSprite.transform.parent.DOScale(Vector3.zero, AnimDuration).SetEase(Ease.InBack))
             .Append(rewardSprite.transform.DOScale(Vector3.one, AnimDuration).SetEase(Ease.OutBack).OnStart(() =>
             {
-                SoundManager.Instance().PlaySound2D(38, 1);
+                SoundManager.Instance().PlaySound2D(SoundManager.winHamperCoin, 1);
             }))
             .SetAutoKill(false);
         }
