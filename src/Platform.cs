@@ -150,7 +150,7 @@ public class Platform : MonoBehaviour
         IP = ip;
         if(Var.IsIPValid(IP) && !HandledIP)
         {
-            if((int)GameData.Instance().netData.loginState == (int)LoginState.LOGIN_ST_SUCESSED)
+            if(GameData.Instance().netData.loginState == LoginState.LOGIN_ST_SUCESSED)
             NetMgr.Instance().UpdateIpRequest();
         }
 
