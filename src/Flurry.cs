@@ -376,12 +376,12 @@ public class Flurry
 
 					// Packs sub id and tour turn as subId*10 + turn. Example: sub id 4, turn 2
 					// gives 42. A turn of 10 or more would overlap the next sub id.
-					int subId2 = 10 * (int)data.GetModeSubId() + (int)data.tourTurn;
+					int subId2 = 10 * data.GetModeSubId() + data.tourTurn;
 					FlurryLogEvent(MODE_8BALL_TOUR_START, subId2);
 				}
 				else
 				{
-					FlurryLogEvent(MODE_8BALL_1V1_START, (int)data.GetModeSubId());
+					FlurryLogEvent(MODE_8BALL_1V1_START, data.GetModeSubId());
 					// 0 means an AI opponent and 1 means a human.
 					FlurryLogEvent(MODE_8BALL_1V1_MATCH, data.isOpponentAI ? 0 : 1);
 					FlurryLogEvent(MODE_8BALL_1V1_MATCH_TIME, (int)during);
@@ -399,7 +399,7 @@ public class Flurry
 				}
 				break;
 			case GameMode.P9BALL:
-				FlurryLogEvent(MODE_9BALL_1V1_START, (int)data.GetModeSubId());
+				FlurryLogEvent(MODE_9BALL_1V1_START, data.GetModeSubId());
 				FlurryLogEvent(MODE_9BALL_1V1_MATCH, data.isOpponentAI ? 0 : 1);
 				FlurryLogEvent(MODE_9BALL_1V1_MATCH_TIME, (int)during);
 
@@ -427,13 +427,13 @@ public class Flurry
 		// Packs mode, time bucket and outcome into one integer: subId*10000 + bucket*10 + (0 win,
 		// 1 loss). Example: sub id 3, 125 s, lost gives 3*10000 + 12*10 + 1 = 30121. The bucket
 		// fits in the middle digits only because it never exceeds 360.
-		int subId = (int)data.GetModeSubId() * 10000 + u_time10s * 10 + (data.isWin ? 0 : 1);
+		int subId = data.GetModeSubId() * 10000 + u_time10s * 10 + (data.isWin ? 0 : 1);
 		switch (data.poolType)
 		{
 			case GameMode.P8BALL:
 				if (data.isTour)
 				{
-					int _subId = 10 * (int)data.GetModeSubId() + (int)data.tourTurn;
+					int _subId = 10 * data.GetModeSubId() + data.tourTurn;
 					FlurryLogEvent(MODE_8BALL_TOUR_FINISH, _subId);
 
 
@@ -449,7 +449,7 @@ public class Flurry
 				}
 				else
 				{
-					FlurryLogEvent(MODE_8BALL_1V1_FINISH, (int)data.GetModeSubId());
+					FlurryLogEvent(MODE_8BALL_1V1_FINISH, data.GetModeSubId());
 					// 1 means a win and 0 means a loss. This is the reverse of the last digit of
 					// the packed subId.
 					FlurryLogEvent(MODE_8BALL_1V1_RESULT, data.isWin ? 1 : 0);
@@ -465,7 +465,7 @@ public class Flurry
 				}
 				break;
 			case GameMode.P9BALL:
-				FlurryLogEvent(MODE_9BALL_1V1_FINISH, (int)data.GetModeSubId());
+				FlurryLogEvent(MODE_9BALL_1V1_FINISH, data.GetModeSubId());
 				FlurryLogEvent(MODE_9BALL_1V1_RESULT, data.isWin ? 1 : 0);
 
 				if (mSetting.count9BallStartTimes == 1)
@@ -557,7 +557,7 @@ public class Flurry
 		// Same packing as the match result, with the leave reason in the last digit. Example: sub
 		// id 2, 47 s, reason 3 gives 20000 + 40 + 3 = 20043. A reason of 10 or more would spill
 		// into the time digits.
-		int subId = (int)data.GetModeSubId() * 10000 + u_time10s * 10 + reason;
+		int subId = data.GetModeSubId() * 10000 + u_time10s * 10 + reason;
 		Debug.LogError(" play leave resason=" + reason + " uPlaytime=" + u_time10s);
 
 		switch (data.poolType)
