@@ -83,11 +83,11 @@ public class ExpData : ConfigData
 		LvData lvData = new LvData();
 		for (int i = 0; i < ExpData.NUM; i++)
 		{
-			exp -= (long)ExpData.datas[i].m_Value;
+			exp -= ExpData.datas[i].m_Value;
 			if (exp < 0L)
 			{
 				lvData.lv = i;
-				lvData.progress = (float)(exp + (long)ExpData.datas[i].m_Value) / (float)ExpData.datas[i].m_Value;
+				lvData.progress = (float)(exp + ExpData.datas[i].m_Value) / (float)ExpData.datas[i].m_Value;
 				return lvData;
 			}
 		}
@@ -103,7 +103,7 @@ public class ExpData : ConfigData
 		int num = Mathf.Clamp(lv, 0, ExpData.NUM);
 		for (int i = 0; i < num; i++)
 		{
-			exp -= (long)ExpData.datas[i].m_Value;
+			exp -= ExpData.datas[i].m_Value;
 		}
 		// Experience below the level's start is shown as zero progress rather than negative.
 		if (exp < 0L)
