@@ -64,7 +64,7 @@ public class FriendItem : MonoBehaviour
                 avatarCtr.transform.localPosition = Vector3.zero;
                 // Scales the avatar so its background sprite fills the node's widget width. For
                 // example, a 100-wide node and a 200-wide sprite give a scale of 0.5.
-                float scale = (float)avatarNode.GetComponent<UIWidget>().width / (float)avatarCtr.bgSprite.width;
+                float scale = (float)avatarNode.GetComponent<UIWidget>().width / avatarCtr.bgSprite.width;
                 avatarCtr.transform.localScale = new Vector3(scale, scale, 1f);
                 avatarCtr.OnClick = OnShowProfile;
             }
@@ -149,7 +149,7 @@ public class FriendItem : MonoBehaviour
                     inGameLabel.enabled = false;
 
                     //1分钟内不可重复发送挑战
-                    if ((DateTime.Now - Data.SendChallengeTime).TotalMinutes > (float)1f)
+                    if ((DateTime.Now - Data.SendChallengeTime).TotalMinutes > 1f)
                     {
                         SetBtn(challengeBtn, true);
                         sentLabel.enabled = false;
