@@ -46,7 +46,6 @@ public class RWData
             // Only value types pass here, returning their default; reference types get new T().
             if (data != null)
             {
-                data = default(T);
                 return data;
             }
             return new T();
