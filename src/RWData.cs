@@ -34,7 +34,7 @@ public class RWData
     {
         string str = PlayerPrefs.GetString(prefsKey);
         // A missing key yields a fresh object rather than a parse.
-        if (str != null && str != string.Empty)
+        if (!string.IsNullOrEmpty(str))
         {
             T data = LitJson.JsonMapper.ToObject<T>(str);
 
