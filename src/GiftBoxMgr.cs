@@ -665,10 +665,9 @@ public class GiftBoxMgr : MonoBehaviour
 
     #region 统计 判断
     /// <summary>
-    /// Despite its name, this reports whether there are any pending gifts, and it also sets the
-    /// badge to match.
+    /// Reports whether there are any pending gifts, and also sets the badge to match.
     /// </summary>
-    public bool HasUnreadMail()
+    public bool HasPendingGifts()
     {
         if (giftDatas != null && giftDatas.Count > 0)
         {

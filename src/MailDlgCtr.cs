@@ -39,7 +39,7 @@ public class MailDlgCtr : DoTweenAnimationPanel
         giftBoxBtn.Callback_Click = OnGift;
         OnInbox();
         // Both calls are made only for their badge updates on the tab buttons.
-        GiftBoxMgr.HasUnreadMail();
+        GiftBoxMgr.HasPendingGifts();
         InboxMgr.HasUnreadMail();
     }
 
@@ -148,7 +148,7 @@ public class MailDlgCtr : DoTweenAnimationPanel
         {
             entryBtn.ShowBadge();
         }
-        else if (GiftBoxMgr.HasUnreadMail())
+        else if (GiftBoxMgr.HasPendingGifts())
         {
             entryBtn.ShowBadge();
         }

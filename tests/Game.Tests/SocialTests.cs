@@ -146,9 +146,9 @@ public class SocialTests : IDisposable
 
         // A gift of coins: the friend sends one back, which arrives in the gift box.
         GiftBoxMgr giftBox = UIMgr2D.Instance().MailDlgCtr.GiftBoxMgr;
-        Assert.False(giftBox.HasUnreadMail());
+        Assert.False(giftBox.HasPendingGifts());
         row.OnGift();
-        Assert.True(GameSession.RunUntil(() => giftBox.HasUnreadMail(), 5f));
+        Assert.True(GameSession.RunUntil(() => giftBox.HasPendingGifts(), 5f));
         Assert.False(row.giftBtn.enabled);
 
         // A tap on the row opens the chat; the computer friend answers.
