@@ -20,33 +20,33 @@ public class RequestMessage : NetMessage
 
     public override byte[] Pack()
     {
-        byte[] sourceArray = NetUtils.intToByteArray(this.api);
-        byte[] sourceArray2 = NetUtils.longToByteArray(this.transaction_id);
+        byte[] apiBytes = NetUtils.intToByteArray(this.api);
+        byte[] transactionBytes = NetUtils.longToByteArray(this.transaction_id);
         // Layout is command code bytes, transaction bytes, then content, with no length prefix.
-        byte[] array = new byte[sourceArray.Length + sourceArray2.Length + this.content.Length];
-        Array.Copy(sourceArray, 0, array, 0, sourceArray.Length);
-        Array.Copy(sourceArray2, 0, array, sourceArray.Length, sourceArray2.Length);
-        Array.Copy(this.content, 0, array, sourceArray.Length + sourceArray2.Length, this.content.Length);
+        byte[] array = new byte[apiBytes.Length + transactionBytes.Length + this.content.Length];
+        Array.Copy(apiBytes, 0, array, 0, apiBytes.Length);
+        Array.Copy(transactionBytes, 0, array, apiBytes.Length, transactionBytes.Length);
+        Array.Copy(this.content, 0, array, apiBytes.Length + transactionBytes.Length, this.content.Length);
         return array;
     }
 
     public override byte[] PackWithLength()
     {
-        byte[] sourceArray = NetUtils.intToByteArray(this.api);
-        byte[] sourceArray2 = NetUtils.longToByteArray(this.transaction_id);
+        byte[] apiBytes = NetUtils.intToByteArray(this.api);
+        byte[] transactionBytes = NetUtils.longToByteArray(this.transaction_id);
         // The length counts the header and content but not the length field itself.
-        int num = sourceArray.Length + sourceArray2.Length + this.content.Length;
-        byte[] sourceArray3 = NetUtils.intToByteArray(num);
+        int length = apiBytes.Length + transactionBytes.Length + this.content.Length;
+        byte[] lengthBytes = NetUtils.intToByteArray(length);
         // The extra 4 bytes hold that length field, which comes first in the output.
-        byte[] array = new byte[num + 4];
-        int num2 = 0;
-        Array.Copy(sourceArray3, 0, array, num2, sourceArray3.Length);
-        num2 += sourceArray3.Length;
-        Array.Copy(sourceArray, 0, array, num2, sourceArray.Length);
-        num2 += sourceArray.Length;
-        Array.Copy(sourceArray2, 0, array, num2, sourceArray2.Length);
-        num2 += sourceArray2.Length;
-        Array.Copy(this.content, 0, array, num2, this.content.Length);
+        byte[] array = new byte[length + 4];
+        int offset = 0;
+        Array.Copy(lengthBytes, 0, array, offset, lengthBytes.Length);
+        offset += lengthBytes.Length;
+        Array.Copy(apiBytes, 0, array, offset, apiBytes.Length);
+        offset += apiBytes.Length;
+        Array.Copy(transactionBytes, 0, array, offset, transactionBytes.Length);
+        offset += transactionBytes.Length;
+        Array.Copy(this.content, 0, array, offset, this.content.Length);
         return array;
     }
 
