@@ -25,13 +25,13 @@ namespace RenvoRa
         /// </summary>
         public virtual byte[] Pack()
         {
-            byte[] sourceArray = NetUtils.intToByteArray(this.api);
+            byte[] apiBytes = NetUtils.intToByteArray(this.api);
             int length = this.content == null ? 0 : this.content.Length;
-            byte[] array = new byte[sourceArray.Length + length];
-            Array.Copy(sourceArray, 0, array, 0, sourceArray.Length);
+            byte[] array = new byte[apiBytes.Length + length];
+            Array.Copy(apiBytes, 0, array, 0, apiBytes.Length);
             if (length > 0)
             {
-                Array.Copy(this.content, 0, array, sourceArray.Length, length);
+                Array.Copy(this.content, 0, array, apiBytes.Length, length);
             }
             return array;
         }
@@ -43,10 +43,10 @@ namespace RenvoRa
         public virtual byte[] PackWithLength()
         {
             byte[] body = Pack();
-            byte[] sourceArray = NetUtils.intToByteArray(body.Length);
-            byte[] array = new byte[sourceArray.Length + body.Length];
-            Array.Copy(sourceArray, 0, array, 0, sourceArray.Length);
-            Array.Copy(body, 0, array, sourceArray.Length, body.Length);
+            byte[] lengthBytes = NetUtils.intToByteArray(body.Length);
+            byte[] array = new byte[lengthBytes.Length + body.Length];
+            Array.Copy(lengthBytes, 0, array, 0, lengthBytes.Length);
+            Array.Copy(body, 0, array, lengthBytes.Length, body.Length);
             return array;
         }
     }
