@@ -4,8 +4,8 @@ using UnityEngine;
 public class TxtReadUtil
 {
     public static string[] SPS = { "sp" };
-    public static string[] SPSRN = { "[sp]\r\n" };
-    public static string[] SPSN = { "[sp]\n" };
+    public static string[] SP_LINE_CRLF = { "[sp]\r\n" };
+    public static string[] SP_LINE_LF = { "[sp]\n" };
 
     /// <summary>
     /// Splits only on '\n', so CRLF text leaves a trailing '\r' on each line. A missing resource
@@ -28,7 +28,7 @@ public class TxtReadUtil
     {
         string textValue = Resources.Load(fileName).ToString();
         string[] datalines;
-        string[] UNX_SPS = (textValue.Contains("\r\n") ? SPSRN : SPSN);
+        string[] UNX_SPS = (textValue.Contains("\r\n") ? SP_LINE_CRLF : SP_LINE_LF);
         datalines = textValue.Split(UNX_SPS, StringSplitOptions.None);//去掉换行符
         return datalines;
     }
@@ -42,7 +42,7 @@ public class TxtReadUtil
     {
         string textValue = AssetUpdateManager.Instance.ReadLocalFile(filePath);
         string[] datalines;
-        string[] UNX_SPS = (textValue.Contains("\r\n") ? SPSRN : SPSN);
+        string[] UNX_SPS = (textValue.Contains("\r\n") ? SP_LINE_CRLF : SP_LINE_LF);
         datalines = textValue.Split(UNX_SPS, StringSplitOptions.None);
         return datalines;
     }
