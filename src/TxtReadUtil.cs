@@ -28,8 +28,8 @@ public class TxtReadUtil
     {
         string textValue = Resources.Load(fileName).ToString();
         string[] datalines;
-        string[] UNX_SPS = (textValue.Contains("\r\n") ? SP_LINE_CRLF : SP_LINE_LF);
-        datalines = textValue.Split(UNX_SPS, StringSplitOptions.None);//去掉换行符
+        string[] spLine = (textValue.Contains("\r\n") ? SP_LINE_CRLF : SP_LINE_LF);
+        datalines = textValue.Split(spLine, StringSplitOptions.None);//去掉换行符
         return datalines;
     }
     public static string[] ReadExternalFile(string filePath)
@@ -42,8 +42,8 @@ public class TxtReadUtil
     {
         string textValue = AssetUpdateManager.Instance.ReadLocalFile(filePath);
         string[] datalines;
-        string[] UNX_SPS = (textValue.Contains("\r\n") ? SP_LINE_CRLF : SP_LINE_LF);
-        datalines = textValue.Split(UNX_SPS, StringSplitOptions.None);
+        string[] spLine = (textValue.Contains("\r\n") ? SP_LINE_CRLF : SP_LINE_LF);
+        datalines = textValue.Split(spLine, StringSplitOptions.None);
         return datalines;
     }
 
