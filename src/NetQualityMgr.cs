@@ -180,9 +180,9 @@ public class NetQualityMgr
 	public int GetQualityStateId()
 	{
 		//--in case this is 0
-		if((int)m_NetQualityState == 0)
+		if(m_NetQualityState == NetQualityState.NONE)
 		{
-			return 1;
+			return (int)NetQualityState.BEST;
 		}
 		else
 		{

@@ -142,7 +142,7 @@ public class NetQualityMgrByHeartbeat
             return (int)NetQualityState.BAD;
         }
         //--in case this is 0
-        if ((int)m_NetQualityState == 0)
+        if (m_NetQualityState == NetQualityState.NONE)
         {
             return (int)NetQualityState.BAD;
         }
