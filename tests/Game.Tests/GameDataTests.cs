@@ -6,8 +6,8 @@ using Xunit;
 [Collection("Engine")]
 public class GameDataTests
 {
-    [Fact]
-    public void SavedDataIsLoadedBackFromPlayerPrefs()
+    /// <summary>Runs body with the game's data folder pointed at a new temporary folder.</summary>
+    private static void WithFreshDataDir(Action body)
     {
         string dir = Path.Combine(Path.GetTempPath(), "pool_gamedata_" + Guid.NewGuid().ToString("N"));
         string oldDir = Environment.GetEnvironmentVariable("POOL_DATA_DIR");
@@ -15,6 +15,24 @@ public class GameDataTests
         try
         {
             UnityEngine.Engine.Reset();
+            body();
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("POOL_DATA_DIR", oldDir);
+            UnityEngine.Engine.Reset();
+            if (Directory.Exists(dir))
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+
+    [Fact]
+    public void SavedDataIsLoadedBackFromPlayerPrefs()
+    {
+        WithFreshDataDir(() =>
+        {
             GameData.Load();
             GameData data = GameData.Instance();
             data.playerData.id = "p1";
@@ -47,46 +65,30 @@ public class GameDataTests
             Assert.True(data.assetData.IsOwnAvatar(5));
             Assert.Equal("Fb Tester", data.FacebookPlayer.FacebookName);
             Assert.Same(data.playerData, data.poolData.selfData);
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("POOL_DATA_DIR", oldDir);
-            UnityEngine.Engine.Reset();
-            if (Directory.Exists(dir))
-            {
-                Directory.Delete(dir, true);
-            }
-        }
+        });
     }
 
     [Fact]
     public void ConfigTablesReadTheirDecimalsOnACommaDecimalDevice()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "pool_gamedata_" + Guid.NewGuid().ToString("N"));
-        string oldDir = Environment.GetEnvironmentVariable("POOL_DATA_DIR");
         CultureInfo oldCulture = CultureInfo.CurrentCulture;
-        Environment.SetEnvironmentVariable("POOL_DATA_DIR", dir);
         try
         {
             // A German device writes 0,4 for 0.4; the tables write 0.4.
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            UnityEngine.Engine.Reset();
-            GameData.Load();
+            WithFreshDataDir(() =>
+            {
+                GameData.Load();
 
-            // Bet row 1: 1..5 at 40%, 30%, 15%, 10%, 5%, so the likeliest bet is 1.
-            ChangeBetData bet = ChangeBetData.GetBetData(1);
-            Assert.Equal(0.004f, bet.m_BetPro1, 5);
-            Assert.Equal(1f, bet.BetOfMaxProb);
+                // Bet row 1: 1..5 at 40%, 30%, 15%, 10%, 5%, so the likeliest bet is 1.
+                ChangeBetData bet = ChangeBetData.GetBetData(1);
+                Assert.Equal(0.004f, bet.m_BetPro1, 5);
+                Assert.Equal(1f, bet.BetOfMaxProb);
+            });
         }
         finally
         {
             CultureInfo.CurrentCulture = oldCulture;
-            Environment.SetEnvironmentVariable("POOL_DATA_DIR", oldDir);
-            UnityEngine.Engine.Reset();
-            if (Directory.Exists(dir))
-            {
-                Directory.Delete(dir, true);
-            }
         }
     }
 }
