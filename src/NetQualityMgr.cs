@@ -36,7 +36,7 @@ public class NetQualityMgr
 	public DisConnectReason M_DisConnectReson { get { return m_DisConnectReson; } }
 	
 	/// <summary>
-	/// Each call either starts a new ping, which clears both counters, or polls the ping in flight.
+	/// Each call either starts a new ping, which clears the timeout count, or polls the ping in flight.
 	/// </summary>
 	public void Check()
 	{
@@ -45,7 +45,6 @@ public class NetQualityMgr
 			m_Ping = new Ping(m_ServerIP);
 			m_IsPinging = true;
 			m_TimeOutTimes = 0;
-			m_UnreachableTimes = 0;
 		}
 		else
 		{

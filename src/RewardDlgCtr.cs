@@ -91,10 +91,10 @@ public class RewardDlgCtr : DoTweenAnimationPanel
     public override void HideOver()
     {
         isClosing = false;
-        // Shows the next queued reward before clearing visibility; on an empty queue ShowNext
+        // Clears visibility before showing the next queued reward; on an empty queue ShowNext
         // hides the panel and runs the hide callback.
-        ShowNext();
         m_IsVisible = false;
+        ShowNext();
         if (callBack_HideOver != null)
         {
             callBack_HideOver();
@@ -159,10 +159,10 @@ public class RewardDlgCtr : DoTweenAnimationPanel
         // Keeps the caller's list and removes from it as rewards are shown, so the caller sees it
         // emptied.
         rewardDlgDatas = rgds;
+        isShowing = true;
         ShowNext(playSound);
         // Cleared after ShowNext, so an empty list hides at once without running an old callback.
         callBack_HideOver = null;
-        isShowing = true;
         dsp_UILabel.text = dsp;
         
     }

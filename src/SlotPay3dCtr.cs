@@ -17,7 +17,7 @@ public class SlotPay3dCtr : Slot3dCtr
 			return;
 
 		//没有图片存在配置文件
-		itemNum = SlotData.NUM;
+		itemNum = SlotPayData.NUM;
 
 		slotItems = new System.Collections.Generic.List<Slot3dItem>(itemNum);
 		for (int i = 0; i < itemNum; i++)

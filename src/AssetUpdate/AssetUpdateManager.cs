@@ -471,11 +471,19 @@ public class AssetUpdateManager : MonoBehaviour
         {
             yield return www;
 
-            // Unlike config files, compressed packs retry with no attempt limit, whether on a
-            // network error or a bad checksum.
+            // As with config files, a network error or a bad checksum retries until the attempt
+            // limit is reached, after which the file counts as done without being unpacked.
             if (www.error != null)
             {
-                StartCoroutine(DownloadFile(fileInfo));
+                if (fileInfo.DownloadTimes < 5)
+                {
+                    StartCoroutine(DownloadFile(fileInfo));
+                }
+                else
+                {
+                    UnityEngine.Debug.LogWarning("Download file failed: " + fileInfo.RemoteUrl);
+                    DownloadFileOver(fileInfo);
+                }
                 yield break;
             }
 
@@ -489,10 +497,15 @@ public class AssetUpdateManager : MonoBehaviour
                 UnityEngine.Debug.LogError(fileInfo.Name + " download successfully.");
                 DownloadFileOver(fileInfo);
             }
-            else
+            else if (fileInfo.DownloadTimes < 5)
             {
                 UnityEngine.Debug.LogError("Need ReDownload file:" + fileInfo.RemoteUrl);
                 StartCoroutine(DownloadFile(fileInfo));
+            }
+            else
+            {
+                UnityEngine.Debug.LogWarning("Download file failed: " + fileInfo.RemoteUrl);
+                DownloadFileOver(fileInfo);
             }
 
 

@@ -97,6 +97,35 @@ public class RewardTests : IDisposable
     }
 
     [Fact]
+    public void QueuedRewardsShowOneAfterAnotherAndAnEmptyQueueShowsNone()
+    {
+        m_Session.StartInMenu();
+        RewardDlgCtr dlg = Dlgs.rewardDlgCtr;
+        List<RewardDlgData> rewards = new List<RewardDlgData>();
+        for (int num = 200; num <= 300; num += 100)
+        {
+            RewardDlgData reward = RewardDlgData.Instance().pool.Obtain();
+            reward.Update(0, 0, num);
+            rewards.Add(reward);
+        }
+        dlg.StartShowRewardData(rewards);
+        GameSession.RunUntil(() => false, 1f);
+        Assert.Equal("200", dlg.itemNum_UILabel.text);
+
+        // Closed, the next reward takes its place and the dialog is still shown.
+        dlg.OnClose();
+        Assert.True(GameSession.RunUntil(() => dlg.itemNum_UILabel.text == "300", 3f), Scenes.Show(null));
+        GameSession.RunUntil(() => false, 1f);
+        Assert.True(dlg.M_IsVisible && dlg.IsShowing && dlg.gameObject.activeInHierarchy);
+        dlg.OnClose();
+        Assert.True(GameSession.RunUntil(() => !dlg.M_IsVisible && !dlg.gameObject.activeInHierarchy, 3f), Scenes.Show(null));
+
+        // A pack with no rewards in it shows nothing.
+        dlg.StartShowRewardData(new List<RewardDlgData>());
+        Assert.False(dlg.IsShowing || dlg.M_IsVisible || dlg.gameObject.activeInHierarchy);
+    }
+
+    [Fact]
     public void EventsViewShowsDailyTasksAndCollectOneGivesItsReward()
     {
         m_Session.StartInMenu();

@@ -41,4 +41,17 @@ public class StartTests : IDisposable
         Assert.Equal(GameServer.Player.START_COIN, player.coin);
         Assert.True(GameSession.RunUntil(() => TopBarShows(t => t.name_UILabel, player.name) && TopBarShows(t => t.coin_UILabel, player.coin.ToString()), 10f), Scenes.Show(null));
     }
+
+    [Fact]
+    public void StartReachesTheMenuWhenAPackNeverMatchesItsChecksum()
+    {
+        // The server lists its first pack with a checksum that the pack's bytes never match.
+        GameServer.ResourceHost.g_Files = new System.Collections.Generic.List<GameServer.ResourceHost.Packed>();
+        m_Session.Start(true);
+        Assert.True(System.Threading.SpinWait.SpinUntil(() => GameServer.ResourceHost.g_Files.Count > 0, 10000));
+        GameServer.ResourceHost.g_Files[0].m_Md5 = "0";
+
+        Assert.True(GameSession.RunUntil(() => GameData.Instance().netData.loginState == LoginState.LOGIN_ST_SUCESSED
+            && TopBarShows(t => t.name_UILabel, GameData.Instance().playerData.name), 60f), Scenes.Show(null));
+    }
 }
